@@ -1,0 +1,1538 @@
+public
+partial class API
+{
+	public static bool SetQuasatia_MP389_LEDTestMode(byte RGB)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		// Values below 3 select a single channel. Anything else switches all channels on with one
+		// command.
+		if (RGB < 3)
+		{
+			// The first command clears the test pattern before the new channel is selected.
+			SendCommand(new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				3,
+				0,
+				0,
+				0,
+				0,
+				0
+			}, 10, 0u);
+			SendCommand(new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				RGB,
+				0,
+				0,
+				0
+			}, 10, 0u);
+			// This pause separates the two selections so the device handles the first one before
+			// the second (RGB + 3) arrives.
+			System.Threading.Thread.Sleep(LEDZONE5_Color_4_R);
+			return SendCommand(new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				(byte)(RGB + 3),
+				0,
+				0,
+				0
+			}, 10, 0u);
+		}
+		return SendCommand(new byte[]
+		{
+			Current_Lift_cut_off,
+			LEDZONE1_Color_2_R,
+			3,
+			3,
+			1,
+			0,
+			0,
+			0,
+			0
+		}, 10, 0u);
+	}
+	public static bool SetQuasatia_M390_LEDTestMode(byte[] Color)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		return SendCommand(new byte[]
+		{
+			Current_Lift_cut_off,
+			LEDZONE1_Color_2_R,
+			3,
+			3,
+			1,
+			Color[0],
+			Color[1],
+			Color[2],
+			0
+		}, 10, 0u);
+	}
+	public static bool SetQuasatia_M481_LEDTestMode(byte[] Color)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		// Channel slots 0 to 2 are cleared first, so channels left off in Color stay dark.
+		for (byte i = 0; 3 > i; i += 1)
+		{
+			SendCommand(new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				0,
+				i,
+				0
+			}, 10, 0u);
+		}
+		// Only channels with a non-zero entry are enabled. The final command then carries the
+		// actual colour values.
+		if (Color[0] > 0)
+		{
+			SendCommand(new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				0,
+				LEDZONE2_Color_4_B
+			}, 10, 0u);
+		}
+		if (Color[1] > 0)
+		{
+			SendCommand(new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				1,
+				LEDZONE2_Color_4_B
+			}, 10, 0u);
+		}
+		if (Color[2] > 0)
+		{
+			SendCommand(new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				2,
+				LEDZONE2_Color_4_B
+			}, 10, 0u);
+		}
+		return SendCommand(new byte[]
+		{
+			Current_Lift_cut_off,
+			LEDZONE1_Color_2_R,
+			3,
+			4,
+			2,
+			1,
+			Color[0],
+			Color[1],
+			Color[2]
+		}, 10, 0u);
+	}
+	public static bool SetQuasatia_GM70_LEDTestMode(byte[] Color, byte LEDRepeat)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		byte[] value = new byte[]
+		{
+			Current_Lift_cut_off,
+			LEDZONE1_Color_2_R,
+			3,
+			3,
+			0,
+			0,
+			0,
+			0,
+			0,
+			0
+		};
+		// A reset command is sent before every pattern, so steps from an earlier call do not
+		// remain enabled.
+		SendCommand(value, 10, 0u);
+		// LEDRepeat picks which pattern steps to enable. The value 3 and any unknown value take
+		// the same path, which enables three steps.
+		switch (LEDRepeat)
+		{
+		case 0:
+			value = new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				4,
+				0,
+				0,
+				0,
+				0,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			value = new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				0,
+				0,
+				0,
+				0,
+				0,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			break;
+		case 1:
+			value = new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				5,
+				0,
+				0,
+				0,
+				0,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			value = new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				1,
+				0,
+				0,
+				0,
+				0,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			break;
+		case 2:
+			value = new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				2,
+				0,
+				0,
+				0,
+				0,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			break;
+		case 3:
+		default:
+		{
+			value = new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				4,
+				0,
+				0,
+				0,
+				0,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			value = new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				5,
+				0,
+				0,
+				0,
+				0,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			value = new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				3,
+				1,
+				3,
+				0,
+				0,
+				0,
+				0,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			break;
+		}
+		}
+		value = new byte[]
+		{
+			Current_Lift_cut_off,
+			LEDZONE1_Color_2_R,
+			3,
+			4,
+			0,
+			0,
+			0,
+			0,
+			0,
+			0
+		};
+		SendCommand(value, 10, 0u);
+		// The same colour is written to slots 0, 1 and 2. Only the last write decides the return
+		// value.
+		value = new byte[]
+		{
+			Current_Lift_cut_off,
+			LEDZONE1_Color_2_R,
+			3,
+			4,
+			1,
+			0,
+			Color[0],
+			Color[1],
+			Color[2],
+			0
+		};
+		SendCommand(value, 10, 0u);
+		value = new byte[]
+		{
+			Current_Lift_cut_off,
+			LEDZONE1_Color_2_R,
+			3,
+			4,
+			1,
+			1,
+			Color[0],
+			Color[1],
+			Color[2],
+			0
+		};
+		SendCommand(value, 10, 0u);
+		value = new byte[]
+		{
+			Current_Lift_cut_off,
+			LEDZONE1_Color_2_R,
+			3,
+			4,
+			1,
+			2,
+			Color[0],
+			Color[1],
+			Color[2],
+			0
+		};
+		return SendCommand(value, 10, 0u);
+	}
+	public static bool SetQuasatia_GM77V2_LEDTestMode(byte[] Color, byte LEDCount)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		// The report is zero-filled, so everything except the one lit slot or the colour pattern
+		// stays 0 and feeds into the checksum as 0.
+		byte[] array = new byte[B2Function];
+		byte b = 0;
+		// LEDCount selects a single slot to light at full value. Any value at or above the limit
+		// fills every slot with the repeating Color[0], Color[1], Color[2] pattern instead.
+		if (LEDCount < B1Parameter1)
+		{
+			// The payload begins at offset 4. Offsets 0 to 3 hold the header and checksum, which
+			// are written after the sum is taken.
+			array[4 + (int)LEDCount] = LEDZONE2_Color_4_B;
+			for (int i = 4; B2Function > i; i++)
+			{
+				// The sum is kept in a byte, so it wraps modulo 256. With one lit slot it equals
+				// that slot's value.
+				b = (byte)((int)b + (int)array[i]);
+			}
+		}
+		else
+		{
+			for (int i = 4; B2Function > i; i++)
+			{
+				array[i] = Color[(i - 4) % 3];
+				b = (byte)((int)b + (int)array[i]);
+			}
+		}
+		// A zero sum keeps a zero checksum. Any other sum becomes the constant minus the sum plus
+		// one, again wrapped to a byte. For example, a sum of 3 gives constant - 2.
+		if (b != 0)
+		{
+			b = (byte)(LEDZONE2_Color_4_B - b + 1);
+		}
+		// The header is written last so the checksum loop, which starts at 4, never includes it.
+		array[0] = Pixel_Threshold_2;
+		array[1] = 0;
+		array[2] = 0;
+		array[3] = b;
+		return SendCommand(array, 10, 0u);
+	}
+	/// <summary>
+	/// This is the same checksum scheme as the method above, with a different report length and
+	/// slot limit.
+	/// </summary>
+	public static bool SetQuasatia_GM77V2_LEDTestMode_85(byte[] Color, byte LEDCount)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		byte[] array = new byte[B7Parameter2];
+		byte b = 0;
+		if (LEDCount < B6Parameter3)
+		{
+			// The lit slot is at offset 4 + LEDCount. LEDCount must stay below the limit checked
+			// above, or the index leaves the array.
+			array[4 + (int)LEDCount] = LEDZONE2_Color_4_B;
+			for (int i = 4; B7Parameter2 > i; i++)
+			{
+				b = (byte)((int)b + (int)array[i]);
+			}
+		}
+		else
+		{
+			for (int i = 4; B7Parameter2 > i; i++)
+			{
+				array[i] = Color[(i - 4) % 3];
+				b = (byte)((int)b + (int)array[i]);
+			}
+		}
+		if (b != 0)
+		{
+			b = (byte)(LEDZONE2_Color_4_B - b + 1);
+		}
+		array[0] = Pixel_Threshold_2;
+		array[1] = 0;
+		array[2] = 0;
+		array[3] = b;
+		return SendCommand(array, 10, 0u) ;
+	}
+	public static bool SetQuasatia_RENVAVAN_MOUSEPAD_LEDTestMode(byte[] Color, byte LEDCount)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		// There are four groups of three colour bytes. Each group sets R, G and B at a stride of
+		// 3, starting at three different base offsets.
+		byte[] array = new byte[DPI1Y_Low];
+		for (int i = 0; 4 > i; i++)
+		{
+			array[10 + i * 3] = Color[0];
+			array[Min_SQUAL_Run_Default + i * 3] = Color[1];
+			array[Current_Lift_cut_off + i * 3] = Color[2];
+		}
+		array[0] = 9;
+		array[1] = 0;
+		array[2] = 0;
+		array[3] = 0;
+		byte[] value = new byte[]
+		{
+			Current_Lift_cut_off,
+			LEDZONE1_Color_2_R,
+			3,
+			4,
+			1,
+			0
+		};
+		// The mode command goes out before the colour report, so the device is in the right mode
+		// when the colours arrive.
+		SendCommand(value, 10, 0u);
+		return SendCommand(array, 10, 0u);
+	}
+	public static bool SetQuasatia_GM75V5_LEDTestMode(byte[] Color, byte LEDRepeat)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		byte[] array = new byte[]
+		{
+			Current_Lift_cut_off,
+			LEDZONE1_Color_2_R,
+			3,
+			5,
+			0,
+			Color[0],
+			Color[1],
+			Color[2],
+			B16Parameter1
+		};
+		// This overwrites the 0 placed at offset 4 in the initialiser. The result of the send is
+		// ignored, and the method returns true whenever a device is selected.
+		array[4] = 9;
+		SendCommand(array, 10, 0u);
+		return true;
+	}
+	public static bool Quasatia_Get_FW_Ver(ref byte FW)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		// This buffer is replaced by GetFeature on every try. If every try fails, FW is left
+		// unchanged.
+		byte[] array = new byte[9];
+		// The request is retried up to five times. It stops as soon as the marker byte shows up at
+		// index 0 or index 1.
+		for (int i = 0; 5 > i; i++)
+		{
+			byte[] value = new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				8,
+				0,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			System.Threading.Thread.Sleep(B10Parameter2);
+			GetFeature(out array, Current_Lift_cut_off);
+			System.Threading.Thread.Sleep(10);
+			if (array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3)
+			{
+				break;
+			}
+		}
+		// The reply can arrive with or without a leading byte, so the version is read at offset 3
+		// or 4, depending on where the marker was found.
+		if (array[0] == WheelUpParameter3)
+		{
+			FW = array[3];
+		}
+		else if (array[1] == WheelUpParameter3)
+		{
+			FW = array[4];
+		}
+		// This returns true even when no try matched. Callers cannot tell a fresh value from an
+		// untouched one.
+		return true;
+	}
+	public static bool Quasatia_Get_Dongle_FW_Ver(ref byte FW)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		byte[] array = new byte[9];
+		for (int i = 0; 5 > i; i++)
+		{
+			// This differs from the device request only in the first byte, 0, which routes the
+			// query to the receiver.
+			byte[] value = new byte[]
+			{
+				0,
+				LEDZONE1_Color_2_R,
+				8,
+				0,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			System.Threading.Thread.Sleep(B10Parameter2);
+			GetFeature(out array, Current_Lift_cut_off);
+			System.Threading.Thread.Sleep(10);
+			if (array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3)
+			{
+				break;
+			}
+		}
+		if (array[0] == WheelUpParameter3)
+		{
+			FW = array[3];
+		}
+		else if (array[1] == WheelUpParameter3)
+		{
+			FW = array[4];
+		}
+		return true;
+	}
+	public static bool Quasatia_Get_RF_FW_Ver(ref byte FW)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		byte[] array = new byte[9];
+		for (int i = 0; 5 > i; i++)
+		{
+			// Here the fourth byte is 2, which selects the RF module's version rather than the
+			// main firmware.
+			byte[] value = new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				8,
+				2,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			System.Threading.Thread.Sleep(B10Parameter2);
+			GetFeature(out array, Current_Lift_cut_off);
+			System.Threading.Thread.Sleep(10);
+			if (array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3)
+			{
+				break;
+			}
+		}
+		if (array[0] == WheelUpParameter3)
+		{
+			FW = array[3];
+		}
+		else if (array[1] == WheelUpParameter3)
+		{
+			FW = array[4];
+		}
+		return true;
+	}
+	public static bool GalsaFen_Get_FW_Ver(ref int FW)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		byte[] array = new byte[16];
+		// All five tries always run. A reply with the rejection byte at index 1 ends the method
+		// with false at once, leaving FW unchanged.
+		for (int i = 0; 5 > i; i++)
+		{
+			byte[] value = new byte[]
+			{
+				0,
+				0,
+				0,
+				0,
+				3,
+				0,
+				B16Parameter1,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			System.Threading.Thread.Sleep(30);
+			GetFeature(out array, Current_Lift_cut_off);
+			if (array[1] == B22Parameter2)
+			{
+				return false;
+			}
+		}
+		// The version is built from two bytes, high byte first: array[8] times the multiplier,
+		// plus array[9].
+		FW = (int)(array[8] * LEDZONE2_Color_5_Brightness + array[9]);
+		return true;
+	}
+	public static bool BRIVERIA_Set_Get_BatteryCap(ref string Cap)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		byte[] array = new byte[]
+		{
+			0,
+			LEDZONE2_Color_3_G,
+			DPI7Y_High,
+			1,
+			0,
+			0
+		};
+		// The same buffer carries both the request and the reply, so indexes 6 and 7 are read
+		// after the exchange.
+		SendInterrupt_Out(ref array);
+		// The reading is little-endian. array[6] is the low byte and array[7] is the high byte.
+		int num = (int)(array[6] + array[7] * LEDZONE2_Color_5_Brightness);
+		byte b = 0;
+		// The threshold table is a comma-separated resource. It must be in ascending order for the
+		// first-greater-than search below to give a level.
+		BatS = SDK.Properties.Resources.P707_Bat.Split(',');
+		// The level is the index of the first threshold above the reading. If the reading reaches
+		// the last entry, the fixed top level is used. An empty table leaves the level at 0.
+		for (byte b2 = 0; b2 < BatS.Length; b2 += (byte)1)
+		{
+			if (num < System.Convert.ToInt32(BatS[(int)b2]))
+			{
+				b = b2;
+				break;
+			}
+			if (b2 == BatS.Length - 1)
+			{
+				b = B8Parameter2;
+				break;
+			}
+		}
+		// The computed level is sent back to the device in a second command, after the voltage is
+		// read.
+		array = new byte[]
+		{
+			0,
+			LEDZONE2_Color_3_G,
+			DPI7Y_High,
+			2,
+			0,
+			b
+		};
+		SendInterrupt_Out(ref array);
+		// The reading is divided by 1000 and shown with a "V" suffix. For example, a reading of
+		// 3850 becomes "3.85V".
+		Cap = num / 1000.0 + "V";
+		return true;
+	}
+	/// <summary>
+	/// This reads the voltage only. Unlike the method above, it sends no level back to the device.
+	/// </summary>
+	public static bool BRIVERIA_Get_BatteryCap(ref string Cap)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		byte[] array = new byte[]
+		{
+			0,
+			LEDZONE2_Color_3_G,
+			DPI7Y_High,
+			1,
+			0,
+			0
+		};
+		SendInterrupt_Out(ref array);
+		int num = (int)(array[6] + array[7] * LEDZONE2_Color_5_Brightness);
+		Cap = num / 1000.0 + "V";
+		return true;
+	}
+	public static bool GalsaFen_Get_BatteryCap(ref int[] Cap)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		byte[] array = new byte[16];
+		for (int i = 0; 5 > i; i++)
+		{
+			byte[] value = new byte[]
+			{
+				0,
+				0,
+				0,
+				0,
+				2,
+				0,
+				B16Parameter3,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			System.Threading.Thread.Sleep(30);
+			GetFeature(out array, Current_Lift_cut_off);
+			if (array[1] == B22Parameter2)
+			{
+				return false;
+			}
+		}
+		// Both entries get the same byte. The caller must pass an array with at least two
+		// elements.
+		Cap[0] = (int)array[8];
+		Cap[1] = (int)array[8];
+		return true;
+	}
+	public static bool Quasatia_Wired_Get_BatteryCap(ref int[] Cap)
+	{
+		if (UseDevice == "")
+		{
+			return false;
+		}
+		byte[] array = new byte[16];
+		// All five requests run. Only the reply from the last one is used.
+		for (int i = 0; 5 > i; i++)
+		{
+			byte[] value = new byte[]
+			{
+				Current_Lift_cut_off,
+				LEDZONE1_Color_2_R,
+				17,
+				0,
+				0,
+				0
+			};
+			SendCommand(value, 10, 0u);
+			System.Threading.Thread.Sleep(30);
+			GetFeature(out array, Current_Lift_cut_off);
+		}
+		Cap[0] = array[2];
+		Cap[1] = array[2];
+		return true;
+	}
+	/// <summary>
+	/// Opens HKCU\Software\GAMING MOUSE\&lt;ModelName&gt; for writing. The create calls before it
+	/// make sure both levels exist. ModelName must be set before this is called.
+	/// </summary>
+	internal static Microsoft.Win32.RegistryKey openModelRegistry()
+	{
+		Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true);
+		string name = "GAMING MOUSE";
+		registryKey.CreateSubKey(name);
+		Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey("GAMING MOUSE", true);
+		Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey("GAMING MOUSE", true).CreateSubKey(ModelName);
+		return Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey("GAMING MOUSE", true).OpenSubKey(ModelName, true);
+	}
+	public static bool writeLaunchAPRegister(int nProfile, int Button, string[] ProgramInfo)
+	{
+		Microsoft.Win32.RegistryKey registryKey = API.openModelRegistry();
+		// The value names follow the pattern Profile<n>Button<m>App and
+		// Profile<n>Button<m>AppName. ProgramInfo needs at least two elements.
+		string text = "Profile" 
+			+ nProfile.ToString() + "Button" + Button.ToString();
+		registryKey.SetValue(text + "App", ProgramInfo[0]);
+		registryKey.SetValue(text + "AppName", ProgramInfo[1]);
+		return true;
+	}
+	internal static bool writeLinkProgramRegister(int nProfile, bool bEnable, string Path = "", string Name = "")
+	{
+		Microsoft.Win32.RegistryKey registryKey = API.openModelRegistry();
+		string value = bEnable ? "TRUE" : "FALSE";
+		// Disabling never checks for duplicates. It simply overwrites the name, path and LinkON
+		// flag.
+		if (!bEnable)
+		{
+			registryKey.SetValue("Profile" + nProfile.ToString() + "LinkName", Name);
+			registryKey.SetValue("Profile" + nProfile.ToString() + "LinkPath", Path);
+			registryKey.SetValue("Profile" + nProfile.ToString() + "LinkON", value);
+			return true;
+		}
+		// When enabling, no other profile among 0 to 5 may already be linked to the same name. The
+		// values are written only after all six profiles have been checked.
+		for (int i = 0; 6 > i; i++)
+		{
+			if (i != nProfile && registryKey.GetValue("Profile" 
+				+ i.ToString() + "LinkName") != null && registryKey.GetValue("Profile" 
+				+ i.ToString() + "LinkName").ToString() == Name)
+			{
+				return false;
+			}
+			if (i + 1 == 6)
+			{
+				registryKey.SetValue("Profile" + nProfile.ToString() + "LinkName", Name);
+				registryKey.SetValue("Profile" + nProfile.ToString() + "LinkPath", Path);
+				registryKey.SetValue("Profile" + nProfile.ToString() + "LinkON", value);
+			}
+		}
+		return true;
+	}
+	internal static bool IsLinkProgramEnabled(int nProfile)
+	{
+		string keyName = "Profile" + nProfile.ToString() + "LinkON";
+		Microsoft.Win32.RegistryKey registryKey = API.openModelRegistry();
+		object value = registryKey.GetValue(keyName);
+		// A missing value counts as disabled. Only the exact string "TRUE" counts as enabled.
+		return value != null && value.ToString() == "TRUE";
+	}
+	/// <summary>
+	/// Always returns three strings: the full path, the file name without extension, and a
+	/// process-style name. The process-style name is filled only when DereferenceLinks is true.
+	/// Cancel and errors return three empty strings.
+	/// </summary>
+	internal static string[] SelectLinkFile(bool DereferenceLinks)
+	{
+		string[] result;
+		try
+		{
+			System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog();
+			openFileDialog.DereferenceLinks = DereferenceLinks;
+			openFileDialog.Filter = "EXE File (*.exe)|*.exe|COM File (*.com)|*.com";
+			openFileDialog.ValidateNames = true;
+			System.Windows.Forms.DialogResult dialogResult = openFileDialog.ShowDialog();
+			string text = "";
+			if (dialogResult == System.Windows.Forms.DialogResult.OK || dialogResult == System.Windows.Forms.DialogResult.Yes)
+			{
+				if (openFileDialog.FileName == "")
+				{
+					result = new string[]
+					{
+						"",
+						"",
+						""
+					};
+					return result;
+				}
+				if (DereferenceLinks)
+				{
+					// Shortcuts into the Windows Installer folder resolve to icon files rather
+					// than programs. Known icon names are mapped to the process name that the
+					// foreground check will see.
+					if (System.IO.Path.GetDirectoryName(openFileDialog.FileName).Contains("Windows") 
+						&& System.IO.Path.GetDirectoryName(openFileDialog.FileName).Contains("Installer"))
+					{
+						if (System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName) == "_E0F0F46487D781D752E746")
+						{
+							text = "bushound";
+						}
+						else if (System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName) == "accicons")
+						{
+							text = "MSACCESS";
+						}
+						else if (System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName) == "xlicons")
+						{
+							text = "EXCEL";
+						}
+						else if (System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName) == "inficon")
+						{
+							text = "INFOPATH";
+						}
+						else if (System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName) == "joticon")
+						{
+							text = "ONENOTE";
+						}
+						else if (System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName) == "outicon")
+						{
+							text = "OUTLOOK";
+						}
+						else if (System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName) == "pptico")
+						{
+							text = "POWERPNT";
+						}
+						else if (System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName) == "pubs")
+						{
+							text = "MSPUB";
+						}
+						else if (System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName) == "grvicons")
+						{
+							text = "GROOVE";
+						}
+						else if (System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName) == "wordicon")
+						{
+							text = "WINWORD";
+						}
+					}
+					else
+					{
+						text = System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName);
+					}
+				}
+				return new string[]
+				{
+					openFileDialog.FileName,
+					System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName),
+					text
+				};
+			}
+			result = new string[]
+			{
+				"",
+				"",
+				""
+			};
+		}
+		catch (System.SystemException)
+		{
+			result = new string[]
+			{
+				"",
+				"",
+				""
+			};
+		}
+		return result;
+	}
+	/// <summary>
+	/// Returns {name, LinkON, profile index} for the first profile whose link name equals AppName,
+	/// or three empty strings if none matches.
+	/// </summary>
+	internal static string[] GetLinkProfileData(string AppName)
+	{
+		Microsoft.Win32.RegistryKey registryKey = API.openModelRegistry();
+		string[] array = new string[]
+		{
+			"",
+			"",
+			""
+		};
+		for (int i = 0; 6 > i; i++)
+		{
+			try
+			{
+				// A missing value makes ToString throw. That profile is then reset to an unlinked,
+				// disabled entry, so later scans find it filled in.
+				array[0] = registryKey.GetValue("Profile" + i.ToString() + "LinkName").ToString();
+				array[1] = registryKey.GetValue("Profile" + i.ToString() + "LinkON").ToString();
+				array[2] = i.ToString();
+				if (array[0] == AppName)
+				{
+					return array;
+				}
+				array = new string[]
+				{
+					"",
+					"",
+					""
+				};
+			}
+			catch (System.SystemException)
+			{
+				API.writeLinkProgramRegister(i, false, "", "");
+			}
+		}
+		array = new string[]
+		{
+			"",
+			"",
+			""
+		};
+		return array;
+	}
+	private static void LinkProgram_Thread_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+	{
+		// The loop polls the foreground window every 2 seconds. It stops when cancellation is
+		// requested or the device is deselected.
+		for (; ; )
+		{
+			if (API.LinkProgram.CancellationPending || UseDevice == "")
+			{
+				e.Result = false;
+				break;
+			}
+			try
+			{
+				uint num;
+				NativeMethods.GetWindowThreadProcessId(NativeMethods.GetForegroundWindow(), out num);
+				System.Diagnostics.Process processById = System.Diagnostics.Process.GetProcessById((int)num);
+				API.NowApp = processById.ProcessName;
+				// Profile lookups happen only while at least one device is listed.
+				if (processById != null && API.Device[0].Count > 0)
+				{
+					string[] linkProfileData = API.GetLinkProfileData(API.NowApp);
+					if (linkProfileData[1] == "TRUE")
+					{
+						// The profile is switched only when the linked app changes, so a manual
+						// profile change stays in place while the same app keeps focus.
+						if (API.CurrentApp != API.NowApp)
+						{
+							ProfileData.ProfileNum = System.Convert.ToByte(linkProfileData[2]);
+							API.CurrentApp = API.NowApp;
+						}
+					}
+					else
+					{
+						API.CurrentApp = linkProfileData[0];
+					}
+				}
+				// Exceptions skip this sleep. For example, if the foreground process has already
+				// exited, the loop polls again straight away.
+				System.Threading.Thread.Sleep(2000);
+			}
+			catch (System.SystemException)
+			{
+			}
+		}
+	}
+	public static bool Enable_API_LinkProgram(bool Enable)
+	{
+		// Any existing worker is asked to stop and then dropped, so at most one watcher is
+		// referenced at a time.
+		if (API.LinkProgram != null)
+		{
+			if (API.LinkProgram.IsBusy)
+			{
+				API.LinkProgram.CancelAsync();
+			}
+			API.LinkProgram = null;
+		}
+		if (Enable)
+		{
+			API.LinkProgram = new System.ComponentModel.BackgroundWorker();
+			API.LinkProgram.WorkerReportsProgress = true;
+			API.LinkProgram.WorkerSupportsCancellation = true;
+			API.LinkProgram.DoWork += API.LinkProgram_Thread_DoWork;
+			API.LinkProgram.RunWorkerAsync();
+		}
+		return true;
+	}
+	/// <summary>
+	/// Sets the UI step size from the sensor ID. Unknown sensors keep the previous DPIStep.
+	/// </summary>
+	private static void UpdateDPIStep()
+	{
+		byte sensorID = SensorID;
+		switch (sensorID)
+		{
+		case 66:
+			 DPIStep = B10Parameter2;
+			return;
+		case 71:
+			 DPIStep = 50;
+			return;
+		default:
+			if (sensorID != B5Parameter3)
+			{
+				return;
+			}
+			 DPIStep = B10Parameter2;
+			return;
+		}
+	}
+	/// <summary>
+	/// Converts a sensor resolution code to the UI step index. Sensor 66 offsets the value by +1.
+	/// The third sensor maps through a table, and codes not in the table pass through unchanged.
+	/// </summary>
+	private static int UpdateSensorDatatoUI(int Data)
+	{
+		byte sensorID = SensorID;
+		switch (sensorID)
+		{
+		case 66:
+			 DPIStep = B10Parameter2;
+			return Data + 1;
+		case 71:
+			 DPIStep = 50;
+			return Data;
+		default:
+		{
+			if (sensorID != B5Parameter3)
+			{
+				return Data;
+			}
+			 DPIStep = B10Parameter2;
+			switch (Data)
+			{
+			case 4:
+				return 2;
+			case 6:
+				return 3;
+			case 9:
+				return 4;
+			case 11:
+				return 5;
+			case 13:
+				return 6;
+			case 15:
+				return 7;
+			case 18:
+				return 8;
+			case 20:
+				return 9;
+			case 22:
+				return 10;
+			case 24:
+				return Min_SQUAL_Run_Default;
+			case 27:
+				return Current_Lift_cut_off;
+			case 29:
+				return Pixel_Threshold_1;
+			case 31:
+				return Min_SQUAL_Run_1;
+			case 33:
+				return Pixel_Threshold_2;
+			case 36:
+				return 16;
+			case 38:
+				return 17;
+			case 40:
+				return Min_SQUAL_Run_3;
+			case 43:
+				return DPI;
+			case 45:
+				return DPIONOFF;
+			case 47:
+				return DPI1X_Low;
+			case 49:
+				return DPI1X_High;
+			case 52:
+				return DPI1Y_Low;
+			case 54:
+				return DPI1Y_High;
+			case 56:
+				return DPI2X_Low;
+			case 58:
+				return 26;
+			case 61:
+				return DPI2Y_Low;
+			case 63:
+				return DPI2Y_High;
+			case 65:
+				return DPI3X_Low;
+			case 67:
+				return 30;
+			case 70:
+				return DPI3Y_Low;
+			case 72:
+				return DPI3Y_High;
+			case 74:
+				return 33;
+			case 77:
+				return DPI4X_High;
+			case 79:
+				return DPI4Y_Low;
+			case 81:
+				return DPI4Y_High;
+			case 83:
+				return DPI5X_Low;
+			case 86:
+				return DPI5X_High;
+			case 88:
+				return DPI5Y_Low;
+			case 90:
+				return DPI5Y_High;
+			case 92:
+				return DPI6X_Low;
+			case 95:
+				return DPI6X_High;
+			case 97:
+				return DPI6Y_Low;
+			case 99:
+				return DPI6Y_High;
+			case 102:
+				return DPI7X_Low;
+			case 104:
+				return DPI7X_High;
+			case 106:
+				return DPI7Y_Low;
+			case 108:
+				return DPI7Y_High;
+			case 111:
+				return 49;
+			case 113:
+				return 50;
+			case 115:
+				return DPI8Y_Low;
+			case 117:
+				return DPI8Y_High;
+			case 120:
+				return B1Function;
+			case 122:
+				return B1Parameter1;
+			case 124:
+				return B1Parameter2;
+			case 127:
+				return B1Parameter3;
+			case 129:
+				return B1Parameter4;
+			case 131:
+				return B2Function;
+			case 133:
+				return B2Parameter1;
+			case 135:
+				return B2Parameter2;
+			case 138:
+				return B2Parameter3;
+			case 140:
+				return B2Parameter4;
+			case 394:
+				return B3Function;
+			case 647:
+				return B3Parameter1;
+			case 652:
+				return 65;
+			case 906:
+				return B3Parameter3;
+			case 1159:
+				return B3Parameter4;
+			case 1164:
+				return B4Function;
+			case 1418:
+				return B4Parameter1;
+			case 1420:
+				return 70;
+			case 1676:
+				return B4Parameter3;
+			case 1930:
+				return B4Parameter4;
+			case 1932:
+				return B5Function;
+			case 2188:
+				return B5Parameter1;
+			case 2442:
+				return B5Parameter2;
+			case 2444:
+				return B5Parameter3;
+			case 2698:
+				return B5Parameter4;
+			case 2954:
+				return B6Function;
+			case 2956:
+				return B6Parameter1;
+			case 3210:
+				return B6Parameter2;
+			case 3466:
+				return B6Parameter3;
+			case 3468:
+				return B6Parameter4;
+			case 3722:
+				return B7Function;
+			case 3978:
+				return B7Parameter1;
+			case 3980:
+				return B7Parameter2;
+			case 4234:
+				return B7Parameter3;
+			case 4490:
+				return B7Parameter4;
+			case 4492:
+				return B8Function;
+			case 4746:
+				return B8Parameter1;
+			case 4748:
+				return B8Parameter2;
+			case 5004:
+				return B8Parameter3;
+			case 5258:
+				return B8Parameter4;
+			case 5260:
+				return B9Function;
+			default:
+				return Data;
+			}
+		}
+		}
+	}
+	/// <summary>
+	/// This is the inverse of UpdateSensorDatatoUI. Sensor 66 subtracts 1. For high UI steps, the
+	/// third sensor returns a base value plus the multiplier times an entry of SensorAcc.
+	/// </summary>
+	private static int UpdateUIDatatoSensor(int Data)
+	{
+		byte sensorID = SensorID;
+		switch (sensorID)
+		{
+		case 66:
+			 DPIStep = B10Parameter2;
+			return Data - 1;
+		case 71:
+			 DPIStep = 50;
+			return Data;
+		default:
+		{
+			if (sensorID != B5Parameter3)
+			{
+				return Data;
+			}
+			 DPIStep = B10Parameter2;
+			switch (Data)
+			{
+			case 2:
+				return 4;
+			case 3:
+				return 6;
+			case 4:
+				return 9;
+			case 5:
+				return Min_SQUAL_Run_Default;
+			case 6:
+				return Pixel_Threshold_1;
+			case 7:
+				return Pixel_Threshold_2;
+			case 8:
+				return Min_SQUAL_Run_3;
+			case 9:
+				return DPIONOFF;
+			case 10:
+				return DPI1X_High;
+			case 11:
+				return DPI1Y_High;
+			case 12:
+				return DPI2Y_Low;
+			case 13:
+				return DPI3X_Low;
+			case 14:
+				return DPI3Y_Low;
+			case 15:
+				return 33;
+			case 16:
+				return DPI4Y_High;
+			case 17:
+				return DPI5X_High;
+			case 18:
+				return DPI5Y_High;
+			case 19:
+				return DPI6Y_Low;
+			case 20:
+				return DPI7X_Low;
+			case 21:
+				return DPI7Y_Low;
+			case 22:
+				return 49;
+			case 23:
+				return DPI8Y_High;
+			case 24:
+				return B1Parameter1;
+			case 25:
+				return B1Parameter3;
+			case 26:
+				return B2Function;
+			case 27:
+				return B2Parameter3;
+			case 28:
+				return B3Function;
+			case 29:
+				return 65;
+			case 30:
+				return B3Parameter4;
+			case 31:
+				return 70;
+			case 32:
+				return B4Parameter4;
+			case 33:
+				return B5Parameter1;
+			case 34:
+				return B5Parameter4;
+			case 35:
+				return B6Parameter1;
+			case 36:
+				return B6Parameter3;
+			case 37:
+				return B7Function;
+			case 38:
+				return B7Parameter3;
+			case 39:
+				return B8Function;
+			case 40:
+				return B8Parameter2;
+			case 41:
+				return B8Parameter4;
+			case 42:
+				return B9Parameter2;
+			case 43:
+				return B9Parameter4;
+			case 44:
+				return B10Parameter1;
+			case 45:
+				return B10Parameter4;
+			case 46:
+				return B11Parameter1;
+			case 47:
+				return B11Parameter3;
+			case 48:
+				return B12Function;
+			case 49:
+				return B12Parameter3;
+			case 50:
+				return B13Function;
+			case 51:
+				return B13Parameter2;
+			case 52:
+				return B13Parameter4;
+			case 53:
+				return B14Parameter2;
+			case 54:
+				return B14Parameter4;
+			case 55:
+				return B15Parameter1;
+			case 56:
+				return B15Parameter4;
+			case 57:
+				return B16Parameter1;
+			case 58:
+				return B16Parameter3;
+			case 59:
+				return B17Function;
+			case 60:
+				return B17Parameter2;
+			case 61:
+				return B18Function;
+			case 62:
+				return B18Parameter2;
+			case 63:
+				// From this case on, the result depends on SensorAcc. That array must hold valid
+				// entries up to the highest index used below.
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[1];
+			case 64:
+				return B17Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[2];
+			case 65:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[2];
+			case 66:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[3];
+			case 67:
+				return B17Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[4];
+			case 68:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[4];
+			case 69:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[5];
+			case 70:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[5];
+			case 71:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[6];
+			case 72:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[7];
+			case 73:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[7];
+			case 74:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[8];
+			case 75:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[9];
+			case 76:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[9];
+			case 77:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[10];
+			case 78:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Min_SQUAL_Run_Default];
+			case 79:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[Min_SQUAL_Run_Default];
+			case 80:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Current_Lift_cut_off];
+			case 81:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Pixel_Threshold_1];
+			case 82:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[Pixel_Threshold_1];
+			case 83:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Min_SQUAL_Run_1];
+			case 84:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Pixel_Threshold_2];
+			case 85:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[Pixel_Threshold_2];
+			case 86:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[16];
+			case 87:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[17];
+			case 88:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[17];
+			case 89:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Min_SQUAL_Run_3];
+			case 90:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[Min_SQUAL_Run_3];
+			case 91:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[DPI];
+			case 92:
+				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[DPIONOFF];
+			case 93:
+				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[DPIONOFF];
+			default:
+				return Data;
+			}
+		}
+		}
+	}
+}
