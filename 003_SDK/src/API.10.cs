@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Text;
 using System.Xml.Serialization;
+namespace SDK;
 
 // ReSharper disable RedundantCatchClause
 // ReSharper disable CheckNamespace

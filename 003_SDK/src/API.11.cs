@@ -12,6 +12,7 @@ using System.Runtime.CompilerServices;
 using Microsoft.Win32;
 using System.Xml.Serialization;
 using System.IO.Ports;
+namespace SDK;
 
 
 public partial class API

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+namespace SDK;
 
 
 public partial class API

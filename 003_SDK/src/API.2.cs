@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Forms;
 using System.IO;
+namespace SDK;
 // control the API
 public partial class API
 {

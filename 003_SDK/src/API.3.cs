@@ -1,3 +1,4 @@
+namespace SDK;
 public
 partial class API
 {

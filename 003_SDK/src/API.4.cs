@@ -6,6 +6,7 @@ using System.Threading;
 using Microsoft.Win32;
 using System.Diagnostics;
 using System.Windows.Forms;//路徑處理
+namespace SDK;
 
 public partial class API
 {

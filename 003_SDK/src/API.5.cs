@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Windows;
 using System.ComponentModel;
+namespace SDK;
 
 public partial class API
 {

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.IO;
+namespace SDK;
 
 //File containing SDK-API function 
 public partial class API

@@ -3,6 +3,7 @@ using System.IO.Ports;
 using System.Windows;
 using System.Windows.Controls;
 using System.Xml.Serialization;
+namespace SDK;
 
 public partial class API
 {

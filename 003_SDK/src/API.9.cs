@@ -2,6 +2,7 @@ using System.Windows;
 using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
+namespace SDK;
 
 public partial class API {
 	public partial class ProfileStData : INotifyPropertyChanged {

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Collections;
 using System.Windows.Threading;
 using System.IO.Compression;
+namespace SDK;
 
 
 public partial class API

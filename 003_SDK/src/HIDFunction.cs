@@ -1,4 +1,5 @@
 using System;
+using SDK;
 using System.Collections;
 using System.IO;
 using System.Text;

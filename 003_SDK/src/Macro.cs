@@ -1,4 +1,5 @@
 using System;
+using SDK;
 using System.Windows;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;

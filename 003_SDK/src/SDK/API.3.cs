@@ -7,7 +7,6 @@ using Microsoft.Win32;
 
 namespace SDK
 {
-    using EVVEZO;
     using Microsoft.Win32.SafeHandles;
 
     public partial class API

@@ -5,13 +5,11 @@ using System.Diagnostics;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace MouseKeyboardMacro.Properties
-{
 /// <summary>
 /// Shared state for the macro tool. Every member is static, so one set of tables and settings is
 /// visible to the whole process.
 /// </summary>
-internal class Macro
+internal partial class Macro
 {
 
    #region Lanauge & Keyboard
@@ -273,5 +271,4 @@ internal class Macro
     /// </summary>
     internal static List<Macrox> MacroList = new List<Macrox>();
     #endregion
-}
 }
