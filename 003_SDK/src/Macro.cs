@@ -13,11 +13,11 @@ using System.Collections;
 
 partial class Macro
 {
-    const int RID_INPUT = 0x10000003;
+    internal const int RID_INPUT = 0x10000003;
 
     [System.Runtime.InteropServices.DllImport("User32.Dll", SetLastError = true, CharSet = CharSet.Ansi)]
     [return: MarshalAs(UnmanagedType.I4)]
-    private static extern unsafe int GetRawInputData(void* hRawInput, uint uiCommand, byte* pData, uint* pcbSize, uint cbSizeHeader);
+    internal static extern unsafe int GetRawInputData(void* hRawInput, uint uiCommand, byte* pData, uint* pcbSize, uint cbSizeHeader);
 
     [DllImport("kernel32.dll")]
     private static extern ushort GetSystemDefaultLangID();

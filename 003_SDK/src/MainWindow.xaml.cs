@@ -24,12 +24,12 @@ public class NotifyIconObject
 
             // Only an empty string falls back to ModelName; a null argument is assigned as it is.
             if (BalloonTipText == "")
-                s_notifyIcon.BalloonTipText = MouseKeyboardMacro.Properties.API.ModelName;
+                s_notifyIcon.BalloonTipText = SDK.API.ModelName;
             else
                 s_notifyIcon.BalloonTipText = BalloonTipText;
 
             if (NotifyName == "")
-                s_notifyIcon.Text = MouseKeyboardMacro.Properties.API.ModelName;
+                s_notifyIcon.Text = SDK.API.ModelName;
             else
                 s_notifyIcon.Text = NotifyName;
 

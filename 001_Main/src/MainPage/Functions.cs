@@ -59,6 +59,42 @@ namespace MainPage
         }
 
         /// <summary>
+        /// Reads the WM_INPUT packet behind lParam into rows: [0] {dwSize, dwType (0 mouse,
+        /// 1 keyboard, 2 HID), hDevice}; [1] mouse {wheel delta, usButtonFlags, usFlags,
+        /// ulButtons, ulRawButtons, lLastX, lLastY, ulExtraInformation}; [2] keyboard {Reserved,
+        /// Flags, MakeCode, Message, ExtraInformation, VKey}; [3] the HID report bytes. Rows of
+        /// another device type stay zero.
+        /// </summary>
+        internal unsafe static int[][] GetRawData(IntPtr lParam)
+        {
+            int[][] Data = new int[][] { new int[3], new int[8], new int[6], new int[0] };
+            uint Size = 0;
+            uint Header = (uint)(8 + 2 * IntPtr.Size);
+            Macro.GetRawInputData((void*)lParam, Macro.RID_INPUT, null, &Size, Header);
+            byte[] Buffer = new byte[Size];
+            fixed (byte* pData = Buffer)
+            {
+                if (Size < Header || Macro.GetRawInputData((void*)lParam, Macro.RID_INPUT, pData, &Size, Header) != Size)
+                    return Data;
+            }
+            int h = (int)Header;
+            Data[0] = new int[] { BitConverter.ToInt32(Buffer, 4), BitConverter.ToInt32(Buffer, 0), (int)(IntPtr.Size == 8 ? BitConverter.ToInt64(Buffer, 8) : BitConverter.ToInt32(Buffer, 8)) };
+            if (Data[0][1] == 0)
+                Data[1] = new int[] { BitConverter.ToInt16(Buffer, h + 6), BitConverter.ToUInt16(Buffer, h + 4), BitConverter.ToUInt16(Buffer, h), BitConverter.ToInt32(Buffer, h + 4),
+                    BitConverter.ToInt32(Buffer, h + 8), BitConverter.ToInt32(Buffer, h + 12), BitConverter.ToInt32(Buffer, h + 16), BitConverter.ToInt32(Buffer, h + 20) };
+            else if (Data[0][1] == 1)
+                Data[2] = new int[] { BitConverter.ToUInt16(Buffer, h + 4), BitConverter.ToUInt16(Buffer, h + 2), BitConverter.ToUInt16(Buffer, h), BitConverter.ToInt32(Buffer, h + 8),
+                    BitConverter.ToInt32(Buffer, h + 12), BitConverter.ToUInt16(Buffer, h + 6) };
+            else if (Data[0][1] == 2)
+            {
+                Data[3] = new int[BitConverter.ToInt32(Buffer, h) * BitConverter.ToInt32(Buffer, h + 4)];
+                for (int i = 0; i < Data[3].Length; i++)
+                    Data[3][i] = Buffer[h + 8 + i];
+            }
+            return Data;
+        }
+
+        /// <summary>
         /// Maps a Windows virtual-key code to the two-element string array held in Language for
         /// that key. Code1, Code2 and Code3 only break ties for keys that share one virtual-key
         /// code. Keys with no mapping, and unmatched tie-breaks, fall through to an array of two
