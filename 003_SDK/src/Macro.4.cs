@@ -1,9 +1,5 @@
 using System;
 
-/// <summary>
-/// Holds the Status markers and the per-key tables that GetKeyScanCode matches against. All members
-/// are static, so the tables are shared by every caller.
-/// </summary>
 partial class Macro
 {
     /// <summary>
@@ -36,10 +32,6 @@ partial class Macro
         }
         else if (ScanCode == Convert.ToInt32( Macro.B59[3],16) && Key == Macro.B59[0])
         {
-            // This branch needs ScanCode 0x36 and Key equal to "VK_BACK". It sits before the B31
-            // branch, which tests 0x36 alone, so 0x36 with any other key name skips this branch
-            // and yields 49 or 177 from B31. Moving it below B31 would make "VK_BACK" give 49/177
-            // too.
             if (Status == Macro.S75)
             {
                 return 89;
@@ -62,8 +54,6 @@ partial class Macro
         }
         else if (ScanCode == Convert.ToInt32( Macro.B5B[3],16) && Key == Macro.B5B[0])
         {
-            // Needs both 0x38 and "VK_CLEAR". Any other key name with 0x38 falls through to B33,
-            // giving 51 or 179.
             if (Status == Macro.S75)
             {
                 return 91;
@@ -75,8 +65,6 @@ partial class Macro
         }
         else if (ScanCode == Convert.ToInt32( Macro.B5C[3],16) && Key == Macro.B5C[0])
         {
-            // Needs both 0x39 and "VK_RETURN". Any other key name with 0x39 falls through to B34
-            // and yields 52 or 180, so this branch must stay above B34.
             if (Status == Macro.S75)
             {
                 return 92;
@@ -88,8 +76,6 @@ partial class Macro
         }
         else if (ScanCode == Convert.ToInt32( Macro.B5D[3],16) && Key == Macro.B5D[0])
         {
-            // Needs both 0x2A and "VK_SHIFT". Any other key name with 0x2A falls through to B49,
-            // giving 73 or 201.
             if (Status == Macro.S75)
             {
                 return 93;
@@ -101,8 +87,6 @@ partial class Macro
         }
         else if (ScanCode == Convert.ToInt32( Macro.B5E[3],16) && Key == Macro.B5E[0])
         {
-            // Needs both 0x2B and "VK_CONTROL". Any other key name with 0x2B reaches the B48
-            // branch, which then also requires Key to be "0".
             if (Status == Macro.S75)
             {
                 return 94;
@@ -125,8 +109,6 @@ partial class Macro
         }
         else if (ScanCode == Convert.ToInt32( Macro.B60[3],16) && Key == Macro.B60[0])
         {
-            // Needs both 0x2D and "VK_PAUSE". Any other key name with 0x2D falls through to B54,
-            // giving 84 or 212.
             if (Status == Macro.S75)
             {
                 return 96;
@@ -138,8 +120,6 @@ partial class Macro
         }
         else if (ScanCode == Convert.ToInt32( Macro.B61[3],16) && Key == Macro.B61[0])
         {
-            // Needs both 0x2E and "VK_CAPITAL". Any other key name with 0x2E falls through to B55,
-            // giving 85 or 213.
             if (Status == Macro.S75)
             {
                 return 97;
@@ -151,8 +131,6 @@ partial class Macro
         }
         else if (ScanCode == Convert.ToInt32( Macro.B62[3],16) && Key == Macro.B62[0])
         {
-            // Needs both 0x2F and "VK_SPACE". Any other key name with 0x2F falls through to B52,
-            // giving 82 or 210.
             if (Status == Macro.S75)
             {
                 return 98;
@@ -714,9 +692,6 @@ partial class Macro
         }
         else if (ScanCode == Convert.ToInt32( Macro.B38[3],16) && Key == Macro.B38[0])
         {
-            // B38[0] is the string "0", so this branch matches only when Key is exactly "0".
-            // ScanCode 0x3C with Key "VK_F2" skips it and reaches the BE11 branch further down,
-            // giving 113 or 241.
             if (Status == Macro.S75)
             {
                 return 56;
@@ -871,7 +846,6 @@ partial class Macro
         }
         else if (ScanCode == Convert.ToInt32( Macro.B46[3],16) && Key == Macro.B46[0])
         {
-            // B46[0] is "0", so ScanCode 0x52 gives a code only when Key is the string "0".
             if (Status == Macro.S75)
             {
                 return 70;
@@ -894,8 +868,6 @@ partial class Macro
         }
         else if (ScanCode == Convert.ToInt32( Macro.B48[3],16) && Key == Macro.B48[0])
         {
-            // B48[0] is "0", so this branch needs Key to be exactly "0". 0x2B with "VK_CONTROL"
-            // was already taken by the B5E branch above.
             if (Status == Macro.S75)
             {
                 return 72;

@@ -40,6 +40,11 @@ partial class Macro
         // choice.
         string[] Buffer3 = MacroTxtData[MacroTxtData.Length - 1].Split(',');
         string[] Buffer4 = MacroTxtData[MacroTxtData.Length - 1].Split(',');
+        // A settings line with only the method and count gets WithDelay, as in LoadMacroDataToUI.
+        if (Buffer4.Length < 4)
+        {
+            Buffer4 = new string[] { Buffer4[0], Buffer4[1], API.Macro_DelayMode.WithDelay, "1" };
+        }
 
         // The first two bytes are the play mode and its count. Any method that matches none of the
         // three named ones is sent as 0x01, 0x01. The count is added as a string and becomes a
@@ -374,11 +379,13 @@ partial class Macro
             {
                 Buffer2 = GetMouseData(Convert.ToInt32(KeyboardData[1][1]), Convert.ToInt32(KeyboardData[1][0]));
 
-                // A button that GetMouseData cannot name ends the call with an empty mouse slot,
-                // and KeyboardDatax is not updated.
-                if (Buffer2[1] == "")
+                // A button that GetMouseData cannot name (null, such as the flags of 0 in the first
+                // move after a click) ends the call with an empty button slot and the move, and
+                // KeyboardDatax is not updated.
+                if (Buffer2[1] == null)
                 {
-                    Returndata[1] = new Macrox();
+                    Returndata[0] = Macrodata;
+                    Returndata[1] = Macrodata2;
                     return Returndata;
                 }
                 

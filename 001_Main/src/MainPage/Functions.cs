@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Controls;
 using System.Windows.Forms;
+using Language = Macro;
 
 namespace MainPage
 {

@@ -15,6 +15,14 @@ internal partial class Macro
    #region Lanauge & Keyboard
 
     static short lan = 0;
+    /// <summary>
+    /// The language id kept in lan, for readers outside this class.
+    /// </summary>
+    internal static short Lan { get { return lan; } }
+    /// <summary>
+    /// The font family name that Functions.SetControl gives to the window's controls.
+    /// </summary>
+    internal static string FontName = "Segoe UI";
 
     /// <summary>
     /// Each array holds five slots that stay null until an ArrayList is assigned to them, so read a
@@ -73,7 +81,7 @@ internal partial class Macro
     /// suffix, a decimal string, and a second two-digit hex string. All values are strings and have
     /// to be parsed with the right base before use.
     /// </summary>
-    static string[]
+    internal static string[]
     B04 = { "A", "04", "65", "1E" },
     B05 = { "B", "05", "66", "30" },
     B06 = { "C", "06", "67", "2E" },
@@ -119,7 +127,7 @@ internal partial class Macro
     B29 = { "Esc", "29", "27", "01" },
     B2A = { "Backspace", "2A", "08", "0E" },
     B2B = { "Tab", "2B", "09", "0F" };
-    static string[]
+    internal static string[]
     B2C = { "Space", "2C", "32", "39" },
     B2D = { "-", "2D", "189", "0C" },
     B2E = { "=", "2E", "187", "0D" },
@@ -134,7 +142,7 @@ internal partial class Macro
     B38 = { "/", "38", "191", "35" };
     internal static string[]
     B39 = { "CapsLock", "39", "20", "3A" };
-    static string[]
+    internal static string[]
     B3A = { "F1", "3A", "112", "3B" },
     B3B = { "F2", "3B", "113", "3C" },
     B3C = { "F3", "3C", "114", "3D" },
@@ -162,7 +170,7 @@ internal partial class Macro
     B4C = { "Delete", "4C", "46", "53" },
     B4D = { "End", "4D", "35", "4F" },
     B4E = { "PageDown", "4E", "34", "51" };
-    static string[]
+    internal static string[]
     B4F = { "Right", "4F", "39", "4D" },
     B50 = { "Left", "50", "37", "4B" },
     B51 = { "Down", "51", "40", "50" },
@@ -173,7 +181,7 @@ internal partial class Macro
     /// B58 repeats the decimal value "13" used by B28, so the decimal column does not identify a
     /// single key either.
     /// </summary>
-    static string[]
+    internal static string[]
     B54 = { "KeyPad/", "54", "111", "35" },
     B55 = { "KeyPad*", "55", "106", "37" },
     B56 = { "KeyPad-", "56", "109", "4A" },
@@ -198,6 +206,21 @@ internal partial class Macro
     B88 = { "Keyboard Intl'2", "88", "FF", "70" },
     B87 = { "Keyboard Int'l 1", "87", "C1", "73" },
     B65 = { "App", "65", "93", "5D" };
+    internal static string[]
+    B66 = { "Power", "66", "255", "5E" },
+    B67 = { "KeyPad=", "67", "12", "59" },
+    B68 = { "F13", "68", "124", "64" },
+    B69 = { "F14", "69", "125", "65" },
+    B6A = { "F15", "6A", "126", "66" },
+    B6B = { "F16", "6B", "127", "67" },
+    B6C = { "F17", "6C", "128", "68" },
+    B6D = { "F18", "6D", "129", "69" },
+    B6E = { "F19", "6E", "130", "6A" },
+    B6F = { "F20", "6F", "131", "6B" },
+    B70 = { "F21", "70", "132", "6C" },
+    B71 = { "F22", "71", "133", "6D" },
+    B72 = { "F23", "72", "134", "6E" },
+    B73 = { "F24", "73", "135", "76" };
     
     #region Modifier
    /// <summary>
@@ -217,7 +240,7 @@ internal partial class Macro
    /// Left and right Ctrl share the fourth value "1D", and left and right Alt share "38". Telling
    /// the two sides apart needs the second or third column.
    /// </summary>
-   static string[]
+   internal static string[]
     BE01 = { "L-Ctrl", "70", "162", "1D" },
     BE11 = { "L-Shift", "71", "160", "2A" },
     BE21 = { "L-Alt", "72", "164", "38" },
