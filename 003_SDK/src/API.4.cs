@@ -144,7 +144,7 @@ public partial class API
         #endregion
 
      #region Profile Manager UI variables
-     public static int SensorID = 0; //主要判別六軸要這次算多少
+     public static byte SensorID = 0; //主要判別六軸要這次算多少
 
      /// <summary>
      /// The DPI increment also doubles as the pause length after profile writes.
@@ -281,7 +281,7 @@ public partial class API
      public partial class ProfileStData : INotifyPropertyChanged
      {
          /// <summary>
-         /// While true, writes to the mouse must not go through OnPropertyChanged.
+         /// While true, OnPropertyChanged also writes the change to the mouse.
          /// </summary>
          public bool PropertyChangedWrite = false; //Write of commond in Mouse not allow to use OnPropertyChagned method
          public byte Profilelevels = 0;

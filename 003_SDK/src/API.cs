@@ -271,7 +271,7 @@ public partial class API
         while (WriteOnebyteProfile_Thread.IsBusy || WriteProfileBlock_Thread.IsBusy || WriteLowEndProfileBlock_Thread.IsBusy);
         int Number = (int)e.Argument;
 
-        ProfileData.ProfileLevels = (byte)GetProfileNum();
+        ProfileData.Profilelevels = (byte)GetProfileNum();
         Thread.Sleep(50);
         ReadSenMemData(0, ref SensorID, true);
         UpdateDPIStep();
@@ -373,7 +373,7 @@ public partial class API
         Thread.Sleep(50);
         ReadSenMemData(0, ref SensorID, true);
         UpdateDPIStep();
-        ProfileData.ProfileLevels = (byte)GetProfileNum();
+        ProfileData.Profilelevels = (byte)GetProfileNum();
 
         for (int p = 0; UseProfile > p; p++)
         {
@@ -479,7 +479,7 @@ public partial class API
         ReadSenMemData(0, ref SensorID, true);
         UpdateDPIStep();
         UseProfile = (Byte)e.Argument;
-        ProfileData.ProfileLevels = (byte)GetProfileNum();
+        ProfileData.Profilelevels = (byte)GetProfileNum();
 
         for (int p = 0; UseProfile > p; p++)
         {

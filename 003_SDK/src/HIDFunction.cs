@@ -490,7 +490,7 @@ class HIDFunction
                 NativeMethods.HidP_GetCaps(PreparsedData2, ref OpenCapabilities);
                 // The preparsed data is freed right after HidP_GetCaps, because OpenCapabilities
                 // already holds the copied values.
-                NativeMethods.HidD_FreePreparsedData(ref PreparsedData2);
+                NativeMethods.HidD_FreePreparsedData(PreparsedData2);
             }
         }
         catch (AccessViolationException)

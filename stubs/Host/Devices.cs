@@ -54,12 +54,9 @@ namespace Saitek.Devices
 
         public ProfileDevice(Device device)
         {
-            Device = device;
             handle = Hid.Open(device.LinkName);
             featureLength = Hid.GetCaps(handle).FeatureReportByteLength;
         }
-
-        public Device Device { get; }
 
         /// <summary>Sends data (report id first); 0 when the device took it. The call returns when it is done, so no timeout is left to wait.</summary>
         public int SetFeature(byte[] data, int timeout = 0)
@@ -153,7 +150,7 @@ namespace Saitek.Devices
             Caps caps = new Caps();
             HidD_GetPreparsedData(handle, ref data);
             HidP_GetCaps(data, ref caps);
-            HidD_FreePreparsedData(ref data);
+            HidD_FreePreparsedData(data);
             return caps;
         }
 
@@ -173,7 +170,7 @@ namespace Saitek.Devices
         public static extern int HidP_GetCaps(IntPtr PreparsedData, ref Caps Capabilities);
 
         [DllImport("hid.dll", SetLastError = true)]
-        public static extern bool HidD_FreePreparsedData(ref IntPtr PreparsedData);
+        public static extern bool HidD_FreePreparsedData(IntPtr PreparsedData);
 
         [DllImport("hid.dll", SetLastError = true)]
         public static extern bool HidD_SetFeature(IntPtr HidDeviceObject, byte[] ReportBuffer, uint ReportBufferLength);

@@ -24,21 +24,17 @@ namespace SaiNode.Schema.SD
 
 namespace Saitek.ProfileControl
 {
-    /// <summary>The control (usage id and band, with a direction for an axis) behind a programmable section.</summary>
+    /// <summary>The control (usage id and band) behind a programmable section; role and direction tell the editor how to show it.</summary>
     public class ControlAssignment
     {
         public ControlAssignment(uint id, int band, PersistRole.EnumRoleType role, Directional.AxisDirection direction = Directional.AxisDirection.None)
         {
             Id = id;
             Band = band;
-            Role = role;
-            Direction = direction;
         }
 
         public uint Id { get; }
         public int Band { get; }
-        public PersistRole.EnumRoleType Role { get; }
-        public Directional.AxisDirection Direction { get; }
     }
 
     public static class ProfileOperations
