@@ -3,6 +3,7 @@
 // stand-in's libraries (they are copied to the output with SDK).
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Threading;
 using SDK;
 
@@ -23,22 +24,29 @@ static class Program
             return;
         }
         API.SetUseDevice(0);
-
-        ManualResetEvent done = new ManualResetEvent(false);
-        API.SetDevicePercentageCallBack(p => { if (p >= 100) done.Set(); });
-        API.SetWriteDevicePercentageCallBack(p => { if (p >= 100) done.Set(); });
+        // The workers report progress through these callbacks; both must be set.
+        API.SetDevicePercentageCallBack(p => Console.WriteLine("Read {0}%", p));
+        API.SetWriteDevicePercentageCallBack(p => Console.WriteLine("Write {0}%", p));
 
         API.ReadProfile(1);
-        done.WaitOne();
+        Wait(API.ReadLowEndProfileBlock_Thread);
         Console.WriteLine("Read profile 1: report rate byte {0}", API.ProfileData.FullData[0][0]);
 
         API.ProfileData.ReportRate = 3;
-        done.Reset();
         API.WriteLowEndProfileBlock(0);
-        done.WaitOne();
+        Wait(API.WriteLowEndProfileBlock_Thread);
 
         byte stored = 0;
         API.ReadMemData(512, ref stored);
         Console.WriteLine("Wrote report rate index 3; the mouse now holds byte {0}", stored);
+    }
+
+    /// <summary>The profile workers run in the background; the next command waits for them.</summary>
+    static void Wait(BackgroundWorker worker)
+    {
+        while (worker.IsBusy)
+        {
+            Thread.Sleep(10);
+        }
     }
 }
