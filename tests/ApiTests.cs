@@ -127,7 +127,6 @@ public class ApiTests
         API.ProfileData.LEDZONE6Color_1_Red = 9;
         API.ProfileData.PropertyChangedWrite = false;
         Assert.True(SpinWait.SpinUntil(() => progress >= 100 && !API.WriteOnebyteProfile_Thread.IsBusy, 30000));
-        Thread.Sleep(100);
         Assert.Equal(9, Read(512 + API.LEDZONE6_Color_1_R));
     }
 
@@ -208,10 +207,9 @@ public class ApiTests
             API.CurrentApp = "";
             Assert.True(API.Enable_API_LinkProgram(true));
             Assert.True(SpinWait.SpinUntil(() => API.ProfileData.ProfileNum == 2, 10000));
-            // The switch then writes the levels byte and sleeps; the mouse answers one caller at a time.
-            Thread.Sleep(500);
+            byte current = 0;
+            Assert.True(SpinWait.SpinUntil(() => API.ReadMemData(0x94, ref current) && current == 0x32, 10000));
             API.Enable_API_LinkProgram(false);
-            Assert.Equal(0x32, Read(0x94));
         }
         finally
         {

@@ -8,9 +8,9 @@ using Xunit;
 
 /// <summary>
 /// Macro as API and the window use it: recording raw input, macro files, the device packet and key
-/// names by keyboard layout. All in one class, so the shared static state is used by one test at a
-/// time.
+/// names by keyboard layout. In the "Mouse" collection, as API's tests share the macro folders.
 /// </summary>
+[Collection("Mouse")]
 public class MacroTests
 {
     static readonly string[] Steps = { "Key down,A,0,Key down,30,False", "Key up,A,300,Key up,30,False" };
@@ -24,11 +24,6 @@ public class MacroTests
     static int[][] Mouse(int flags, int x, int y)
     {
         return new int[][] { new int[] { 0, 0, 0 }, new int[] { 0, flags, 0, 0, 0, x, y, 0 }, new int[6], new int[0] };
-    }
-
-    static void SetLan(short lan)
-    {
-        typeof(Macro).GetField("lan", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, lan);
     }
 
     [Fact]
@@ -110,10 +105,10 @@ public class MacroTests
         Assert.Equal("Y", Macro.RetuenKeyboardHScanCode(89, 0x15, 0, 0)[0]);
         Macro.LanguageSelect((IntPtr)1031);
         Assert.Equal("Z", Macro.RetuenKeyboardHScanCode(90, 0x15, 0, 0)[0]);
-        SetLan(1031);
+        Macro.Lan = 1031;
         Assert.Equal(new[] { "Y", "1D", "89", "2C" }, MainPage.Functions.RetuenKeyboardHScanCode(89, 0x2C, 0, 0));
         Macro.LanguageSelect((IntPtr)1041);
-        SetLan(1041);
+        Macro.Lan = 1041;
         Assert.Equal(new[] { "`", "B5" }, MainPage.Functions.RetuenKeyboardHScanCode(243, 0x29, 0, 0));
         Assert.Equal(new[] { "A", "Key up" }, Macro.GetKeyData(0x84));
         Assert.Equal(new[] { "Scroll Down", "Key up", "306", "132" }, Macro.GetMouseData(1024, -120));

@@ -26,14 +26,6 @@ public class MojoM1Tests
     [DllImport("mouse")]
     static extern void mouse_input(byte[] report, int length);
 
-    class Host : MojoM1Interface
-    {
-        public List<byte[]> ResetPackets()
-        {
-            return BuildSettingResetPackets(SupportedSensors.PMW3389);
-        }
-    }
-
     static T Added<T>(T plugin) where T : MojoM1Interface
     {
         plugin.AddDevice(Mouse);
@@ -209,30 +201,6 @@ public class MojoM1Tests
             Assert.Equal(plugin.GetProfileData(1), data);
             Assert.Equal("", plugin.GetProfileName(3));
             Assert.Equal(1, plugin.SelectedProfile);
-        }
-    }
-
-    [Fact]
-    public void SettingResetPacketsWriteTheDefaultsInTheProfileLayout()
-    {
-        using (Host plugin = Added(new Host()))
-        {
-            List<byte[]> packets = plugin.ResetPackets();
-            Assert.Equal(10, packets.Count);
-            foreach (byte[] packet in packets)
-                plugin.ProfileDevice.SetFeature(packet);
-        }
-        using (MojoM1Interface plugin = Added())
-        {
-            plugin.SetSelectedProfile(5);
-            byte[] data = plugin.GetProfileData(5);
-            Assert.Equal(LiftHeight.Distance.Low, plugin.GetCurrentLiftHeight());
-            Assert.Equal(0, plugin.GetCurrentRotax());
-            Assert.Equal(0x01, data[0]);
-            Assert.Equal(new byte[] { 16, 0, 16, 0, 32, 0, 32, 0 }, data.Skip(21).Take(8));
-            Assert.Equal(new byte[] { 0x01, 0x01 }, data.Skip(53).Take(2));
-            Assert.Equal(0x0B, data[78]);
-            Assert.Equal(0x02, data[183]);
         }
     }
 

@@ -190,10 +190,10 @@ partial class Macro
         MacroCount = Count;
         System.Windows.Forms.InputLanguageCollection Buffer = System.Windows.Forms.InputLanguage.InstalledInputLanguages;
         System.Windows.Forms.InputLanguage Buffer2 = System.Windows.Forms.InputLanguage.CurrentInputLanguage;
-        // The current keyboard layout is applied before recording, and its handle is kept in lan.
+        // The current keyboard layout is applied before recording, and its handle is kept in Lan.
         // Only the low 16 bits, the language id, are kept.
         LanguageSelect(Buffer2.Handle);
-        lan = (short)(int)System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle;
+        Lan = (short)(int)System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle;
         Time1 = 0;
         Time2 = 0;
         Time3 = 0;

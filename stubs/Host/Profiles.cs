@@ -18,7 +18,7 @@ namespace SaiNode.Schema.SD
 
     public static class Directional
     {
-        public enum AxisDirection { None, Down, Left, Up, Right }
+        public enum AxisDirection { None, Up, Right }
     }
 }
 

@@ -92,6 +92,7 @@ namespace Saitek.RATPro
         /// <summary>Builds the stored profile of the edited one: each section runs the command of its control.</summary>
         protected void GetProfilePackets(ProfileDoc profile, ISensorSettings sensorSettings, byte profileSlot, out Profile storedProfile)
         {
+            ProfileOperations.Document = profile;
             storedProfile = new Profile(sectionCount);
             storedProfile.Commands.AddRange(profile.CurrentProfile.Commands);
             foreach (KeyValuePair<int, ControlAssignment> section in ControlAssignments)

@@ -68,7 +68,7 @@ namespace MainPage
         /// </summary>
         internal unsafe static int[][] GetRawData(IntPtr lParam)
         {
-            int[][] Data = new int[][] { new int[3], new int[8], new int[6], new int[0] };
+            int[][] Data = new int[][] { new int[3], new int[8], new int[6], new int[1] };
             uint Size = 0;
             uint Header = (uint)(8 + 2 * IntPtr.Size);
             Macro.GetRawInputData((void*)lParam, Macro.RID_INPUT, null, &Size, Header);

@@ -44,9 +44,10 @@ namespace SDK
         static string[] BatS;
 
         /// <summary>
-        /// Pause in ms after a whole macro is sent in one feature report, as after the block writes.
+        /// Pause in ms after a whole macro is sent in one feature report, as WriteProfileBlock gives
+        /// the mouse to take in a full report.
         /// </summary>
-        public static int MacroWriteDelay = 70;
+        public static int MacroWriteDelay = 1000;
 
         /// <summary>
         /// Tells the mouse to take up the settings just written: control command 00.

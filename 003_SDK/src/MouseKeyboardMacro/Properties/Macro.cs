@@ -14,11 +14,7 @@ internal partial class Macro
 
    #region Lanauge & Keyboard
 
-    static short lan = 0;
-    /// <summary>
-    /// The language id kept in lan, for readers outside this class.
-    /// </summary>
-    internal static short Lan { get { return lan; } }
+    internal static short Lan = 0;
     /// <summary>
     /// The font family name that Functions.SetControl gives to the window's controls.
     /// </summary>

@@ -1,6 +1,3 @@
-using System.IO;
-using System.Reflection;
-
 namespace SDK.Properties
 {
     /// <summary>
@@ -11,12 +8,9 @@ namespace SDK.Properties
     {
         static byte[] Read(string Name)
         {
-            using (Stream s = Assembly.GetExecutingAssembly().GetManifestResourceStream("SDK.Resources." + Name))
-            using (MemoryStream m = new MemoryStream())
-            {
-                s.CopyTo(m);
-                return m.ToArray();
-            }
+            byte[] Data = null;
+            API.ExtractResFile("SDK.Resources." + Name, ref Data);
+            return Data;
         }
 
         internal static byte[] MacroDefault { get { return Read("MacroDefault.bin"); } }
