@@ -15,12 +15,11 @@ public class ApiTests
 {
     const string Mouse = @"\\?\HID#VID_0738&PID_0C13&MI_03#7&2A0C5E1B&0&0000#{4d1e55b2-f16f-11cf-88cb-001111000030}";
     const string Other = @"\\?\HID#VID_046D&PID_C077#6&1&0000#{378de44c-56ef-11d1-bc8c-00a0c91405dd}";
-    static int progress;
-
     public ApiTests()
     {
         SynchronizationContext.SetSynchronizationContext(null);
-        API.SetWriteDevicePercentageCallBack(p => progress = Math.Max(progress, p));
+        API.SetDevicePercentageCallBack(p => { });
+        API.SetWriteDevicePercentageCallBack(p => { });
         API.Set_Device_ID(new[] { "0738" }, new[] { "0C13" });
         int count = 0;
         API.ListDevice(ref count);
@@ -32,7 +31,6 @@ public class ApiTests
         API.ProfileTempData.FullData = new API.ProfileStData().FullData;
         API.ProfileData.Profilelevels = API.ProfileTempData.Profilelevels = 0x10;
         API.ProfileData.PropertyChangedWrite = false;
-        progress = 0;
     }
 
     static int[][] Raw(int[] mouse, params int[] vendor)
@@ -126,7 +124,7 @@ public class ApiTests
         API.ProfileData.PropertyChangedWrite = true;
         API.ProfileData.LEDZONE6Color_1_Red = 9;
         API.ProfileData.PropertyChangedWrite = false;
-        Assert.True(SpinWait.SpinUntil(() => progress >= 100 && !API.WriteOnebyteProfile_Thread.IsBusy, 30000));
+        DeviceTests.Done(API.WriteOnebyteProfile_Thread);
         Assert.Equal(9, Read(512 + API.LEDZONE6_Color_1_R));
     }
 

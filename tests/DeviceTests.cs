@@ -10,30 +10,24 @@ using Xunit;
 [Collection("Mouse")]
 public class DeviceTests
 {
-    static int progress;
-
     public DeviceTests()
     {
-        // Progress then comes on pool threads, not on the runner's context the test blocks.
+        // Progress and completions then come on pool threads, not on the runner's context the test blocks.
         SynchronizationContext.SetSynchronizationContext(null);
-        API.SetDevicePercentageCallBack(Progress);
-        API.SetWriteDevicePercentageCallBack(Progress);
-        API.SetResetDevicePercentageCallBack(Progress);
-        progress = 0;
+        API.SetDevicePercentageCallBack(p => { });
+        API.SetWriteDevicePercentageCallBack(p => { });
+        API.SetResetDevicePercentageCallBack(p => { });
     }
 
-    static void Progress(int p)
+    /// <summary>
+    /// Waits until the worker that the last call started has run its completion handlers: this one
+    /// is added after API's own, and handlers run in the order they were added.
+    /// </summary>
+    internal static void Done(BackgroundWorker worker)
     {
-        lock (typeof(DeviceTests))
-            progress = Math.Max(progress, p);
-    }
-
-    /// <summary>Waits until a worker has reported 100 and every worker is idle.</summary>
-    static void Done()
-    {
-        BackgroundWorker[] workers = { API.ReadOnebyteProfile_Thread, API.ReadLowEndProfileBlock_Thread, API.ReadProfileBlock_Thread, API.WriteOnebyteProfile_Thread, API.WriteProfileBlock_Thread, API.WriteLowEndProfileBlock_Thread, API.Write_MEM_BLOCK_Thread, API.ResetLowEndAllProfiles_Thread };
-        Assert.True(SpinWait.SpinUntil(() => progress >= 100 && !workers.Any(w => w.IsBusy), 60000));
-        progress = 0;
+        ManualResetEventSlim completed = new ManualResetEventSlim();
+        worker.RunWorkerCompleted += (s, e) => completed.Set();
+        Assert.True(completed.Wait(60000));
     }
 
     static void Choose()
@@ -133,12 +127,12 @@ public class DeviceTests
         API.WriteMemData(512 + 1500, 0x22);
 
         Assert.True(API.ReadProfile(1));
-        Done();
+        Done(API.ReadLowEndProfileBlock_Thread);
         Assert.Equal(0x11, API.ProfileData.FullData[0][5]);
         Assert.Equal(0x22, API.ProfileData.FullData[0][1500]);
 
         Assert.True(API.ReadOnebyteProfile(1));
-        Done();
+        Done(API.ReadOnebyteProfile_Thread);
         Assert.Equal(0x11, API.ProfileData.FullData[0][5]);
         Assert.Equal(0x22, API.ProfileTempData.FullData[0][1500]);
     }
@@ -157,18 +151,18 @@ public class DeviceTests
     {
         Choose();
         API.ReadProfile(1);
-        Done();
+        Done(API.ReadLowEndProfileBlock_Thread);
 
         API.ProfileData.FullData[0][10] = 0x44;
         API.ProfileData.FullData[0][2000] = 0x45;
         Assert.True(API.WriteLowEndProfileBlock(0));
-        Done();
+        Done(API.WriteLowEndProfileBlock_Thread);
         Assert.Equal(0x44, Read(512 + 10));
         Assert.Equal(0x45, Read(512 + 2000));
 
         API.ProfileData.FullData[0][11] = 0x46;
         Assert.True(API.WriteOnebyteProfile());
-        Done();
+        Done(API.WriteOnebyteProfile_Thread);
         Assert.Equal(0x46, Read(512 + 11));
 
         // A device with 2054-byte reports takes the whole profile in one.
@@ -176,7 +170,7 @@ public class DeviceTests
         API.ProfileData.FullData[0][12] = 0x47;
         API.ProfileData.FullData[0][1999] = 0x48;
         Assert.True(API.WriteProfileBlock(0));
-        Done();
+        Done(API.WriteProfileBlock_Thread);
         Choose();
         Assert.Equal(0x47, Read(512 + 12));
         Assert.Equal(0x48, Read(512 + 1999));
@@ -189,7 +183,7 @@ public class DeviceTests
         API.ProfileDefaultData.FullData[0][100] = 0x61;
         API.ProfileDefaultData.FullData[0][30000] = 0x62;
         Assert.True(API.Write_MEM_BLOCK(1));
-        Done();
+        Done(API.Write_MEM_BLOCK_Thread);
         Assert.Equal(0x61, Read(100));
         Assert.Equal(0x62, Read(30000));
 
@@ -204,7 +198,7 @@ public class DeviceTests
         Choose();
         API.ProfileDefaultData.FullData[4][7] = 0x71;
         Assert.True(API.ResetLowEndAllProfiles(new byte[] { 5, 1 }));
-        Done();
+        Done(API.ResetLowEndAllProfiles_Thread);
         Assert.Equal(0x71, Read(512 + 4 * API.ProfileMemSize + 7));
         Assert.Equal(0x50, Read(0x94));
     }

@@ -41,12 +41,14 @@ static class Program
         Console.WriteLine("Wrote report rate index 3; the mouse now holds byte {0}", stored);
     }
 
-    /// <summary>The profile workers run in the background; the next command waits for them.</summary>
+    /// <summary>
+    /// The profile workers run in the background; the next command waits until the worker's
+    /// completion handlers have run (this one is added after API's own, and runs after them).
+    /// </summary>
     static void Wait(BackgroundWorker worker)
     {
-        while (worker.IsBusy)
-        {
-            Thread.Sleep(10);
-        }
+        ManualResetEvent completed = new ManualResetEvent(false);
+        worker.RunWorkerCompleted += (s, e) => completed.Set();
+        completed.WaitOne();
     }
 }
