@@ -154,6 +154,14 @@ public class ApiTests
         }
     }
 
+    /// <summary>One 128-byte half of a macro slot, as the mouse holds it.</summary>
+    static byte[] MacroHalf(byte slot, byte half)
+    {
+        Assert.True(API.SendCommand(new byte[] { 0x0C, 0xC6, 0x00, slot, half }));
+        Assert.True(API.GetCommand(out byte[] reply));
+        return reply.Skip(5).Take(128).ToArray();
+    }
+
     [Fact]
     public void AMacroFileGoesToTheMouseAndItsButton()
     {
@@ -163,6 +171,11 @@ public class ApiTests
         API.MacroCacheFolder = folder + "Cache/";
         try
         {
+            // The profiles come from the mouse first, profile 0 of 1 current.
+            API.WriteMemData(0x94, 0x10);
+            API.ReadProfile(1);
+            DeviceTests.Done(API.ReadLowEndProfileBlock_Thread);
+
             Assert.True(API.CreateNewMacroFile("Fire"));
             API.ProfileData.Macro1DataFile = "Fire";
             Assert.Equal("Fire", API.ProfileData.Macro1Name);
@@ -170,9 +183,13 @@ public class ApiTests
             Assert.Equal("Fire", API.ProfileData.B1_Key_Name);
 
             // The mouse holds macro slot 0: repeat once, one step-less packet.
-            Assert.True(API.SendCommand(new byte[] { 0x0C, 0xC6, 0x00, 0, 0 }));
-            Assert.True(API.GetCommand(out byte[] reply));
-            Assert.Equal(new byte[] { 8, 1, 1, 0, 0 }, reply.Skip(5).Take(5));
+            Assert.Equal(new byte[] { 8, 1, 1, 0, 0 }, MacroHalf(0, 0).Take(5));
+
+            // 60 steps make a 245-byte packet: slot 1 gets both 128-byte halves.
+            string[] lines = Enumerable.Repeat("Key down,A,0,Key down,30,False", 60).Concat(new[] { "Repeat,1,With_Delay,1" }).ToArray();
+            File.WriteAllLines(folder + "Combo" + API.MacroExt, lines);
+            API.ProfileData.Macro2DataFile = "Combo";
+            Assert.Equal(API.Loadmacrofile(lines), MacroHalf(1, 0).Concat(MacroHalf(1, 1)).Take(245));
         }
         finally
         {

@@ -124,17 +124,17 @@ public class DeviceTests
     {
         Choose();
         API.WriteMemData(512 + 5, 0x11);
-        API.WriteMemData(512 + 1500, 0x22);
+        API.WriteMemData(512 + API.ProfileMemSize + 1500, 0x22);
 
-        Assert.True(API.ReadProfile(1));
+        Assert.True(API.ReadProfile(2));
         Done(API.ReadLowEndProfileBlock_Thread);
         Assert.Equal(0x11, API.ProfileData.FullData[0][5]);
-        Assert.Equal(0x22, API.ProfileData.FullData[0][1500]);
+        Assert.Equal(0x22, API.ProfileData.FullData[1][1500]);
 
-        Assert.True(API.ReadOnebyteProfile(1));
+        Assert.True(API.ReadOnebyteProfile(2));
         Done(API.ReadOnebyteProfile_Thread);
         Assert.Equal(0x11, API.ProfileData.FullData[0][5]);
-        Assert.Equal(0x22, API.ProfileTempData.FullData[0][1500]);
+        Assert.Equal(0x22, API.ProfileTempData.FullData[1][1500]);
     }
 
     [Fact]

@@ -26,19 +26,45 @@ public class MacroTests
         return new int[][] { new int[] { 0, 0, 0 }, new int[] { 0, flags, 0, 0, 0, x, y, 0 }, new int[6], new int[0] };
     }
 
-    [Fact]
-    public void RecordMacroGivesNamedStepsWithDelays()
+    /// <summary>One raw-input event for API's recorder, with delays and no moves; events come 30 ms apart.</summary>
+    static bool Record(int[][] rows)
     {
-        Macro.initKeyDatax();
-        Macro.StartRecord(0);
-        Macro.Macrox down = Macro.RecordMacro(Keyboard(0, 0x1E, 65))[0];
+        bool step = API.RawInput_Record_Mouse_Keyboard(rows, true, false, "0", false);
         Thread.Sleep(30);
-        Macro.Macrox up = Macro.RecordMacro(Keyboard(1, 0x1E, 65))[0];
-        Macro.Macrox click = Macro.RecordMacro(Mouse(1, 0, 0))[0];
-        Assert.Equal(new[] { "A", "Key down", "0", "1E", "65", null }, new[] { down.Button, down.Action, down.No, down.Kcode, down.VisualKcode, down.Delay });
-        Assert.Equal(new[] { "A", "Key up", "1" }, new[] { up.Button, up.Action, up.No });
-        Assert.True(int.Parse(up.Delay) >= 30);
-        Assert.Equal(new[] { "Left Click", "Key down", "2", "12D" }, new[] { click.Button, click.Action, click.No, click.Kcode });
+        return step;
+    }
+
+    [Fact]
+    public void RecordingThroughAPIGivesNamedStepsWithTheDelaysBetweenThem()
+    {
+        API.MacroUIData.Clear();
+        Assert.False(Record(Keyboard(0, 0x30, 66)));
+        API.Enable_Macro_Record = true;
+        try
+        {
+            // A move before the first key is no step, and the first key then has no delay before it.
+            Assert.False(Record(Mouse(0, 5, -3)));
+            Assert.True(Record(Keyboard(0, 0x30, 66)) & Record(Keyboard(1, 0x30, 66)) & Record(Keyboard(0, 0x2E, 67)) & Record(Keyboard(1, 0x2E, 67)));
+            Assert.Equal(new[] { "B", "B", "C", "C" }, API.MacroUIData.Select(d => d.KeyOrDelay));
+            Assert.Equal(new[] { "Key down", "Key up", "Key down", "Key up" }, API.MacroUIData.Select(d => d.DownOrUp));
+            Assert.Equal("48", API.MacroUIData[0].ScanCode);
+            Assert.All(API.MacroUIData.Take(3), d => Assert.InRange(int.Parse(d.ms), 30, 1000));
+            Assert.Equal("0", API.MacroUIData[3].ms);
+
+            // Off and on again: the next steps are added after those in the list.
+            API.Enable_Macro_Record = false;
+            Assert.False(Record(Mouse(0, 5, -3)));
+            API.Enable_Macro_Record = true;
+            Assert.True(Record(Mouse(1, 0, 0)) & Record(Mouse(2, 0, 0)));
+            Assert.Equal(new[] { "Left Click", "Left Click" }, API.MacroUIData.Skip(4).Select(d => d.KeyOrDelay));
+            Assert.Equal("301", API.MacroUIData[5].ScanCode);
+            Assert.InRange(int.Parse(API.MacroUIData[4].ms), 30, 1000);
+        }
+        finally
+        {
+            API.Enable_Macro_Record = false;
+            API.MacroUIData.Clear();
+        }
     }
 
     [Fact]

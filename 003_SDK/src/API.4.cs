@@ -1273,18 +1273,17 @@ public partial class API
      #endregion
 
      #region Profile, DC, macro size
-        /// <summary>
-        /// This is the profile block plus UseMacro macro blocks of MacroSize each. Static
-        /// initializers run in text order, so MacroSize and UseMacro are read here before their own
-        /// initializers in this file have run.
-        /// </summary>
-        public static int ProfileSize = ProfileMemSize + (MacroSize * UseMacro); //all size
      public static int MacroSize = ProfileMemSize;//single macro size
         /// <summary>
         /// Gives the number of macro slots, numbered 0 to 25. MacroNDataAddress below exists for
         /// each of them.
         /// </summary>
         public static int UseMacro = 26;//serual is 0 to 25 by now
+        /// <summary>
+        /// This is the profile block plus UseMacro macro blocks of MacroSize each. Static
+        /// initializers run in text order, so it comes after those of MacroSize and UseMacro.
+        /// </summary>
+        public static int ProfileSize = ProfileMemSize + (MacroSize * UseMacro); //all size
      #endregion
 
      #region Address Mapping

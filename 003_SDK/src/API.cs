@@ -288,10 +288,10 @@ public partial class API
                 }
 
                 // Profile memory starts at address 512, and each byte is read one at a time.
-                ReadMemData(512 + p * ProfileSize + i, ref ProfileData.FullData[p][i], true);
+                ReadMemData(512 + p * ProfileMemSize + i, ref ProfileData.FullData[p][i], true);
                 ProfileTempData.FullData[p][i] = ProfileData.FullData[p][i];
 
-                ReadOnebyteProfile_Thread.ReportProgress((int)(((i + 1) + p * ProfileSize) * 100.0 / (ProfileMemSize * UseProfile)));
+                ReadOnebyteProfile_Thread.ReportProgress((int)(((i + 1) + p * ProfileMemSize) * 100.0 / (ProfileMemSize * UseProfile)));
 
                 // ThreadFlag is set when a new read is requested while this one is busy. Setting p
                 // to -1 and breaking makes the loop restart from profile 0 after p++.
@@ -645,9 +645,8 @@ public partial class API
                     }
 
                     ProfileTempData.FullData[p][i] = ProfileData.FullData[p][i];
-                    // This address uses ProfileMemSize as the stride between profiles, while the
-                    // byte-by-byte reader uses ProfileSize. The two agree only when those sizes
-                    // are equal.
+                    // This address uses ProfileMemSize as the stride between profiles, as the
+                    // byte-by-byte reader does.
                     WriteMemData(512 + p * ProfileMemSize + i, ProfileData.FullData[p][i], true);
                 }
             }

@@ -533,9 +533,10 @@ namespace SDK
             }
                             
             // The stopwatch starts on the first event after recording is enabled. Delays are
-            // measured from that point.
+            // measured from that point, and the steps are counted on from those in MacroUIData.
             if (Enable_Macro_Record == true && Macro.Watchtime.IsRunning == false)
             {
+                Macro.StartRecord(MacroUIData.Count);
                 Macro.Watchtime.Reset();
                 Macro.Watchtime.Start();
             }
@@ -987,13 +988,13 @@ namespace SDK
                     SetFeature(Buffer, 70);
                     GetFeature(out Buffer, Current_Lift_cut_off);
 
-                    // This returns true as soon as the first half is acknowledged, so the second
-                    // half is only sent when the first read-back fails.
-                    if (System.Convert.ToInt16(Buffer[0]) == ReportID && System.Convert.ToInt16(Buffer[1]) == WheelUpParameter3 && System.Convert.ToInt16(Buffer[2]) == LEDZONE1_Color_2_B && System.Convert.ToInt16(Buffer[3]) == 1)
+                    // Both halves are sent; a half that is not acknowledged ends with false.
+                    if (!(System.Convert.ToInt16(Buffer[0]) == ReportID && System.Convert.ToInt16(Buffer[1]) == WheelUpParameter3 && System.Convert.ToInt16(Buffer[2]) == LEDZONE1_Color_2_B && System.Convert.ToInt16(Buffer[3]) == 1))
                     {
-                        return true;
+                        return false;
                     }
                 }
+                return true;
                 
             }
             else
