@@ -118,6 +118,58 @@ public class ApiTests
     }
 
     [Fact]
+    public void LightingTimesAndProfileCountsAreAnnouncedUnderTheirOwnNames()
+    {
+        API.WriteMemData(0x94, 0x10);
+        string[] names = new[] { 1, 3, 4, 5, 6, 7, 8, 9, 10 }.SelectMany(z => new[] { "LEDZONE" + z + "METHOD", "LEDZONE" + z + "TimeforStep" }).Concat(new[] { "SleepModeTime", "ProfileMax" }).ToArray();
+        List<string> changed = new List<string>();
+        PropertyChangedEventHandler h = (s, e) => changed.Add(e.PropertyName);
+        API.ProfileData.PropertyChanged += h;
+        try
+        {
+            foreach (string name in names)
+            {
+                var property = typeof(API.ProfileStData).GetProperty(name);
+                property.SetValue(API.ProfileData, Convert.ChangeType(2, property.PropertyType));
+            }
+        }
+        finally
+        {
+            API.ProfileData.PropertyChanged -= h;
+        }
+        Assert.Subset(new HashSet<string>(changed), new HashSet<string>(names));
+    }
+
+    [Fact]
+    public void DpiLevelCountKeepsTheLevelAndSniperSpeedsReadBackInUserUnits()
+    {
+        // Four levels, the third current; then six levels, then two.
+        API.ProfileData.DPILevels = new byte[] { 4, 3 };
+        API.ProfileData.DPI_Max_Level = 6;
+        Assert.Equal(new byte[] { 6, 3 }, API.ProfileData.DPILevels);
+        API.ProfileData.DPI_Max_Level = 2;
+        Assert.Equal(new byte[] { 2, 2 }, API.ProfileData.DPILevels);
+
+        // Sensor 66, as a profile read leaves it, counts one step less than the window shows.
+        int step = API.DPIStep;
+        API.SensorID = 66;
+        API.DPIStep = 100;
+        try
+        {
+            API.ProfileData.SniperDPIX_User = 400;
+            API.ProfileData.SniperDPIY_User = 300;
+            Assert.Equal(new byte[] { 3, 0, 2, 0 }, Row.Skip(API.SniperX_Low).Take(4));
+            Assert.Equal(400, API.ProfileData.SniperDPIX_User);
+            Assert.Equal(300, API.ProfileData.SniperDPIY_User);
+        }
+        finally
+        {
+            API.SensorID = 0;
+            API.DPIStep = step;
+        }
+    }
+
+    [Fact]
     public void WithPropertyChangedWriteOnAChangeReachesTheMouse()
     {
         API.WriteMemData(512 + API.LEDZONE6_Color_1_R, 0);
@@ -185,6 +237,10 @@ public class ApiTests
             // The mouse holds macro slot 0: repeat once, one step-less packet.
             Assert.Equal(new byte[] { 8, 1, 1, 0, 0 }, MacroHalf(0, 0).Take(5));
 
+            // Macro 7 from a short array reaches slot 6 padded with zeros.
+            API.ProfileData.Macro7Data = new byte[] { 8, 2, 1, 0, 0 };
+            Assert.Equal(new byte[] { 8, 2, 1, 0, 0, 0 }, MacroHalf(6, 0).Take(6));
+
             // 60 steps make a 245-byte packet: slot 1 gets both 128-byte halves.
             string[] lines = Enumerable.Repeat("Key down,A,0,Key down,30,False", 60).Concat(new[] { "Repeat,1,With_Delay,1" }).ToArray();
             File.WriteAllLines(folder + "Combo" + API.MacroExt, lines);
@@ -224,6 +280,12 @@ public class ApiTests
             Assert.True(SpinWait.SpinUntil(() => API.ProfileData.ProfileNum == 2, 10000));
             byte current = 0;
             Assert.True(SpinWait.SpinUntil(() => API.ReadMemData(0x94, ref current) && current == 0x32, 10000));
+
+            // Enabled again, the first watcher stops and the new one goes on.
+            BackgroundWorker first = API.LinkProgram;
+            Assert.True(API.Enable_API_LinkProgram(true));
+            Assert.True(SpinWait.SpinUntil(() => !first.IsBusy, 10000));
+            Assert.True(API.LinkProgram.IsBusy);
             API.Enable_API_LinkProgram(false);
         }
         finally
@@ -259,6 +321,8 @@ public class ApiTests
         Assert.Equal("Fire", API.ProfileData.ProfileName);
         API.ProfileData.ProfileName = "Eisbär";
         Assert.Equal("Eisbär", API.GettheNameString(Row.Skip(API.ProfileNameAdd).Take(30).ToArray()));
+        API.ProfileData.ProfileName = "Sixteen letters!";
+        Assert.Equal("Sixteen letters", API.ProfileData.ProfileName);
     }
 
     [Fact]

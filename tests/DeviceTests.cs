@@ -48,6 +48,10 @@ public class DeviceTests
     [Fact]
     public void ListsTheMouseThroughTheFilterAndChoosesIt()
     {
+        // Each device's ids in update mode come after the caller's own.
+        Assert.True(API.Set_Device_ID(new[] { "0C45", "12CF" }, new[] { "7045", "0475" }));
+        Assert.Equal(new[] { "0C45", "12CF", "12CF", "12CF" }, API.Get_Device_VID());
+        Assert.Equal(new[] { "7045", "0475", "F00D", "F010" }, API.Get_Device_PID());
         Assert.True(API.Set_Device_ID(new[] { "0738" }, new[] { "0C13" }));
         Assert.Equal(new[] { "0738", "12CF" }, API.Get_Device_VID());
         Assert.Equal(new[] { "0C13", "F00C" }, API.Get_Device_PID());
@@ -100,6 +104,11 @@ public class DeviceTests
         Assert.Equal(0x33, value);
         Assert.True(API.ReadSenMemData(0, ref value));
         Assert.Equal(71, value);
+
+        // A device that does not answer: reads and writes give false.
+        API.UseDevice = @"\\?\HID#VID_046D&PID_C077#6&1&0000#{378de44c-56ef-11d1-bc8c-00a0c91405dd}";
+        Assert.False(API.ReadMemData(5, ref value));
+        Assert.False(API.WriteMemData(5, 1));
     }
 
     [Fact]

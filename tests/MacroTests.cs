@@ -138,6 +138,8 @@ public class MacroTests
         Assert.Equal(new[] { "`", "B5" }, MainPage.Functions.RetuenKeyboardHScanCode(243, 0x29, 0, 0));
         Assert.Equal(new[] { "A", "Key up" }, Macro.GetKeyData(0x84));
         Assert.Equal(new[] { "Scroll Down", "Key up", "306", "132" }, Macro.GetMouseData(1024, -120));
+        Macro.LanguageSelect((IntPtr)2070);
+        Assert.Equal(new[] { "´", "30", "186", "1B" }, Macro.RetuenKeyboardHScanCode(186, 0x1B, 0, 0));
     }
 
     [Fact]

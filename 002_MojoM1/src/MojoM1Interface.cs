@@ -379,9 +379,9 @@ namespace MojoM1
 				{
 					byte[] nameData = new byte[NAME_SIZE];
 
-					int length = Math.Min(126, profileName.Length);
+					int length = Math.Min(126 / sizeof(UInt16), profileName.Length);
 					// nameData[0] holds the length in bytes, two per UTF-16 character, with at
-					// most 126 characters counted.
+					// most 126 bytes counted.
 					nameData[0] = (byte)(length * sizeof(UInt16));
 					
 					ProfileStrings.SetString(nameData, 1, profileName);
@@ -401,6 +401,7 @@ namespace MojoM1
 			}
 			catch
 			{
+				result = false;
 				MessageBox.Show(string.Empty, Localize.ProfileNameNotSetException);
 			}
 
@@ -1203,6 +1204,11 @@ namespace MojoM1
 				m_rawInputDevice.Dispose();
 				m_rawInputDevice = null;
 			}
+			if (m_rawInputDevice2 != null)
+			{
+				m_rawInputDevice2.Dispose();
+				m_rawInputDevice2 = null;
+			}
 			
 			base.Dispose();
 		}
@@ -1215,6 +1221,8 @@ namespace MojoM1
 			{
 				try
 				{
+					if (m_rawInputDevice != null)
+						m_rawInputDevice.Dispose();
 					m_rawInputDevice = new RawInputDevice(e.Device.LinkName);
 					m_rawInputDevice.HidDataReceived += Event_HidDataReceived;
 					m_rawInputDevice.StartListenInput();
@@ -1232,6 +1240,8 @@ namespace MojoM1
 			{
 				try
 				{
+					if (m_rawInputDevice2 != null)
+						m_rawInputDevice2.Dispose();
 					m_rawInputDevice2 = new RawInputDevice(e.Device.LinkName);
 					m_rawInputDevice2.HidDataReceived += Event_HidDataReceived;
 					m_rawInputDevice2.StartListenInput();

@@ -383,7 +383,7 @@ public partial class API {
                     FullData[ProfileNum][Macro7DataAddress + i] = value[i];
                 }
 
-                SetMacroData((byte)(ProfileNum * UseMacro + 6), value);
+                SetMacroData((byte)(ProfileNum * UseMacro + 6), Newdata);
                 // Macro 7 uses offset 6 and binds button 7.
                 WriteButtonFunction(7, "Macro", ProfileNum * UseMacro + 6, 0);
                 #endregion

@@ -44,8 +44,7 @@ public partial class API
             Retry++;
             byte[] Feature_report;//get this report back
 
-            // If GetFeature itself fails, the loop ends at once with ErrorData, and the result is
-            // true rather than false.
+            // If GetFeature itself fails, the loop ends at once with ErrorData and false.
             if (GetFeature(out Feature_report, 12))// get data, true mean feature report was get something
             {
                 // The full echo carries the three address bytes, and the value follows at index 6.
@@ -91,7 +90,7 @@ public partial class API
             else//Send wrong
             {
                 MemData = ErrorData;//0xff;
-                return true;
+                return false;
 
             }
         } while (Retry < 50);//Buffer buffer 
@@ -163,7 +162,7 @@ public partial class API
             else
             {
                 MemData = ErrorData;//0xff;
-                return true;
+                return false;
 
             }
         } while (Retry < 50);
@@ -241,7 +240,7 @@ public partial class API
             else
             {
                 MemData = ErrorData;//0xff;
-                return true;
+                return false;
             }
         }
         else
@@ -345,7 +344,7 @@ public partial class API
             else
             {
                 MemData = ErrorData;//0xff;
-                return true;
+                return false;
             }
         }
         else
@@ -413,7 +412,7 @@ public partial class API
             else
             {
                 MemData = ErrorData;//0xff;
-                return true;
+                return false;
             }
         }
         else

@@ -544,9 +544,8 @@ partial class API
 		{
 			FW = array[4];
 		}
-		// This returns true even when no try matched. Callers cannot tell a fresh value from an
-		// untouched one.
-		return true;
+		// False when no try matched, and FW is then left untouched.
+		return array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3;
 	}
 	public static bool Quasatia_Get_Dongle_FW_Ver(ref byte FW)
 	{
@@ -584,7 +583,7 @@ partial class API
 		{
 			FW = array[4];
 		}
-		return true;
+		return array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3;
 	}
 	public static bool Quasatia_Get_RF_FW_Ver(ref byte FW)
 	{
@@ -622,7 +621,7 @@ partial class API
 		{
 			FW = array[4];
 		}
-		return true;
+		return array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3;
 	}
 	public static bool GalsaFen_Get_FW_Ver(ref int FW)
 	{
@@ -1018,11 +1017,11 @@ partial class API
 	}
 	private static void LinkProgram_Thread_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 	{
-		// The loop polls the foreground window every 2 seconds. It stops when cancellation is
-		// requested or the device is deselected.
+		// The loop polls the foreground window every 2 seconds. It stops when cancellation of this
+		// worker is requested or the device is deselected.
 		for (; ; )
 		{
-			if (API.LinkProgram.CancellationPending || UseDevice == "")
+			if (((System.ComponentModel.BackgroundWorker)sender).CancellationPending || UseDevice == "")
 			{
 				e.Result = false;
 				break;
@@ -1052,12 +1051,13 @@ partial class API
 						API.CurrentApp = linkProfileData[0];
 					}
 				}
-				// Exceptions skip this sleep. For example, if the foreground process has already
-				// exited, the loop polls again straight away.
 				System.Threading.Thread.Sleep(2000);
 			}
 			catch (System.SystemException)
 			{
+				// For example, the foreground process has already exited: the next poll also
+				// comes after 2 seconds.
+				System.Threading.Thread.Sleep(2000);
 			}
 		}
 	}

@@ -384,7 +384,7 @@ public partial class API
                          Profilelevels = Convert.ToByte(ProfileLevels[1] + (value * 16));
                          if (ReadOnebyte != Convert.ToByte(ProfileLevels[1] + (value * 16)))
                          {
-                             OnPropertyChanged("ProfileNum");
+                             OnPropertyChanged("ProfileMax");
                              // The device takes the profile number 1-based, hence the + 1 on the
                              // 0-based low nibble.
                              API.WriteProfileLEVEL(ProfileLevels[0], (ProfileLevels[1] + 1));
@@ -630,9 +630,7 @@ public partial class API
                      {
                          FullData[ProfileNum][3] = Convert.ToByte(value % LEDZONE2_Color_5_Brightness);
                          FullData[ProfileNum][4] = Convert.ToByte(value / LEDZONE2_Color_5_Brightness);
-                         // The notification name differs from the property name, so bindings to
-                         // SleepModeTime are not refreshed by it.
-                         OnPropertyChanged("SleepModeTimeofLowByte");
+                         OnPropertyChanged("SleepModeTime");
                      }
                  }
 
@@ -859,12 +857,13 @@ public partial class API
                          byte LevelMax = value;
                          if (LevelMax > 8) { LevelMax = 8; }
                          // When the current level is not below the new count, the level is pulled
-                         // down to that count before the byte is rebuilt.
+                         // down to that count before the byte is rebuilt, with the 1-based level
+                         // stored minus one as DPILevels stores it.
                          if (DPI_Level >= LevelMax)
                          {
-                             DPI_Level = LevelMax; LevelMax -= 1;
+                             DPI_Level = LevelMax;
                          }
-                         FullData[ProfileNum][19] = Convert.ToByte(DPI_Level + (LevelMax * 16));
+                         FullData[ProfileNum][19] = Convert.ToByte(DPI_Level - 1 + (LevelMax * 16));
                          OnPropertyChanged("DPI_Max_Level");
                      }
                  }

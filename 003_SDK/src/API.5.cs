@@ -67,11 +67,10 @@ public partial class API
                 // Integer division drops any remainder. With a DPIStep of 100, an input of 1250 is
                 // stored as step 12 and reads back as 1200. A DPIStep of zero throws
                 // DivideByZeroException in this setter.
-                FullData[ProfileNum][SniperX_Low] = (byte)UpdateUIDatatoSensor(value/ DPIStep % LEDZONE2_Color_5_Brightness);
-                // Here the two byte parts are each passed through UpdateUIDatatoSensor one at a
-                // time. In the other _User setters, the whole step count is converted before it is
+                FullData[ProfileNum][SniperX_Low] = (byte)(UpdateUIDatatoSensor(value/ DPIStep) % LEDZONE2_Color_5_Brightness);
+                // As in the other _User setters, the whole step count is converted before it is
                 // split.
-                FullData[ProfileNum][SniperX_High] = (byte)UpdateUIDatatoSensor(value/ DPIStep/ LEDZONE2_Color_5_Brightness);
+                FullData[ProfileNum][SniperX_High] = (byte)(UpdateUIDatatoSensor(value/ DPIStep)/ LEDZONE2_Color_5_Brightness);
                 UpdateSniperButton();
                 // Only "SniperDPIX_User" is raised, not "SniperDPIX". A binding to the unscaled
                 // property is not refreshed by this setter.
@@ -102,8 +101,8 @@ public partial class API
             get { return UpdateSensorDatatoUI(FullData[ProfileNum][SniperY_Low] + FullData[ProfileNum][SniperY_High] * LEDZONE2_Color_5_Brightness) * DPIStep; }
             set
             {
-                FullData[ProfileNum][SniperY_Low] = (byte)UpdateUIDatatoSensor(value / DPIStep % LEDZONE2_Color_5_Brightness);
-                FullData[ProfileNum][SniperY_High] = (byte)UpdateUIDatatoSensor(value / DPIStep / LEDZONE2_Color_5_Brightness);
+                FullData[ProfileNum][SniperY_Low] = (byte)(UpdateUIDatatoSensor(value / DPIStep) % LEDZONE2_Color_5_Brightness);
+                FullData[ProfileNum][SniperY_High] = (byte)(UpdateUIDatatoSensor(value / DPIStep) / LEDZONE2_Color_5_Brightness);
                 UpdateSniperButton();
                 OnPropertyChanged("SniperDPIY_User");
             }

@@ -959,9 +959,7 @@ public partial class API
             set
             {
                 FullData[ProfileNum][LEDZONE1Method] = value;
-                // The name raised here is "LEDZONE1Method", not the property's own name, so
-                // bindings must listen for that string.
-                OnPropertyChanged("LEDZONE1Method");
+                OnPropertyChanged("LEDZONE1METHOD");
             }
         }
         /// <summary>
@@ -979,8 +977,7 @@ public partial class API
                 // Values above 65535 are truncated to their low 16 bits.
                 FullData[ProfileNum][LEDZONE1_Time_Step_Low] = (byte)(value & 0xFF);
                 FullData[ProfileNum][LEDZONE1_Time_Step_High] = (byte)(value >> 8);
-                // The name raised is "LEDZONE1TimeforStepLow", which is not this property's name.
-                OnPropertyChanged("LEDZONE1TimeforStepLow");
+                OnPropertyChanged("LEDZONE1TimeforStep");
             }
         }
     }

@@ -86,7 +86,7 @@ public partial class API
         public byte LEDZONE6Color_10_Blue { get { return FullData[ProfileNum][LEDZONE6_Color_10_B]; } set { FullData[ProfileNum][LEDZONE6_Color_10_B] = value; OnPropertyChanged("LEDZONE6Color_10_Blue"); } }
 
         //LEDZONE7
-        public byte LEDZONE7METHOD { get { return FullData[ProfileNum][LEDZONE7Method]; } set { FullData[ProfileNum][LEDZONE7Method] = value; OnPropertyChanged("LEDZONE7Method"); } }
+        public byte LEDZONE7METHOD { get { return FullData[ProfileNum][LEDZONE7Method]; } set { FullData[ProfileNum][LEDZONE7Method] = value; OnPropertyChanged("LEDZONE7METHOD"); } }
 
         /// <summary>
         /// Step time is a two-byte value: the stored value is Low + High *
@@ -95,7 +95,7 @@ public partial class API
         /// back as 1000. Both bytes are truncated by the byte cast, so values at or above the
         /// constant times 256 do not round-trip, and a negative value yields wrapped bytes.
         /// </summary>
-        public int LEDZONE7TimeforStep { get { return FullData[ProfileNum][LEDZONE7_Time_Step_Low] + FullData[ProfileNum][LEDZONE7_Time_Step_High] * LEDZONE2_Color_5_Brightness; } set { FullData[ProfileNum][LEDZONE7_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE7_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE7TimeforStepLow"); } }
+        public int LEDZONE7TimeforStep { get { return FullData[ProfileNum][LEDZONE7_Time_Step_Low] + FullData[ProfileNum][LEDZONE7_Time_Step_High] * LEDZONE2_Color_5_Brightness; } set { FullData[ProfileNum][LEDZONE7_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE7_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE7TimeforStep"); } }
         /// <summary>
         /// Same low/high split as the step time, using the breath-high pair of offsets. The getter
         /// and setter must keep using the same multiplier, or stored timings will decode

@@ -26,7 +26,7 @@ public partial class API
         public byte LEDZONE7Color_10_Blue { get { return FullData[ProfileNum][LEDZONE7_Color_10_B]; } set { FullData[ProfileNum][LEDZONE7_Color_10_B] = value; OnPropertyChanged("LEDZONE7Color_10_Blue"); } }
 
         //LEDZONE8 Notify
-        public byte LEDZONE8METHOD { get { return FullData[ProfileNum][LEDZONE8Method]; } set { FullData[ProfileNum][LEDZONE8Method] = value; OnPropertyChanged("LEDZONE8Method"); } }
+        public byte LEDZONE8METHOD { get { return FullData[ProfileNum][LEDZONE8Method]; } set { FullData[ProfileNum][LEDZONE8Method] = value; OnPropertyChanged("LEDZONE8METHOD"); } }
 
         /// <summary>
         /// The step time is split over two bytes of the current profile, using
@@ -39,7 +39,7 @@ public partial class API
             // reading back gives the same number while value / d fits in a byte. Both parts are
             // cast to byte with no range check. A quotient above 255 keeps only its low eight
             // bits, so the value read back differs from the one written.
-            set { FullData[ProfileNum][LEDZONE8_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE8_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE8TimeforStepLow"); } }
+            set { FullData[ProfileNum][LEDZONE8_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE8_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE8TimeforStep"); } }
         /// <summary>
         /// Breathing time for the LED-high phase uses the same two-byte split as the step time: low
         /// + high * LEDZONE2_Color_5_Brightness.
@@ -160,7 +160,7 @@ public partial class API
         public byte LEDZONE8Color_10_Blue { get { return FullData[ProfileNum][LEDZONE8_Color_10_B]; } set { FullData[ProfileNum][LEDZONE8_Color_10_B] = value; OnPropertyChanged("LEDZONE8Color_10_Blue"); } }
 
         //LEDZONE9 Notify
-        public byte LEDZONE9METHOD { get { return FullData[ProfileNum][LEDZONE9Method]; } set { FullData[ProfileNum][LEDZONE9Method] = value; OnPropertyChanged("LEDZONE9Method"); } }
+        public byte LEDZONE9METHOD { get { return FullData[ProfileNum][LEDZONE9Method]; } set { FullData[ProfileNum][LEDZONE9Method] = value; OnPropertyChanged("LEDZONE9METHOD"); } }
 
         /// <summary>
         /// Zone 9 timings use the same two-byte split and the same base as zone 8: low + high *
@@ -169,7 +169,7 @@ public partial class API
         public int LEDZONE9TimeforStep { get { return FullData[ProfileNum][LEDZONE9_Time_Step_Low] + (FullData[ProfileNum][LEDZONE9_Time_Step_High] * LEDZONE2_Color_5_Brightness); }
             // Remainder goes to the low byte and quotient to the high byte, with both truncated to
             // byte without a range check.
-            set { FullData[ProfileNum][LEDZONE9_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE9_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE9TimeforStepLow"); } }
+            set { FullData[ProfileNum][LEDZONE9_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE9_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE9TimeforStep"); } }
         /// <summary>
         /// Breathing time for the LED-high phase of zone 9, combined from its own low and high
         /// bytes.

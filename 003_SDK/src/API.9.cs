@@ -239,7 +239,7 @@ public partial class API {
 			}
 			set {
 				FullData[ProfileNum][LEDZONE10_Method] = value;
-				OnPropertyChanged("LEDZONE10Method");
+				OnPropertyChanged("LEDZONE10METHOD");
 			}
 		}
 
@@ -257,7 +257,7 @@ public partial class API {
 				FullData[ProfileNum][LEDZONE10_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
 				FullData[ProfileNum][LEDZONE10_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
 
-				OnPropertyChanged("LEDZONE10TimeforStepLow");
+				OnPropertyChanged("LEDZONE10TimeforStep");
 			}
 		}
 
@@ -759,8 +759,8 @@ public partial class API {
 				//이름을 바이트로 변환
 				byte[] Namebyte = System.Text.Encoding.Unicode.GetBytes(value);
 
-				//Copy array
-				for (int i = 0; i < Namebyte.Length; i++) {
+				//Copy array, a longer name cut to the 30-byte field
+				for (int i = 0; i < Namebyte.Length && i < 30; i++) {
 					NameS[i] = Namebyte[i];
 				}
 

@@ -332,7 +332,9 @@ class HIDFunction
 
                 // HidD_GetAttributes needs Size set to the struct size before the call.
                 Attributes.Size = (ushort)System.Runtime.InteropServices.Marshal.SizeOf(Attributes);
-                NativeMethods.HidD_GetAttributes(DevHandle, out Attributes);
+                // A device whose attributes cannot be read counts as VID 0 and is skipped below.
+                if (!NativeMethods.HidD_GetAttributes(DevHandle, out Attributes))
+                    Attributes = new NativeMethods.HIDD_ATTRIBUTES();
 
                 // This fills the static OpenCapabilities, which the tests below read. It must run
                 // before them, for each device.
@@ -951,6 +953,18 @@ class HIDFunction
             return true;
         }
         if ((VID == 0x12CF) && (PID == 0x0480))
+        {
+            BootVID = 0x12CF;
+            BootPID = 0xF010;
+            return true;
+        }
+        if ((VID == 0x0C45) && (PID == 0x7045))
+        {
+            BootVID = 0x12CF;
+            BootPID = 0xF00D;
+            return true;
+        }
+        if ((VID == 0x12CF) && (PID == 0x0475))
         {
             BootVID = 0x12CF;
             BootPID = 0xF010;

@@ -182,8 +182,8 @@ partial class Macro
 
     /// <summary>
     /// Count is the number of steps already in the list. When steps exist, the stopwatch starts
-    /// now, so the first new step gets a delay measured from this call. With 0 or 1 steps it starts
-    /// on the first recorded event instead.
+    /// now, so the first new step gets a delay measured from this call. With no steps it starts on
+    /// the first recorded event instead.
     /// </summary>
     internal static void StartRecord(int Count)
     {
@@ -198,7 +198,7 @@ partial class Macro
         Time2 = 0;
         Time3 = 0;
         Watchtime.Reset();
-        if (MacroCount > 1)
+        if (MacroCount > 0)
         {
             Watchtime.Start();
         }
@@ -637,6 +637,9 @@ partial class Macro
         {
             try
             {                
+                // A file picked in the macro folder itself is already imported.
+                if (string.Equals(Path.GetFullPath(Ofd.FileName), Path.GetFullPath(API.MacroFolder + Ofd.SafeFileName), StringComparison.OrdinalIgnoreCase))
+                    return true;
                 if (File.Exists(API.MacroFolder + Ofd.SafeFileName))
                 {
                     File.Delete(API.MacroFolder + Ofd.SafeFileName);
@@ -693,9 +696,9 @@ partial class Macro
         {
             for (int i = 0; MacroList.Length > i; i++)
             {
-                // Both the lower-case and upper-case extension are stripped, which covers the
-                // ".MAC" names the import filter accepts.
-                MacroList[i] = MacroList[i].Replace("\\\\", "\\").Replace(API.MacroFolder, "").Replace(API.MacroExt, "").Replace(API.MacroExt.ToUpper(), "");
+                // The lower-case, upper-case and ".Mac" extensions are stripped, which covers the
+                // names the import filter accepts.
+                MacroList[i] = MacroList[i].Replace("\\\\", "\\").Replace(API.MacroFolder, "").Replace(API.MacroExt, "").Replace(API.MacroExt.ToUpper(), "").Replace(".Mac", "");
             }
         }
 

@@ -215,7 +215,7 @@ namespace MainPage
                         else if (Convert.ToInt16(Code2) == 3)
                             return Language.BE31;
                         else if (Convert.ToInt16(Code2) == 0)
-                            return Language.BE71;
+                            return Language.BE7;
                         else if (Convert.ToInt16(Code2) == 1)
                             return Language.BE71;
                         break;

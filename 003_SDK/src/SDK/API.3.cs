@@ -183,7 +183,7 @@ namespace SDK
                 set { FullData[ProfileNum][LEDZONE3Method] = value;
                 // The name announced here is the literal string shown. Bindings only refresh if
                 // they listen for exactly this string.
-                OnPropertyChanged("LEDZONE3Method");}
+                OnPropertyChanged("LEDZONE3METHOD");}
             }
 
             /// <summary>
@@ -211,7 +211,7 @@ namespace SDK
                     FullData[ProfileNum][LEDZONE3_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
                     // The name announced here is the literal string shown. Bindings only refresh
                     // if they listen for exactly this string.
-                    OnPropertyChanged("LEDZONE3TimeforStepLow");}
+                    OnPropertyChanged("LEDZONE3TimeforStep");}
             }
             /// <summary>
             /// This is the breathing "high" time for zone 3. It uses the same two-byte encoding as
@@ -637,7 +637,7 @@ namespace SDK
             {
                 get { return (FullData[ProfileNum][LEDZONE4Method]); }
                 set { FullData[ProfileNum][LEDZONE4Method] = value;
-                OnPropertyChanged("LEDZONE4Method");}
+                OnPropertyChanged("LEDZONE4METHOD");}
             }
 
             /// <summary>
@@ -659,7 +659,7 @@ namespace SDK
                 {
                     FullData[ProfileNum][LEDZONE4_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
                     FullData[ProfileNum][LEDZONE4_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
-                    OnPropertyChanged("LEDZONE4TimeforStepLow");
+                    OnPropertyChanged("LEDZONE4TimeforStep");
                 }
             }
             /// <summary>

@@ -199,7 +199,7 @@ namespace SDK
             public byte LEDZONE5METHOD
             {
                 get { return FullData[ProfileNum][LEDZONE5Method]; }
-                set { FullData[ProfileNum][LEDZONE5Method] = value; OnPropertyChanged("LEDZONE5Method"); }
+                set { FullData[ProfileNum][LEDZONE5Method] = value; OnPropertyChanged("LEDZONE5METHOD"); }
             }
 
             public int LEDZONE5TimeforStep
@@ -214,7 +214,7 @@ namespace SDK
                 // casts keep only the low 8 bits of each part. A negative value gives a negative
                 // remainder, which the cast wraps.
                 set { FullData[ProfileNum][LEDZONE5_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                FullData[ProfileNum][LEDZONE5_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE5TimeforStepLow"); }
+                FullData[ProfileNum][LEDZONE5_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE5TimeforStep"); }
             }
 
             public int LEDZONE5TimeforBreathonLEDHigh
@@ -503,7 +503,7 @@ namespace SDK
             public byte LEDZONE6METHOD
             {
                 get { return FullData[ProfileNum][LEDZONE6Method]; }
-                set { FullData[ProfileNum][LEDZONE6Method] = value; OnPropertyChanged("LEDZONE6Method"); }
+                set { FullData[ProfileNum][LEDZONE6Method] = value; OnPropertyChanged("LEDZONE6METHOD"); }
             }
 
             public int LEDZONE6TimeforStep
@@ -515,7 +515,7 @@ namespace SDK
                 // The remainder goes to the low byte and the quotient to the high byte. Each is
                 // cast to a byte, so only its low 8 bits are stored.
                 set { FullData[ProfileNum][LEDZONE6_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                FullData[ProfileNum][LEDZONE6_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE6TimeforStepLow"); }
+                FullData[ProfileNum][LEDZONE6_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE6TimeforStep"); }
             }
 
             public int LEDZONE6TimeforBreathonLEDHigh

@@ -765,11 +765,10 @@ namespace SDK
                     {
                         int i = MacroUIData.Count - 1;
 
-                        while (MacroUIData.Count > 0) 
+                        while (i >= 0) 
                         {
                             // The condition compares the last entry with D, the most recently
-                            // recorded event, not entry i. The loop only ends when the list
-                            // empties or an index goes out of range.
+                            // recorded event, not entry i. The loop ends after the first entry.
                             if (MacroUIData[i].DownOrUp == "Key down" && end.KeyOrDelay == D.KeyOrDelay)// remove the first key down key
                             {
                                 MacroUIData.RemoveAt(i);
@@ -891,15 +890,14 @@ namespace SDK
                 {
                     if (macroDataValue[i, 0] == 3)
                     {
-                        // A type 3 record takes six bytes but advances the write offset by only
-                        // four per line. A type 3 line therefore writes over the first two bytes
-                        // of the next line's slot, and the running length counts six bytes for it.
-                        MacroBuf[5 + (i * 4)] = (byte)macroDataValue[i, 0];
-                        MacroBuf[5 + (i * 4) + 1] = (byte)(macroDataValue[i, 3] % LEDZONE2_Color_5_Brightness);
-                        MacroBuf[5 + (i * 4) + 2] = (byte)(macroDataValue[i, 3] / LEDZONE2_Color_5_Brightness);
-                        MacroBuf[5 + (i * 4) + 3] = (byte)1;
-                        MacroBuf[5 + (i * 4) + 4] = (byte)(macroDataValue[i, 2] % LEDZONE2_Color_5_Brightness);
-                        MacroBuf[5 + (i * 4) + 5] = (byte)(macroDataValue[i, 2] / LEDZONE2_Color_5_Brightness);
+                        // A type 3 record takes six bytes, and every record is written at the
+                        // running length, so the next line starts after all six.
+                        MacroBuf[5 + length] = (byte)macroDataValue[i, 0];
+                        MacroBuf[5 + length + 1] = (byte)(macroDataValue[i, 3] % LEDZONE2_Color_5_Brightness);
+                        MacroBuf[5 + length + 2] = (byte)(macroDataValue[i, 3] / LEDZONE2_Color_5_Brightness);
+                        MacroBuf[5 + length + 3] = (byte)1;
+                        MacroBuf[5 + length + 4] = (byte)(macroDataValue[i, 2] % LEDZONE2_Color_5_Brightness);
+                        MacroBuf[5 + length + 5] = (byte)(macroDataValue[i, 2] / LEDZONE2_Color_5_Brightness);
 
                         length = length + 6;
                     }
@@ -908,10 +906,10 @@ namespace SDK
                         // Other record types pack the type and flag into one byte as type + flag *
                         // 128, then a fixed 1, then the delay split into low and high bytes by the
                         // LEDZONE2_Color_5_Brightness divisor.
-                        MacroBuf[5 + (i * 4)] = (byte)(macroDataValue[i, 0] + macroDataValue[i, 1] * 128);
-                        MacroBuf[5 + (i * 4) + 1] = (byte)1;
-                        MacroBuf[5 + (i * 4) + 2] = (byte)(macroDataValue[i, 2] % LEDZONE2_Color_5_Brightness);
-                        MacroBuf[5 + (i * 4) + 3] = (byte)(macroDataValue[i, 2] / LEDZONE2_Color_5_Brightness);
+                        MacroBuf[5 + length] = (byte)(macroDataValue[i, 0] + macroDataValue[i, 1] * 128);
+                        MacroBuf[5 + length + 1] = (byte)1;
+                        MacroBuf[5 + length + 2] = (byte)(macroDataValue[i, 2] % LEDZONE2_Color_5_Brightness);
+                        MacroBuf[5 + length + 3] = (byte)(macroDataValue[i, 2] / LEDZONE2_Color_5_Brightness);
 
                         length = length + 4;
                     }
