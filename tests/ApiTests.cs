@@ -237,9 +237,12 @@ public class ApiTests
             // The mouse holds macro slot 0: repeat once, one step-less packet.
             Assert.Equal(new byte[] { 8, 1, 1, 0, 0 }, MacroHalf(0, 0).Take(5));
 
-            // Macro 7 from a short array reaches slot 6 padded with zeros.
-            API.ProfileData.Macro7Data = new byte[] { 8, 2, 1, 0, 0 };
-            Assert.Equal(new byte[] { 8, 2, 1, 0, 0, 0 }, MacroHalf(6, 0).Take(6));
+            // A file with a long name to button 7: slot 6 gets the packet padded with zeros, and
+            // the name keeps the 15 characters its field holds.
+            Assert.True(API.CreateNewMacroFile("Fire at will then reload"));
+            API.ProfileData.Macro7DataFile = "Fire at will then reload";
+            Assert.Equal("Fire at will th", API.ProfileData.Macro7Name);
+            Assert.Equal(new byte[] { 8, 1, 1, 0, 0, 0 }, MacroHalf(6, 0).Take(6));
 
             // 60 steps make a 245-byte packet: slot 1 gets both 128-byte halves.
             string[] lines = Enumerable.Repeat("Key down,A,0,Key down,30,False", 60).Concat(new[] { "Repeat,1,With_Delay,1" }).ToArray();

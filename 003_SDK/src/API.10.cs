@@ -111,9 +111,8 @@ public partial class API {
                 // text. "Fire" becomes 8 bytes, and the 30-byte field holds at most 15 characters.
                 // A null value throws ArgumentNullException here.
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                // A name whose encoded length exceeds DPI7X_High throws here, before FullData is
-                // touched, so the stored name stays as it was.
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                // A name whose encoded length exceeds DPI7X_High is cut to that length here.
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 // Only the first 30 bytes are stored. A longer name that still fits in b is cut to
@@ -196,7 +195,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -272,7 +271,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -348,7 +347,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -424,7 +423,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -498,7 +497,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -572,7 +571,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -646,7 +645,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -720,7 +719,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -794,7 +793,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -868,7 +867,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -942,7 +941,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -1016,7 +1015,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -1090,7 +1089,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -1164,7 +1163,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -1238,7 +1237,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -1312,7 +1311,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位
@@ -1386,7 +1385,7 @@ public partial class API {
                 // Same 30-byte field and limits as Macro4Name.
                 byte[] b = new byte[DPI7X_High];
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                for (int i = 0; i < d.Length; i++) {//名稱目前只能用英文
+                for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
                 for (int i = 0; i < 30; i++)//最多30位

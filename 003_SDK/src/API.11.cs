@@ -55,9 +55,9 @@ public partial class API
                 byte[] data = new byte[DPI7X_High];
                 // UTF-16 uses two bytes per character, so the 30 stored bytes hold at most 15
                 // characters. For example, "Fire" takes 8 bytes and the remaining 22 stay zero. A
-                // string longer than the buffer throws IndexOutOfRangeException in the loop below.
+                // string longer than the buffer is cut to it in the loop below.
                 byte[] buf = System.Text.Encoding.Unicode.GetBytes(value);// 유니코드 변환
-                for (int i = 0; i < buf.Length; i++)
+                for (int i = 0; i < buf.Length && i < data.Length; i++)
                 {
                     data[i] = buf[i];
                 }
@@ -138,7 +138,7 @@ public partial class API
             {
                 byte[] data = new byte[DPI7X_High];
                 byte[] buf = System.Text.Encoding.Unicode.GetBytes(value);// 유니코드 변환
-                for (int i = 0; i < buf.Length; i++)
+                for (int i = 0; i < buf.Length && i < data.Length; i++)
                 {
                     data[i] = buf[i];
                 }
@@ -207,7 +207,7 @@ public partial class API
             {
                 byte[] data = new byte[DPI7X_High];
                 byte[] buf = System.Text.Encoding.Unicode.GetBytes(value);// 유니코드 변환
-                for (int i = 0; i < buf.Length; i++)
+                for (int i = 0; i < buf.Length && i < data.Length; i++)
                 {
                     data[i] = buf[i];
                 }
@@ -275,7 +275,7 @@ public partial class API
             {
                 byte[] data = new byte[DPI7X_High];
                 byte[] buf = System.Text.Encoding.Unicode.GetBytes(value);// 유니코드 변환
-                for (int i = 0; i < buf.Length; i++)
+                for (int i = 0; i < buf.Length && i < data.Length; i++)
                 {
                     data[i] = buf[i];
                 }
@@ -343,7 +343,7 @@ public partial class API
             {
                 byte[] data = new byte[DPI7X_High];
                 byte[] buf = System.Text.Encoding.Unicode.GetBytes(value);// 유니코드 변환
-                for (int i = 0; i < buf.Length; i++)
+                for (int i = 0; i < buf.Length && i < data.Length; i++)
                 {
                     data[i] = buf[i];
                 }

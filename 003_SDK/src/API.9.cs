@@ -814,7 +814,7 @@ public partial class API {
 				byte[] Namebyte = System.Text.Encoding.Unicode.GetBytes(value);
 
 				//Copy array
-				for (int i = 0; i < Namebyte.Length; i++) {
+				for (int i = 0; i < Namebyte.Length && i < MacroName.Length; i++) {
 					MacroName[i] = Namebyte[i];
 				}
 
@@ -870,8 +870,7 @@ public partial class API {
 				// profile.
 				if (File.Exists(MacroFolder + value + MacroExt)) {
 					byte[] TTT = Loadmacrofile(File.ReadAllLines(MacroFolder + value + MacroExt));
-					// The data is set before the name, so the macro is sent to the device even if
-					// setting the name then throws on a name that is too long.
+					// The data is set before the name, so the macro is sent to the device first.
 					Macro1Data = TTT;
 					Macro1Name = value;
 				}
@@ -894,7 +893,7 @@ public partial class API {
 				byte[] Namebyte = System.Text.Encoding.Unicode.GetBytes(value);
 
 				//Copy array
-				for (int i = 0; i < Namebyte.Length; i++) {
+				for (int i = 0; i < Namebyte.Length && i < MacroName.Length; i++) {
 					MacroName[i] = Namebyte[i];
 				}
 
@@ -961,7 +960,7 @@ public partial class API {
 				byte[] Namebyte = System.Text.Encoding.Unicode.GetBytes(value);
 
 				//Copy array
-				for (int i = 0; i < Namebyte.Length; i++) {
+				for (int i = 0; i < Namebyte.Length && i < MacroName.Length; i++) {
 					MacroName[i] = Namebyte[i];
 				}
 
