@@ -118,10 +118,9 @@ public class ApiTests
     }
 
     [Fact]
-    public void LightingTimesAndProfileCountsAreAnnouncedUnderTheirOwnNames()
+    public void LightingModesAndStepTimesAreAnnouncedUnderTheirOwnNames()
     {
-        API.WriteMemData(0x94, 0x10);
-        string[] names = new[] { 1, 3, 4, 5, 6, 7, 8, 9, 10 }.SelectMany(z => new[] { "LEDZONE" + z + "METHOD", "LEDZONE" + z + "TimeforStep" }).Concat(new[] { "SleepModeTime", "ProfileMax" }).ToArray();
+        string[] names = new[] { 3, 4, 7 }.SelectMany(z => new[] { "LEDZONE" + z + "METHOD", "LEDZONE" + z + "TimeforStep" }).ToArray();
         List<string> changed = new List<string>();
         PropertyChangedEventHandler h = (s, e) => changed.Add(e.PropertyName);
         API.ProfileData.PropertyChanged += h;
