@@ -209,7 +209,7 @@ public partial class API
 			OnPropertyChanged("WheelDown");
 
 			//Color
-			OnPropertyChanged("LEDZONE1Method");
+			OnPropertyChanged("LEDZONE1METHOD");
 			OnPropertyChanged("LEDZONE1TimeforStepLow");
 			OnPropertyChanged("LEDZONE1TimeforBreathonLEDHigh");
 			OnPropertyChanged("LEDZONE1TimeforBreathonLEDLow");
@@ -267,7 +267,7 @@ public partial class API
 			OnPropertyChanged("LEDZONE2ColorGroup8");
 			OnPropertyChanged("LEDZONE2ColorGroup9");
 			OnPropertyChanged("LEDZONE2ColorGroup10");
-			OnPropertyChanged("LEDZONE3Method");
+			OnPropertyChanged("LEDZONE3METHOD");
 			OnPropertyChanged("LEDZONE3TimeforStepLow");
 			OnPropertyChanged("LEDZONE3TimeforBreathonLEDHigh");
 			OnPropertyChanged("LEDZONE3TimeforBreathonLEDLow");
@@ -282,7 +282,7 @@ public partial class API
 			OnPropertyChanged("LEDZONE3ColorGroup8");
 			OnPropertyChanged("LEDZONE3ColorGroup9");
 			OnPropertyChanged("LEDZONE3ColorGroup10");
-			OnPropertyChanged("LEDZONE4Method");
+			OnPropertyChanged("LEDZONE4METHOD");
 			OnPropertyChanged("LEDZONE4TimeforStepLow");
 			OnPropertyChanged("LEDZONE4TimeforBreathonLEDHigh");
 			OnPropertyChanged("LEDZONE4TimeforBreathonLEDLow");
@@ -297,7 +297,7 @@ public partial class API
 			OnPropertyChanged("LEDZONE4ColorGroup8");
 			OnPropertyChanged("LEDZONE4ColorGroup9");
 			OnPropertyChanged("LEDZONE4ColorGroup10");
-			OnPropertyChanged("LEDZONE5Method");
+			OnPropertyChanged("LEDZONE5METHOD");
 			OnPropertyChanged("LEDZONE5TimeforStepLow");
 			OnPropertyChanged("LEDZONE5TimeforBreathonLEDHigh");
 			OnPropertyChanged("LEDZONE5TimeforBreathonLEDLow");
@@ -312,7 +312,7 @@ public partial class API
 			OnPropertyChanged("LEDZONE5ColorGroup8");
 			OnPropertyChanged("LEDZONE5ColorGroup9");
 			OnPropertyChanged("LEDZONE5ColorGroup10");
-			OnPropertyChanged("LEDZONE6Method");
+			OnPropertyChanged("LEDZONE6METHOD");
 			OnPropertyChanged("LEDZONE6TimeforStepLow");
 			OnPropertyChanged("LEDZONE6TimeforBreathonLEDHigh");
 			OnPropertyChanged("LEDZONE6TimeforBreathonLEDLow");
@@ -327,7 +327,7 @@ public partial class API
 			OnPropertyChanged("LEDZONE6ColorGroup8");
 			OnPropertyChanged("LEDZONE6ColorGroup9");
 			OnPropertyChanged("LEDZONE6ColorGroup10");
-			OnPropertyChanged("LEDZONE7Method");
+			OnPropertyChanged("LEDZONE7METHOD");
 			OnPropertyChanged("LEDZONE7TimeforStepLow");
 			OnPropertyChanged("LEDZONE7TimeforBreathonLEDHigh");
 			OnPropertyChanged("LEDZONE7TimeforBreathonLEDLow");
@@ -342,7 +342,7 @@ public partial class API
 			OnPropertyChanged("LEDZONE7ColorGroup8");
 			OnPropertyChanged("LEDZONE7ColorGroup9");
 			OnPropertyChanged("LEDZONE7ColorGroup10");
-			OnPropertyChanged("LEDZONE8Method");
+			OnPropertyChanged("LEDZONE8METHOD");
 			OnPropertyChanged("LEDZONE8TimeforStepLow");
 			OnPropertyChanged("LEDZONE8TimeforBreathonLEDHigh");
 			OnPropertyChanged("LEDZONE8TimeforBreathonLEDLow");
@@ -357,7 +357,7 @@ public partial class API
 			OnPropertyChanged("LEDZONE8ColorGroup8");
 			OnPropertyChanged("LEDZONE8ColorGroup9");
 			OnPropertyChanged("LEDZONE8ColorGroup10");
-			OnPropertyChanged("LEDZONE9Method");
+			OnPropertyChanged("LEDZONE9METHOD");
 			OnPropertyChanged("LEDZONE9TimeforStepLow");
 			OnPropertyChanged("LEDZONE9TimeforBreathonLEDHigh");
 			OnPropertyChanged("LEDZONE9TimeforBreathonLEDLow");
@@ -372,7 +372,7 @@ public partial class API
 			OnPropertyChanged("LEDZONE9ColorGroup8");
 			OnPropertyChanged("LEDZONE9ColorGroup9");
 			OnPropertyChanged("LEDZONE9ColorGroup10");
-			OnPropertyChanged("LEDZONE10Method");
+			OnPropertyChanged("LEDZONE10METHOD");
 			OnPropertyChanged("LEDZONE10TimeforStepLow");
 			OnPropertyChanged("LEDZONE10TimeforBreathonLEDHigh");
 			OnPropertyChanged("LEDZONE10TimeforBreathonLEDLow");
