@@ -172,7 +172,7 @@ public partial class API
     /// <summary>
     /// The retry count is carried across recursive calls through the static Retry. It is not reset
     /// on entry, so the count of 50 covers the whole chain of resends and re-polls for one write.
-    /// It is reset to 0 whenever the chain ends through success or through the limit.
+    /// It is reset to 0 whenever the chain ends, through success, a failure or the limit.
     /// </summary>
     public static bool WriteSROMData(int Address, byte MemData, bool Setcommand = true)
     {
@@ -234,11 +234,13 @@ public partial class API
                     return WriteSROMData(Address, MemData, true);
                 }
                 // Any other reply ends the write with false and no further retries.
+                Retry = 0;
                 MemData = ErrorData;//0xff;
                 return false;
             }
             else
             {
+                Retry = 0;
                 MemData = ErrorData;//0xff;
                 return false;
             }
