@@ -253,7 +253,7 @@ public partial class API
     /// <summary>
     /// Sensor reads use a one-byte address. Any higher part of Address is dropped by the byte cast.
     /// </summary>
-    public static bool ReadSenMemData(int Address, ref byte MemData,bool Setcommand=true)
+    public static bool ReadSenMemData(int Address, ref byte MemData,bool Setcommand=true, int Retries = 0)
     {
         if (UseDevice == "")
         {
@@ -328,17 +328,17 @@ public partial class API
 
                 }
                 else if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelUpParameter4)
+                    && Feature_report[1] == WheelUpParameter4 && Retries < 50)
                 {
-                    // The device asked to be polled again, so only the reply is awaited. This
-                    // recursion has no retry limit.
-                    return ReadSenMemData(Address, ref MemData, false);
+                    // The device asked to be polled again, so only the reply is awaited. Re-polls
+                    // and resends together stop after 50, and the read then fails.
+                    return ReadSenMemData(Address, ref MemData, false, Retries + 1);
                 }
                 else if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelDownParameter1)
+                    && Feature_report[1] == WheelDownParameter1 && Retries < 50)
                 {
-                    // The device asked for a resend. This path also has no retry limit.
-                    return ReadSenMemData(Address, ref MemData, true);
+                    // The device asked for a resend.
+                    return ReadSenMemData(Address, ref MemData, true, Retries + 1);
                 }
                 MemData = ErrorData;//0xff;
                 return false;
@@ -356,7 +356,7 @@ public partial class API
             return false;
         }
     }
-    public static bool WriteSenMemData(int Address, byte MemData, bool Setcommand = true)
+    public static bool WriteSenMemData(int Address, byte MemData, bool Setcommand = true, int Retries = 0)
     {
         if (UseDevice == "")
         {
@@ -398,15 +398,15 @@ public partial class API
 
                 }
                 else if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelUpParameter4)
+                    && Feature_report[1] == WheelUpParameter4 && Retries < 50)
                 {
-                    // Same pending and resend handling as in the read, again with no retry limit.
-                    return WriteSenMemData(Address, MemData, false);
+                    // Same pending and resend handling as in the read, with the same limit of 50.
+                    return WriteSenMemData(Address, MemData, false, Retries + 1);
                 }
                 else if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelDownParameter1)
+                    && Feature_report[1] == WheelDownParameter1 && Retries < 50)
                 {
-                    return WriteSenMemData(Address, MemData, true);
+                    return WriteSenMemData(Address, MemData, true, Retries + 1);
                 }
                 MemData = ErrorData;//0xff;
                 return false;
