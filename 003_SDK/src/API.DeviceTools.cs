@@ -655,7 +655,7 @@ partial class API
 		}
 		// The version is built from two bytes, high byte first: array[8] times the multiplier,
 		// plus array[9].
-		FW = (int)(array[8] * LEDZONE2_Color_5_Brightness + array[9]);
+		FW = (int)(array[8] * 256 + array[9]);
 		return true;
 	}
 	public static bool BRIVERIA_Set_Get_BatteryCap(ref string Cap)
@@ -677,7 +677,7 @@ partial class API
 		// after the exchange.
 		SendInterrupt_Out(ref array);
 		// The reading is little-endian. array[6] is the low byte and array[7] is the high byte.
-		int num = (int)(array[6] + array[7] * LEDZONE2_Color_5_Brightness);
+		int num = (int)(array[6] + array[7] * 256);
 		byte b = 0;
 		// The threshold table is a comma-separated resource. It must be in ascending order for the
 		// first-greater-than search below to give a level.
@@ -733,7 +733,7 @@ partial class API
 			0
 		};
 		SendInterrupt_Out(ref array);
-		int num = (int)(array[6] + array[7] * LEDZONE2_Color_5_Brightness);
+		int num = (int)(array[6] + array[7] * 256);
 		Cap = num / 1000.0 + "V";
 		return true;
 	}
@@ -1469,67 +1469,67 @@ partial class API
 			case 63:
 				// From this case on, the result depends on SensorAcc. That array must hold valid
 				// entries up to the highest index used below.
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[1];
+				return B18Function + 256 * API.SensorAcc[1];
 			case 64:
-				return B17Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[2];
+				return B17Parameter2 + 256 * API.SensorAcc[2];
 			case 65:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[2];
+				return B18Parameter2 + 256 * API.SensorAcc[2];
 			case 66:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[3];
+				return B18Function + 256 * API.SensorAcc[3];
 			case 67:
-				return B17Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[4];
+				return B17Parameter2 + 256 * API.SensorAcc[4];
 			case 68:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[4];
+				return B18Parameter2 + 256 * API.SensorAcc[4];
 			case 69:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[5];
+				return B18Function + 256 * API.SensorAcc[5];
 			case 70:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[5];
+				return B18Parameter2 + 256 * API.SensorAcc[5];
 			case 71:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[6];
+				return B18Parameter2 + 256 * API.SensorAcc[6];
 			case 72:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[7];
+				return B18Function + 256 * API.SensorAcc[7];
 			case 73:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[7];
+				return B18Parameter2 + 256 * API.SensorAcc[7];
 			case 74:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[8];
+				return B18Parameter2 + 256 * API.SensorAcc[8];
 			case 75:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[9];
+				return B18Function + 256 * API.SensorAcc[9];
 			case 76:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[9];
+				return B18Parameter2 + 256 * API.SensorAcc[9];
 			case 77:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[10];
+				return B18Function + 256 * API.SensorAcc[10];
 			case 78:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Min_SQUAL_Run_Default];
+				return B18Function + 256 * API.SensorAcc[Min_SQUAL_Run_Default];
 			case 79:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[Min_SQUAL_Run_Default];
+				return B18Parameter2 + 256 * API.SensorAcc[Min_SQUAL_Run_Default];
 			case 80:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Current_Lift_cut_off];
+				return B18Function + 256 * API.SensorAcc[Current_Lift_cut_off];
 			case 81:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Pixel_Threshold_1];
+				return B18Function + 256 * API.SensorAcc[Pixel_Threshold_1];
 			case 82:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[Pixel_Threshold_1];
+				return B18Parameter2 + 256 * API.SensorAcc[Pixel_Threshold_1];
 			case 83:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Min_SQUAL_Run_1];
+				return B18Function + 256 * API.SensorAcc[Min_SQUAL_Run_1];
 			case 84:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Pixel_Threshold_2];
+				return B18Function + 256 * API.SensorAcc[Pixel_Threshold_2];
 			case 85:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[Pixel_Threshold_2];
+				return B18Parameter2 + 256 * API.SensorAcc[Pixel_Threshold_2];
 			case 86:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[16];
+				return B18Function + 256 * API.SensorAcc[16];
 			case 87:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[17];
+				return B18Function + 256 * API.SensorAcc[17];
 			case 88:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[17];
+				return B18Parameter2 + 256 * API.SensorAcc[17];
 			case 89:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[Min_SQUAL_Run_3];
+				return B18Function + 256 * API.SensorAcc[Min_SQUAL_Run_3];
 			case 90:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[Min_SQUAL_Run_3];
+				return B18Parameter2 + 256 * API.SensorAcc[Min_SQUAL_Run_3];
 			case 91:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[DPI];
+				return B18Parameter2 + 256 * API.SensorAcc[DPI];
 			case 92:
-				return B18Function + LEDZONE2_Color_5_Brightness * API.SensorAcc[DPIONOFF];
+				return B18Function + 256 * API.SensorAcc[DPIONOFF];
 			case 93:
-				return B18Parameter2 + LEDZONE2_Color_5_Brightness * API.SensorAcc[DPIONOFF];
+				return B18Parameter2 + 256 * API.SensorAcc[DPIONOFF];
 			default:
 				return Data;
 			}

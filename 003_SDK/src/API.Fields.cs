@@ -622,14 +622,14 @@ public partial class API
                      get
                      {
                          // The sleep time spans two bytes: byte 3 is the low part and byte 4 the
-                         // high part, with LEDZONE2_Color_5_Brightness as the base. Convert.ToByte
+                         // high part, with 256 as the base. Convert.ToByte
                          // throws if the quotient exceeds 255.
-                         return FullData[ProfileNum][3] + (FullData[ProfileNum][4] * LEDZONE2_Color_5_Brightness);
+                         return FullData[ProfileNum][3] + (FullData[ProfileNum][4] * 256);
                      }
                      set
                      {
-                         FullData[ProfileNum][3] = Convert.ToByte(value % LEDZONE2_Color_5_Brightness);
-                         FullData[ProfileNum][4] = Convert.ToByte(value / LEDZONE2_Color_5_Brightness);
+                         FullData[ProfileNum][3] = Convert.ToByte(value % 256);
+                         FullData[ProfileNum][4] = Convert.ToByte(value / 256);
                          OnPropertyChanged("SleepModeTime");
                      }
                  }
@@ -1062,14 +1062,14 @@ public partial class API
                      get
                      {
                          // The raw sniper X value is split into low and high bytes, with
-                         // LEDZONE2_Color_5_Brightness as the base, as in SleepModeTime. A high
+                         // 256 as the base, as in SleepModeTime. A high
                          // part above 255 throws.
-                         return FullData[ProfileNum][SniperX_Low] + (FullData[ProfileNum][SniperX_High] * LEDZONE2_Color_5_Brightness);
+                         return FullData[ProfileNum][SniperX_Low] + (FullData[ProfileNum][SniperX_High] * 256);
                      }
                      set
                      {
-                         FullData[ProfileNum][SniperX_Low] = Convert.ToByte(value % LEDZONE2_Color_5_Brightness);
-                         FullData[ProfileNum][SniperX_High] = Convert.ToByte(value / LEDZONE2_Color_5_Brightness);
+                         FullData[ProfileNum][SniperX_Low] = Convert.ToByte(value % 256);
+                         FullData[ProfileNum][SniperX_High] = Convert.ToByte(value / 256);
                      }
                  }
 
@@ -1078,12 +1078,12 @@ public partial class API
                      get
                      {
                          // Same two-byte split as the X value, using the Y bytes.
-                         return FullData[ProfileNum][SniperY_Low] + (FullData[ProfileNum][SniperY_High] * LEDZONE2_Color_5_Brightness);
+                         return FullData[ProfileNum][SniperY_Low] + (FullData[ProfileNum][SniperY_High] * 256);
                      }
                      set
                      {
-                         FullData[ProfileNum][SniperY_Low] = Convert.ToByte(value % LEDZONE2_Color_5_Brightness);
-                         FullData[ProfileNum][SniperY_High] = Convert.ToByte(value / LEDZONE2_Color_5_Brightness);
+                         FullData[ProfileNum][SniperY_Low] = Convert.ToByte(value % 256);
+                         FullData[ProfileNum][SniperY_High] = Convert.ToByte(value / 256);
                      }
                  }
               }

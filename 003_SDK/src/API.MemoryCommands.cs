@@ -19,13 +19,13 @@ public partial class API
             return false;
         }
         Retry = 0;
-        // The address is split into bytes using LEDZONE2_Color_5_Brightness as the base: low is
+        // The address is split into bytes using 256 as the base: low is
         // the remainder, high the quotient and high2 the quotient of that again. The byte casts
         // keep only the low eight bits of each part, so the reply can be matched byte for byte
         // against what was sent.
-        byte low = (byte)((Address) % LEDZONE2_Color_5_Brightness);
-        byte high = (byte)((Address) / LEDZONE2_Color_5_Brightness);
-        byte high2 = (byte)((Address) / LEDZONE2_Color_5_Brightness / LEDZONE2_Color_5_Brightness);
+        byte low = (byte)((Address) % 256);
+        byte high = (byte)((Address) / 256);
+        byte high2 = (byte)((Address) / 256 / 256);
 
         // Passing false skips sending the request and only polls for a reply, for when the request
         // has already gone out.
@@ -104,9 +104,9 @@ public partial class API
             return false;
         }
         Retry = 0;
-        byte low = (byte)((Address ) % LEDZONE2_Color_5_Brightness);
-        byte high = (byte)((Address) / LEDZONE2_Color_5_Brightness);
-        byte high2 = (byte)((Address) / LEDZONE2_Color_5_Brightness / LEDZONE2_Color_5_Brightness);
+        byte low = (byte)((Address ) % 256);
+        byte high = (byte)((Address) / 256);
+        byte high2 = (byte)((Address) / 256 / 256);
         // Devices in the 0x4000-0x4099 and 0x7500-0x7599 ranges take a two-byte address, with the
         // value right after high. All other devices take three address bytes, with the value after
         // high2. Both layouts are padded to seven bytes.
@@ -187,9 +187,9 @@ public partial class API
             MemData = ErrorData;//0xff;
             return false;
         }
-        byte low = (byte)((Address) % LEDZONE2_Color_5_Brightness);
-        byte high = (byte)((Address) / LEDZONE2_Color_5_Brightness);
-        byte high2 = (byte)((Address) / LEDZONE2_Color_5_Brightness / LEDZONE2_Color_5_Brightness);
+        byte low = (byte)((Address) % 256);
+        byte high = (byte)((Address) / 256);
+        byte high2 = (byte)((Address) / 256 / 256);
 
         if (Setcommand)
         {
@@ -259,7 +259,7 @@ public partial class API
         {
             return false;
         }
-        byte low = (byte)((Address) % LEDZONE2_Color_5_Brightness);
+        byte low = (byte)((Address) % 256);
 
         if (Setcommand)
         {
@@ -362,7 +362,7 @@ public partial class API
         {
             return false;
         }
-        byte low = (byte)((Address) % LEDZONE2_Color_5_Brightness);
+        byte low = (byte)((Address) % 256);
 
         if (Setcommand)
         {

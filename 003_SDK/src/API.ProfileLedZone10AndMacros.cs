@@ -247,15 +247,15 @@ public partial class API {
 		public int LEDZONE10TimeforStep {
 			get {
 				// The time is stored as two bytes, low and high: value equals Low plus High times
-				// LEDZONE2_Color_5_Brightness.
-				return FullData[ProfileNum][LEDZONE10_Time_Step_Low] + FullData[ProfileNum][LEDZONE10_Time_Step_High] * LEDZONE2_Color_5_Brightness;
+				// 256.
+				return FullData[ProfileNum][LEDZONE10_Time_Step_Low] + FullData[ProfileNum][LEDZONE10_Time_Step_High] * 256;
 			}
 			set {
 				// The remainder goes to the low byte and the quotient to the high byte, so reading
 				// back returns the same value while the quotient fits in a byte; larger quotients
 				// are cut to their lowest eight bits by the cast.
-				FullData[ProfileNum][LEDZONE10_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-				FullData[ProfileNum][LEDZONE10_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
+				FullData[ProfileNum][LEDZONE10_Time_Step_Low] = (byte)(value % 256);
+				FullData[ProfileNum][LEDZONE10_Time_Step_High] = (byte)(value / 256);
 
 				OnPropertyChanged("LEDZONE10TimeforStep");
 			}
@@ -264,13 +264,13 @@ public partial class API {
 
 		public int LEDZONE10TimeforBreathonLEDHigh {
 			get {
-				// Same two-byte layout as LEDZONE10TimeforStep, with LEDZONE2_Color_5_Brightness
+				// Same two-byte layout as LEDZONE10TimeforStep, with 256
 				// as the multiplier.
-				return FullData[ProfileNum][LEDZONE10_Time_Breath_High_Low] + FullData[ProfileNum][LEDZONE10_Time_Breath_High_High] * LEDZONE2_Color_5_Brightness;
+				return FullData[ProfileNum][LEDZONE10_Time_Breath_High_Low] + FullData[ProfileNum][LEDZONE10_Time_Breath_High_High] * 256;
 			}
 			set {
-				FullData[ProfileNum][LEDZONE10_Time_Breath_High_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-				FullData[ProfileNum][LEDZONE10_Time_Breath_High_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
+				FullData[ProfileNum][LEDZONE10_Time_Breath_High_Low] = (byte)(value % 256);
+				FullData[ProfileNum][LEDZONE10_Time_Breath_High_High] = (byte)(value / 256);
 
 				OnPropertyChanged("LEDZONE10TimeforBreathonLEDHigh");
 			}
@@ -279,13 +279,13 @@ public partial class API {
 
 		public int LEDZONE10TimeforBreathonLEDLow {
 			get {
-				// Same two-byte layout as LEDZONE10TimeforStep, with LEDZONE2_Color_5_Brightness
+				// Same two-byte layout as LEDZONE10TimeforStep, with 256
 				// as the multiplier.
-				return FullData[ProfileNum][LEDZONE10_Time_Breath_Low_Low] + FullData[ProfileNum][LEDZONE10_Time_Breath_Low_High] * LEDZONE2_Color_5_Brightness;
+				return FullData[ProfileNum][LEDZONE10_Time_Breath_Low_Low] + FullData[ProfileNum][LEDZONE10_Time_Breath_Low_High] * 256;
 			}
 			set {
-				FullData[ProfileNum][LEDZONE10_Time_Breath_Low_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-				FullData[ProfileNum][LEDZONE10_Time_Breath_Low_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
+				FullData[ProfileNum][LEDZONE10_Time_Breath_Low_Low] = (byte)(value % 256);
+				FullData[ProfileNum][LEDZONE10_Time_Breath_Low_High] = (byte)(value / 256);
 
 				OnPropertyChanged("LEDZONE10TimeforBreathonLEDLow");
 			}

@@ -90,23 +90,23 @@ public partial class API
 
         /// <summary>
         /// Step time is a two-byte value: the stored value is Low + High *
-        /// LEDZONE2_Color_5_Brightness, and the setter splits it with % and / by that same
+        /// 256, and the setter splits it with % and / by that same
         /// constant. If the constant were 256, 1000 would split into Low 232 and High 3 and read
         /// back as 1000. Both bytes are truncated by the byte cast, so values at or above the
         /// constant times 256 do not round-trip, and a negative value yields wrapped bytes.
         /// </summary>
-        public int LEDZONE7TimeforStep { get { return FullData[ProfileNum][LEDZONE7_Time_Step_Low] + FullData[ProfileNum][LEDZONE7_Time_Step_High] * LEDZONE2_Color_5_Brightness; } set { FullData[ProfileNum][LEDZONE7_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE7_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE7TimeforStep"); } }
+        public int LEDZONE7TimeforStep { get { return FullData[ProfileNum][LEDZONE7_Time_Step_Low] + FullData[ProfileNum][LEDZONE7_Time_Step_High] * 256; } set { FullData[ProfileNum][LEDZONE7_Time_Step_Low] = (byte)(value % 256); FullData[ProfileNum][LEDZONE7_Time_Step_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE7TimeforStep"); } }
         /// <summary>
         /// Same low/high split as the step time, using the breath-high pair of offsets. The getter
         /// and setter must keep using the same multiplier, or stored timings will decode
         /// differently from how they were written.
         /// </summary>
-        public int LEDZONE7TimeforBreathonLEDHigh { get { return FullData[ProfileNum][LEDZONE7_Time_Breath_High_Low] + FullData[ProfileNum][LEDZONE7_Time_Breath_High_High] * LEDZONE2_Color_5_Brightness; } set { FullData[ProfileNum][LEDZONE7_Time_Breath_High_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE7_Time_Breath_High_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE7TimeforBreathonLEDHigh"); } }
+        public int LEDZONE7TimeforBreathonLEDHigh { get { return FullData[ProfileNum][LEDZONE7_Time_Breath_High_Low] + FullData[ProfileNum][LEDZONE7_Time_Breath_High_High] * 256; } set { FullData[ProfileNum][LEDZONE7_Time_Breath_High_Low] = (byte)(value % 256); FullData[ProfileNum][LEDZONE7_Time_Breath_High_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE7TimeforBreathonLEDHigh"); } }
         /// <summary>
         /// Same low/high split for the breath-low timing. Low is written before High, so a listener
         /// that reads during the setter could see a mixed value.
         /// </summary>
-        public int LEDZONE7TimeforBreathonLEDLow { get { return FullData[ProfileNum][LEDZONE7_Time_Breath_Low_Low] + FullData[ProfileNum][LEDZONE7_Time_Breath_Low_High] * LEDZONE2_Color_5_Brightness; } set { FullData[ProfileNum][LEDZONE7_Time_Breath_Low_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE7_Time_Breath_Low_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE7TimeforBreathonLEDLow"); } }
+        public int LEDZONE7TimeforBreathonLEDLow { get { return FullData[ProfileNum][LEDZONE7_Time_Breath_Low_Low] + FullData[ProfileNum][LEDZONE7_Time_Breath_Low_High] * 256; } set { FullData[ProfileNum][LEDZONE7_Time_Breath_Low_Low] = (byte)(value % 256); FullData[ProfileNum][LEDZONE7_Time_Breath_Low_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE7TimeforBreathonLEDLow"); } }
 
         /// <summary>
         /// The LED count is a single raw byte (0–255), stored without range checking against the

@@ -8,7 +8,7 @@ namespace SDK
         {
             /// <summary>
             /// The breathing on-LED time is stored across two bytes. The low byte holds value %
-            /// API.LEDZONE2_Color_5_Brightness and the high byte holds the quotient, so reading
+            /// 256 and the high byte holds the quotient, so reading
             /// back computes low + high * that same constant. For example, with base N, the value
             /// 2*N + 3 is stored as low 3 and high 2. The getter and setter must use the same
             /// divisor, or a written value will read back differently.
@@ -21,7 +21,7 @@ namespace SDK
                     // existing profile buffer, and each offset must lie inside it, or the access
                     // throws IndexOutOfRangeException. The result is computed in int, so it does
                     // not overflow for two byte inputs.
-                    return (FullData[ProfileNum][API.LEDZONE1_Time_Breath_High_Low] + FullData[ProfileNum][API.LEDZONE1_Time_Breath_High_High] * API.LEDZONE2_Color_5_Brightness);
+                    return (FullData[ProfileNum][API.LEDZONE1_Time_Breath_High_Low] + FullData[ProfileNum][API.LEDZONE1_Time_Breath_High_High] * 256);
                 }
                 set
                 {
@@ -29,8 +29,8 @@ namespace SDK
                     // whose quotient exceeds 255 loses its upper bits in the high byte, and a
                     // negative value wraps through its negative remainder. The getter then returns
                     // a different number from the one written.
-                    FullData[ProfileNum][API.LEDZONE1_Time_Breath_High_Low] = (byte)(value % API.LEDZONE2_Color_5_Brightness);
-                    FullData[ProfileNum][API.LEDZONE1_Time_Breath_High_High] = (byte)(value / API.LEDZONE2_Color_5_Brightness);
+                    FullData[ProfileNum][API.LEDZONE1_Time_Breath_High_Low] = (byte)(value % 256);
+                    FullData[ProfileNum][API.LEDZONE1_Time_Breath_High_High] = (byte)(value / 256);
                     // This notification is raised only after both bytes are written, so bound
                     // views never read a half-updated pair.
                     OnPropertyChanged("LEDZONE1TimeforBreathonLEDHigh");
@@ -45,15 +45,15 @@ namespace SDK
             {
                 get
                 {
-                    return (FullData[ProfileNum][API.LEDZONE1_Time_Breath_Low_Low] + FullData[ProfileNum][API.LEDZONE1_Time_Breath_Low_High] * API.LEDZONE2_Color_5_Brightness);
+                    return (FullData[ProfileNum][API.LEDZONE1_Time_Breath_Low_Low] + FullData[ProfileNum][API.LEDZONE1_Time_Breath_Low_High] * 256);
                 }
                 set
                 {
                     // The low byte is written before the high byte. The order does not change the
                     // stored result, because each byte is computed from the incoming value and not
                     // from the buffer.
-                    FullData[ProfileNum][API.LEDZONE1_Time_Breath_Low_Low] = (byte)(value % API.LEDZONE2_Color_5_Brightness);
-                    FullData[ProfileNum][API.LEDZONE1_Time_Breath_Low_High] = (byte)(value / API.LEDZONE2_Color_5_Brightness);
+                    FullData[ProfileNum][API.LEDZONE1_Time_Breath_Low_Low] = (byte)(value % 256);
+                    FullData[ProfileNum][API.LEDZONE1_Time_Breath_Low_High] = (byte)(value / 256);
                     OnPropertyChanged("LEDZONE1TimeforBreathonLEDLow");
                 }
             }
@@ -118,7 +118,7 @@ namespace SDK
                     // This slot's offset also serves as the base for the breathing-time split in
                     // zone 1. Writing it here changes only the buffer byte at that offset, not the
                     // constant used by the timing arithmetic.
-                    FullData[ProfileNum][API.LEDZONE2_Color_5_Brightness] = value;
+                    FullData[ProfileNum][256] = value;
                     FullData[ProfileNum][API.LEDZONE2_Color_6_Brightness] = value;
                     FullData[ProfileNum][API.LEDZONE2_Color_7_Brightness] = value;
                     FullData[ProfileNum][API.LEDZONE2_Color_8_Brightness] = value;

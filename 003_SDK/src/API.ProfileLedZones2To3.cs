@@ -187,7 +187,7 @@ namespace SDK
             }
 
             /// <summary>
-            /// The step time is held in two profile bytes, with LEDZONE2_Color_5_Brightness as the
+            /// The step time is held in two profile bytes, with 256 as the
             /// base. For example, with a base of B, a low byte of 7 and a high byte of 3 read back
             /// as 3*B + 7.
             /// </summary>
@@ -197,7 +197,7 @@ namespace SDK
                 // 255.
                 get { return (
                     FullData[ProfileNum][LEDZONE3_Time_Step_Low] +
-                    FullData[ProfileNum][LEDZONE3_Time_Step_High] * LEDZONE2_Color_5_Brightness
+                    FullData[ProfileNum][LEDZONE3_Time_Step_High] * 256
                     );}
                 // The setter splits value into a remainder and a quotient by the same base that
                 // the getter multiplies by. A value of 3*B + 7 stores 7 in the low byte and 3 in
@@ -205,17 +205,17 @@ namespace SDK
                 set { 
                     // The cast to byte keeps only the low eight bits. A negative value gives a
                     // negative remainder, which wraps when stored.
-                    FullData[ProfileNum][LEDZONE3_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
+                    FullData[ProfileNum][LEDZONE3_Time_Step_Low] = (byte)(value % 256);
                     // If value / base is above 255, the high byte keeps only the low eight bits of
                     // the quotient, so the value read back will differ from the one written.
-                    FullData[ProfileNum][LEDZONE3_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
+                    FullData[ProfileNum][LEDZONE3_Time_Step_High] = (byte)(value / 256);
                     // The name announced here is the literal string shown. Bindings only refresh
                     // if they listen for exactly this string.
                     OnPropertyChanged("LEDZONE3TimeforStep");}
             }
             /// <summary>
             /// This is the breathing "high" time for zone 3. It uses the same two-byte encoding as
-            /// the step time: low plus high times LEDZONE2_Color_5_Brightness.
+            /// the step time: low plus high times 256.
             /// </summary>
             public int LEDZONE3TimeforBreathonLEDHigh
             {
@@ -223,15 +223,15 @@ namespace SDK
                 {
                     return (
                       FullData[ProfileNum][LEDZONE3_Time_Breath_High_Low] +
-                    FullData[ProfileNum][LEDZONE3_Time_Breath_High_High] * LEDZONE2_Color_5_Brightness
+                    FullData[ProfileNum][LEDZONE3_Time_Breath_High_High] * 256
                         );
                 }
                 // The same wrap rules apply as for the step time. A quotient above 255, or a
                 // negative value, is truncated to eight bits per byte.
                 set
                 {
-                    FullData[ProfileNum][LEDZONE3_Time_Breath_High_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                    FullData[ProfileNum][LEDZONE3_Time_Breath_High_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
+                    FullData[ProfileNum][LEDZONE3_Time_Breath_High_Low] = (byte)(value % 256);
+                    FullData[ProfileNum][LEDZONE3_Time_Breath_High_High] = (byte)(value / 256);
                     OnPropertyChanged("LEDZONE3TimeforBreathonLEDHigh");
                 }
             }
@@ -245,15 +245,15 @@ namespace SDK
                 {
                     return (
                       FullData[ProfileNum][LEDZONE3_Time_Breath_Low_Low] +
-                    FullData[ProfileNum][LEDZONE3_Time_Breath_Low_High] * LEDZONE2_Color_5_Brightness
+                    FullData[ProfileNum][LEDZONE3_Time_Breath_Low_High] * 256
                         );
                 }
                 // The low byte must be written from the remainder and the high byte from the
                 // quotient. Swapping them would make the getter return a different number.
                 set
                 {
-                    FullData[ProfileNum][LEDZONE3_Time_Breath_Low_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                    FullData[ProfileNum][LEDZONE3_Time_Breath_Low_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
+                    FullData[ProfileNum][LEDZONE3_Time_Breath_Low_Low] = (byte)(value % 256);
+                    FullData[ProfileNum][LEDZONE3_Time_Breath_Low_High] = (byte)(value / 256);
                     OnPropertyChanged("LEDZONE3TimeforBreathonLEDLow");
                 }
             }
@@ -641,7 +641,7 @@ namespace SDK
             }
 
             /// <summary>
-            /// The zone 4 step time uses the same base, LEDZONE2_Color_5_Brightness, as zone 3.
+            /// The zone 4 step time uses the same base, 256, as zone 3.
             /// Changing that constant changes how every zone's timings are read and written.
             /// </summary>
             public int LEDZONE4TimeforStep
@@ -650,15 +650,15 @@ namespace SDK
                 {
                     return (
                         FullData[ProfileNum][LEDZONE4_Time_Step_Low] +
-                        FullData[ProfileNum][LEDZONE4_Time_Step_High] * LEDZONE2_Color_5_Brightness
+                        FullData[ProfileNum][LEDZONE4_Time_Step_High] * 256
                         );
                 }
                 // With base B, writing 2*B + 1 stores 1 in the low byte and 2 in the high byte. A
                 // quotient above 255 is truncated to eight bits.
                 set
                 {
-                    FullData[ProfileNum][LEDZONE4_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                    FullData[ProfileNum][LEDZONE4_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
+                    FullData[ProfileNum][LEDZONE4_Time_Step_Low] = (byte)(value % 256);
+                    FullData[ProfileNum][LEDZONE4_Time_Step_High] = (byte)(value / 256);
                     OnPropertyChanged("LEDZONE4TimeforStep");
                 }
             }
@@ -672,13 +672,13 @@ namespace SDK
                 {
                     return (
                       FullData[ProfileNum][LEDZONE4_Time_Breath_High_Low] +
-                    FullData[ProfileNum][LEDZONE4_Time_Breath_High_High] * LEDZONE2_Color_5_Brightness
+                    FullData[ProfileNum][LEDZONE4_Time_Breath_High_High] * 256
                         );
                 }
                 set
                 {
-                    FullData[ProfileNum][LEDZONE4_Time_Breath_High_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                    FullData[ProfileNum][LEDZONE4_Time_Breath_High_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
+                    FullData[ProfileNum][LEDZONE4_Time_Breath_High_Low] = (byte)(value % 256);
+                    FullData[ProfileNum][LEDZONE4_Time_Breath_High_High] = (byte)(value / 256);
                     OnPropertyChanged("LEDZONE4TimeforBreathonLEDHigh");
                 }
             }
@@ -692,13 +692,13 @@ namespace SDK
                 {
                     return (
                       FullData[ProfileNum][LEDZONE4_Time_Breath_Low_Low] +
-                    FullData[ProfileNum][LEDZONE4_Time_Breath_Low_High] * LEDZONE2_Color_5_Brightness
+                    FullData[ProfileNum][LEDZONE4_Time_Breath_Low_High] * 256
                         );
                 }
                 set
                 {
-                    FullData[ProfileNum][LEDZONE4_Time_Breath_Low_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                    FullData[ProfileNum][LEDZONE4_Time_Breath_Low_High] = (byte)(value / LEDZONE2_Color_5_Brightness);
+                    FullData[ProfileNum][LEDZONE4_Time_Breath_Low_Low] = (byte)(value % 256);
+                    FullData[ProfileNum][LEDZONE4_Time_Breath_Low_High] = (byte)(value / 256);
                     OnPropertyChanged("LEDZONE4TimeforBreathonLEDLow");
                 }
             }

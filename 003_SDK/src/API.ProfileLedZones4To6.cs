@@ -204,40 +204,40 @@ namespace SDK
 
             public int LEDZONE5TimeforStep
             {
-                // The step time is split across two stored bytes, with LEDZONE2_Color_5_Brightness
-                // as the base: the value reads as low + high * LEDZONE2_Color_5_Brightness. For
+                // The step time is split across two stored bytes, with 256
+                // as the base: the value reads as low + high * 256. For
                 // example, a stored low of 7 and high of 3 read back as 7 + 3 *
-                // LEDZONE2_Color_5_Brightness.
-                get { return FullData[ProfileNum][LEDZONE5_Time_Step_Low] + FullData[ProfileNum][LEDZONE5_Time_Step_High] * LEDZONE2_Color_5_Brightness; }
+                // 256.
+                get { return FullData[ProfileNum][LEDZONE5_Time_Step_Low] + FullData[ProfileNum][LEDZONE5_Time_Step_High] * 256; }
                 // The remainder goes to the low byte and the quotient to the high byte, so a read
                 // after a write returns the same value while the quotient fits in a byte. The byte
                 // casts keep only the low 8 bits of each part. A negative value gives a negative
                 // remainder, which the cast wraps.
-                set { FullData[ProfileNum][LEDZONE5_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                FullData[ProfileNum][LEDZONE5_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE5TimeforStep"); }
+                set { FullData[ProfileNum][LEDZONE5_Time_Step_Low] = (byte)(value % 256);
+                FullData[ProfileNum][LEDZONE5_Time_Step_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE5TimeforStep"); }
             }
 
             public int LEDZONE5TimeforBreathonLEDHigh
             {
-                // This uses the same low + high * LEDZONE2_Color_5_Brightness split as
+                // This uses the same low + high * 256 split as
                 // LEDZONE5TimeforStep. The high and low bytes here are separate from the step time
                 // bytes.
-                get { return FullData[ProfileNum][LEDZONE5_Time_Breath_High_Low] + FullData[ProfileNum][LEDZONE5_Time_Breath_High_High] * LEDZONE2_Color_5_Brightness; }
+                get { return FullData[ProfileNum][LEDZONE5_Time_Breath_High_Low] + FullData[ProfileNum][LEDZONE5_Time_Breath_High_High] * 256; }
                 // The low byte must take the remainder and the high byte the quotient, or the
                 // getter above reads a different number back.
-                set { FullData[ProfileNum][LEDZONE5_Time_Breath_High_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); 
-                FullData[ProfileNum][LEDZONE5_Time_Breath_High_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE5TimeforBreathonLEDHigh"); }
+                set { FullData[ProfileNum][LEDZONE5_Time_Breath_High_Low] = (byte)(value % 256); 
+                FullData[ProfileNum][LEDZONE5_Time_Breath_High_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE5TimeforBreathonLEDHigh"); }
             }
 
             public int LEDZONE5TimeforBreathonLEDLow
             {
-                // This uses the same two-byte split with LEDZONE2_Color_5_Brightness as the base,
+                // This uses the same two-byte split with 256 as the base,
                 // stored in the Breath_Low pair of offsets.
-                get { return FullData[ProfileNum][LEDZONE5_Time_Breath_Low_Low] + FullData[ProfileNum][LEDZONE5_Time_Breath_Low_High] * LEDZONE2_Color_5_Brightness; }
+                get { return FullData[ProfileNum][LEDZONE5_Time_Breath_Low_Low] + FullData[ProfileNum][LEDZONE5_Time_Breath_Low_High] * 256; }
                 // As in the other timing setters, the high part is cast to a byte. A quotient
                 // above 255 therefore keeps only its low 8 bits.
-                set { FullData[ProfileNum][LEDZONE5_Time_Breath_Low_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                FullData[ProfileNum][LEDZONE5_Time_Breath_Low_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE5TimeforBreathonLEDLow"); }
+                set { FullData[ProfileNum][LEDZONE5_Time_Breath_Low_Low] = (byte)(value % 256);
+                FullData[ProfileNum][LEDZONE5_Time_Breath_Low_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE5TimeforBreathonLEDLow"); }
             }
 
             /// <summary>
@@ -508,31 +508,31 @@ namespace SDK
 
             public int LEDZONE6TimeforStep
             {
-                // Zone 6 timings reuse LEDZONE2_Color_5_Brightness as the base, so all zones
+                // Zone 6 timings reuse 256 as the base, so all zones
                 // encode time the same way. A stored low of 7 and high of 3 read as 7 + 3 *
-                // LEDZONE2_Color_5_Brightness.
-                get { return FullData[ProfileNum][LEDZONE6_Time_Step_Low] + FullData[ProfileNum][LEDZONE6_Time_Step_High] * LEDZONE2_Color_5_Brightness; }
+                // 256.
+                get { return FullData[ProfileNum][LEDZONE6_Time_Step_Low] + FullData[ProfileNum][LEDZONE6_Time_Step_High] * 256; }
                 // The remainder goes to the low byte and the quotient to the high byte. Each is
                 // cast to a byte, so only its low 8 bits are stored.
-                set { FullData[ProfileNum][LEDZONE6_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                FullData[ProfileNum][LEDZONE6_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE6TimeforStep"); }
+                set { FullData[ProfileNum][LEDZONE6_Time_Step_Low] = (byte)(value % 256);
+                FullData[ProfileNum][LEDZONE6_Time_Step_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE6TimeforStep"); }
             }
 
             public int LEDZONE6TimeforBreathonLEDHigh
             {
-                // This uses the same low + high * LEDZONE2_Color_5_Brightness encoding as the
+                // This uses the same low + high * 256 encoding as the
                 // other timing values.
-                get { return FullData[ProfileNum][LEDZONE6_Time_Breath_High_Low] + FullData[ProfileNum][LEDZONE6_Time_Breath_High_High] * LEDZONE2_Color_5_Brightness; }
-                set { FullData[ProfileNum][LEDZONE6_Time_Breath_High_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                FullData[ProfileNum][LEDZONE6_Time_Breath_High_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE6TimeforBreathonLEDHigh"); }
+                get { return FullData[ProfileNum][LEDZONE6_Time_Breath_High_Low] + FullData[ProfileNum][LEDZONE6_Time_Breath_High_High] * 256; }
+                set { FullData[ProfileNum][LEDZONE6_Time_Breath_High_Low] = (byte)(value % 256);
+                FullData[ProfileNum][LEDZONE6_Time_Breath_High_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE6TimeforBreathonLEDHigh"); }
             }
 
             public int LEDZONE6TimeforBreathonLEDLow
             {
                 // This uses the same two-byte encoding, stored in the zone 6 Breath_Low pair.
-                get { return FullData[ProfileNum][LEDZONE6_Time_Breath_Low_Low] + FullData[ProfileNum][LEDZONE6_Time_Breath_Low_High] * LEDZONE2_Color_5_Brightness; }
-                set { FullData[ProfileNum][LEDZONE6_Time_Breath_Low_Low] = (byte)(value % LEDZONE2_Color_5_Brightness);
-                FullData[ProfileNum][LEDZONE6_Time_Breath_Low_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE6TimeforBreathonLEDLow"); }
+                get { return FullData[ProfileNum][LEDZONE6_Time_Breath_Low_Low] + FullData[ProfileNum][LEDZONE6_Time_Breath_Low_High] * 256; }
+                set { FullData[ProfileNum][LEDZONE6_Time_Breath_Low_Low] = (byte)(value % 256);
+                FullData[ProfileNum][LEDZONE6_Time_Breath_Low_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE6TimeforBreathonLEDLow"); }
             }
 
             /// <summary>

@@ -30,33 +30,33 @@ public partial class API
 
         /// <summary>
         /// The step time is split over two bytes of the current profile, using
-        /// LEDZONE2_Color_5_Brightness as the base. With that base written as d, the stored value
+        /// 256 as the base. With that base written as d, the stored value
         /// is low + high * d. The same base is used by every timing pair below, so changing it
         /// changes how all of them are read and written.
         /// </summary>
-        public int LEDZONE8TimeforStep { get { return FullData[ProfileNum][LEDZONE8_Time_Step_Low] + (FullData[ProfileNum][LEDZONE8_Time_Step_High] * LEDZONE2_Color_5_Brightness); }
+        public int LEDZONE8TimeforStep { get { return FullData[ProfileNum][LEDZONE8_Time_Step_Low] + (FullData[ProfileNum][LEDZONE8_Time_Step_High] * 256); }
             // The setter stores value % d in the low byte and value / d in the high byte, so
             // reading back gives the same number while value / d fits in a byte. Both parts are
             // cast to byte with no range check. A quotient above 255 keeps only its low eight
             // bits, so the value read back differs from the one written.
-            set { FullData[ProfileNum][LEDZONE8_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE8_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE8TimeforStep"); } }
+            set { FullData[ProfileNum][LEDZONE8_Time_Step_Low] = (byte)(value % 256); FullData[ProfileNum][LEDZONE8_Time_Step_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE8TimeforStep"); } }
         /// <summary>
         /// Breathing time for the LED-high phase uses the same two-byte split as the step time: low
-        /// + high * LEDZONE2_Color_5_Brightness.
+        /// + high * 256.
         /// </summary>
-        public int LEDZONE8TimeforBreathonLEDHigh { get { return FullData[ProfileNum][LEDZONE8_Time_Breath_High_Low] + (FullData[ProfileNum][LEDZONE8_Time_Breath_High_High] * LEDZONE2_Color_5_Brightness); }
+        public int LEDZONE8TimeforBreathonLEDHigh { get { return FullData[ProfileNum][LEDZONE8_Time_Breath_High_Low] + (FullData[ProfileNum][LEDZONE8_Time_Breath_High_High] * 256); }
             // Both bytes are written before the change is announced, so a listener that rereads
             // the property sees the new pair and never half of it. The casts wrap out-of-range
             // input just as the step-time setter does.
-            set { FullData[ProfileNum][LEDZONE8_Time_Breath_High_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE8_Time_Breath_High_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE8TimeforBreathonLEDHigh"); } }
+            set { FullData[ProfileNum][LEDZONE8_Time_Breath_High_Low] = (byte)(value % 256); FullData[ProfileNum][LEDZONE8_Time_Breath_High_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE8TimeforBreathonLEDHigh"); } }
         /// <summary>
         /// Breathing time for the LED-low phase is read the same way, from its own low and high
         /// bytes.
         /// </summary>
-        public int LEDZONE8TimeforBreathonLEDLow { get { return FullData[ProfileNum][LEDZONE8_Time_Breath_Low_Low] + (FullData[ProfileNum][LEDZONE8_Time_Breath_Low_High] * LEDZONE2_Color_5_Brightness); }
+        public int LEDZONE8TimeforBreathonLEDLow { get { return FullData[ProfileNum][LEDZONE8_Time_Breath_Low_Low] + (FullData[ProfileNum][LEDZONE8_Time_Breath_Low_High] * 256); }
             // Writing it splits the value into remainder and quotient by the same base. A negative
             // or oversized value is not rejected; it is truncated by the byte casts.
-            set { FullData[ProfileNum][LEDZONE8_Time_Breath_Low_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE8_Time_Breath_Low_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE8TimeforBreathonLEDLow"); } }
+            set { FullData[ProfileNum][LEDZONE8_Time_Breath_Low_Low] = (byte)(value % 256); FullData[ProfileNum][LEDZONE8_Time_Breath_Low_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE8TimeforBreathonLEDLow"); } }
         /// <summary>
         /// The count is stored as one raw byte with no limit check against the number of colour
         /// slots.
@@ -164,25 +164,25 @@ public partial class API
 
         /// <summary>
         /// Zone 9 timings use the same two-byte split and the same base as zone 8: low + high *
-        /// LEDZONE2_Color_5_Brightness.
+        /// 256.
         /// </summary>
-        public int LEDZONE9TimeforStep { get { return FullData[ProfileNum][LEDZONE9_Time_Step_Low] + (FullData[ProfileNum][LEDZONE9_Time_Step_High] * LEDZONE2_Color_5_Brightness); }
+        public int LEDZONE9TimeforStep { get { return FullData[ProfileNum][LEDZONE9_Time_Step_Low] + (FullData[ProfileNum][LEDZONE9_Time_Step_High] * 256); }
             // Remainder goes to the low byte and quotient to the high byte, with both truncated to
             // byte without a range check.
-            set { FullData[ProfileNum][LEDZONE9_Time_Step_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE9_Time_Step_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE9TimeforStep"); } }
+            set { FullData[ProfileNum][LEDZONE9_Time_Step_Low] = (byte)(value % 256); FullData[ProfileNum][LEDZONE9_Time_Step_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE9TimeforStep"); } }
         /// <summary>
         /// Breathing time for the LED-high phase of zone 9, combined from its own low and high
         /// bytes.
         /// </summary>
-        public int LEDZONE9TimeforBreathonLEDHigh { get { return FullData[ProfileNum][LEDZONE9_Time_Breath_High_Low] + (FullData[ProfileNum][LEDZONE9_Time_Breath_High_High] * LEDZONE2_Color_5_Brightness); }
+        public int LEDZONE9TimeforBreathonLEDHigh { get { return FullData[ProfileNum][LEDZONE9_Time_Breath_High_Low] + (FullData[ProfileNum][LEDZONE9_Time_Breath_High_High] * 256); }
             // The stored pair reads back unchanged only while the quotient stays within 0 to 255.
-            set { FullData[ProfileNum][LEDZONE9_Time_Breath_High_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE9_Time_Breath_High_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE9TimeforBreathonLEDHigh"); } }
+            set { FullData[ProfileNum][LEDZONE9_Time_Breath_High_Low] = (byte)(value % 256); FullData[ProfileNum][LEDZONE9_Time_Breath_High_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE9TimeforBreathonLEDHigh"); } }
         /// <summary>
         /// Breathing time for the LED-low phase of zone 9, combined the same way.
         /// </summary>
-        public int LEDZONE9TimeforBreathonLEDLow { get { return FullData[ProfileNum][LEDZONE9_Time_Breath_Low_Low] + (FullData[ProfileNum][LEDZONE9_Time_Breath_Low_High] * LEDZONE2_Color_5_Brightness); }
+        public int LEDZONE9TimeforBreathonLEDLow { get { return FullData[ProfileNum][LEDZONE9_Time_Breath_Low_Low] + (FullData[ProfileNum][LEDZONE9_Time_Breath_Low_High] * 256); }
             // Input is not validated here; out-of-range values wrap through the byte casts.
-            set { FullData[ProfileNum][LEDZONE9_Time_Breath_Low_Low] = (byte)(value % LEDZONE2_Color_5_Brightness); FullData[ProfileNum][LEDZONE9_Time_Breath_Low_High] = (byte)(value / LEDZONE2_Color_5_Brightness); OnPropertyChanged("LEDZONE9TimeforBreathonLEDLow"); } }
+            set { FullData[ProfileNum][LEDZONE9_Time_Breath_Low_Low] = (byte)(value % 256); FullData[ProfileNum][LEDZONE9_Time_Breath_Low_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE9TimeforBreathonLEDLow"); } }
         /// <summary>
         /// Raw byte with no bounds check, as for zone 8.
         /// </summary>

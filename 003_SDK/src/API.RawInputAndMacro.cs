@@ -42,8 +42,8 @@ namespace SDK
                                                             (Data[3][2])      & Pixel_Threshold_2 ,
                                                             (Data[3][3] >> 4) & Pixel_Threshold_2 , 
                                                             (Data[3][3])      & Pixel_Threshold_2 , 
-                                                            (Data[3][4] + Data[3][5] * LEDZONE2_Color_5_Brightness + 1) * B10Parameter2 , 
-                                                            (Data[3][6] + Data[3][7] * LEDZONE2_Color_5_Brightness + 1) * B10Parameter2});
+                                                            (Data[3][4] + Data[3][5] * 256 + 1) * B10Parameter2 , 
+                                                            (Data[3][6] + Data[3][7] * 256 + 1) * B10Parameter2});
 
                                 return true;
 
@@ -496,7 +496,7 @@ namespace SDK
                 string[] d = new string[1];
                 // Bytes 0 and 1 of the report form a little-endian 16-bit value when the
                 // multiplier is 256.
-                d[0] = (Data[3][0] + Data[3][1] * LEDZONE2_Color_5_Brightness).ToString();
+                d[0] = (Data[3][0] + Data[3][1] * 256).ToString();
                      
                     RawHIDInputX(d);
             }
@@ -893,11 +893,11 @@ namespace SDK
                         // A type 3 record takes six bytes, and every record is written at the
                         // running length, so the next line starts after all six.
                         MacroBuf[5 + length] = (byte)macroDataValue[i, 0];
-                        MacroBuf[5 + length + 1] = (byte)(macroDataValue[i, 3] % LEDZONE2_Color_5_Brightness);
-                        MacroBuf[5 + length + 2] = (byte)(macroDataValue[i, 3] / LEDZONE2_Color_5_Brightness);
+                        MacroBuf[5 + length + 1] = (byte)(macroDataValue[i, 3] % 256);
+                        MacroBuf[5 + length + 2] = (byte)(macroDataValue[i, 3] / 256);
                         MacroBuf[5 + length + 3] = (byte)1;
-                        MacroBuf[5 + length + 4] = (byte)(macroDataValue[i, 2] % LEDZONE2_Color_5_Brightness);
-                        MacroBuf[5 + length + 5] = (byte)(macroDataValue[i, 2] / LEDZONE2_Color_5_Brightness);
+                        MacroBuf[5 + length + 4] = (byte)(macroDataValue[i, 2] % 256);
+                        MacroBuf[5 + length + 5] = (byte)(macroDataValue[i, 2] / 256);
 
                         length = length + 6;
                     }
@@ -905,11 +905,11 @@ namespace SDK
                     {
                         // Other record types pack the type and flag into one byte as type + flag *
                         // 128, then a fixed 1, then the delay split into low and high bytes by the
-                        // LEDZONE2_Color_5_Brightness divisor.
+                        // 256 divisor.
                         MacroBuf[5 + length] = (byte)(macroDataValue[i, 0] + macroDataValue[i, 1] * 128);
                         MacroBuf[5 + length + 1] = (byte)1;
-                        MacroBuf[5 + length + 2] = (byte)(macroDataValue[i, 2] % LEDZONE2_Color_5_Brightness);
-                        MacroBuf[5 + length + 3] = (byte)(macroDataValue[i, 2] / LEDZONE2_Color_5_Brightness);
+                        MacroBuf[5 + length + 2] = (byte)(macroDataValue[i, 2] % 256);
+                        MacroBuf[5 + length + 3] = (byte)(macroDataValue[i, 2] / 256);
 
                         length = length + 4;
                     }
@@ -917,8 +917,8 @@ namespace SDK
 
                 // The total payload length is split into low and high parts the same way, so a
                 // length of 300 with a divisor of 256 gives 44 and 1.
-                MacroBuf[3] = (byte)(length % LEDZONE2_Color_5_Brightness);
-                MacroBuf[4] = (byte)(length / LEDZONE2_Color_5_Brightness);
+                MacroBuf[3] = (byte)(length % 256);
+                MacroBuf[4] = (byte)(length / 256);
 
                 byte MacroCheckSum = 0;
 

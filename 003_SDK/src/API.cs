@@ -768,7 +768,7 @@ public partial class API
 
             // A second range of chunk numbers is taken from the two bounds named here, and the
             // chunk number also sets the source offset i*128.
-            for (int i = LEDZONE1_Color_9_R; LEDZONE2_Color_5_Brightness > i; i++)
+            for (int i = LEDZONE1_Color_9_R; 256 > i; i++)
             {
                 OutPut[3] = (byte)i;
                 for (byte j = 0; 128 > j; j++)
