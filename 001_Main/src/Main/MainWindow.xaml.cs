@@ -208,11 +208,11 @@ namespace Main
                 DeviceMName.Text = Device[1][DeviceComboBox.SelectedIndex].ToString();
                 VendorID.Text = String.Format("{0:X4}", Device[2][DeviceComboBox.SelectedIndex]);
                 ProductID.Text = String.Format("{0:X4}", Device[3][DeviceComboBox.SelectedIndex]);
-                SerialNumber.Text = String.Format("{0:X4}", Device[4][DeviceComboBox.SelectedIndex]);
+                VersionNumber.Text = String.Format("{0:X4}", Device[4][DeviceComboBox.SelectedIndex]);
                 // The fifth column is shown as four hex digits, so any value other than 0x0014
                 // starts a reset into update mode; ResetDevicePercentage then flashes the image
                 // once the reset reaches 100.
-                if(SerialNumber.Text != "0014")
+                if(VersionNumber.Text != "0014")
                 {
                     API.ResetLowEndAllProfiles(new byte[] { 5, 1});
                     MessageText.Content = "Updating...";
