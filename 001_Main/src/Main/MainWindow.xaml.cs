@@ -69,7 +69,7 @@ namespace Main
                 progress.Value = Percentage;
             }
         }
-        private void ReadDevciePercentage(int Percentage)
+        private void ReadDevicePercentage(int Percentage)
         {
         }
 
@@ -82,7 +82,7 @@ namespace Main
         private void LaunchAP(int[] Data)
         {
         }
-        private void GetOneByteReadGeviceSetting(string[,] Data)
+        private void GetOneByteReadDeviceSetting(string[,] Data)
         {
         }
 
@@ -104,8 +104,8 @@ namespace Main
             }
 
             ISPLibrary.SetPercentageCallBack(FirmwareUpdatePercentage);
-            API.SeGetDeviceSettingCallBack(GetOneByteReadGeviceSetting);
-            API.SetDevicePercentageCallBack(ReadDevciePercentage);
+            API.SeGetDeviceSettingCallBack(GetOneByteReadDeviceSetting);
+            API.SetDevicePercentageCallBack(ReadDevicePercentage);
             API.SetProfile_DPICallBack(Profile_DPI_Input);
             API.SetButtonTesModeCallBack(ButtonTesMode_Input);
             API.SetLaunchAPCallBack(LaunchAP);
