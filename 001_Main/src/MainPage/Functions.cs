@@ -97,11 +97,11 @@ namespace MainPage
 
         /// <summary>
         /// Maps a Windows virtual-key code to the two-element string array held in Language for
-        /// that key. Code1, Code2 and Code3 only break ties for keys that share one virtual-key
+        /// that key. KeyScanCode, Flags and Message only break ties for keys that share one virtual-key
         /// code. Keys with no mapping, and unmatched tie-breaks, fall through to an array of two
         /// null strings rather than to null.
         /// </summary>
-        internal static String[] RetuenKeyboardHScanCode(int VirtualKeyCode, int Code1, int Code2, int Code3)
+        internal static String[] RetuenKeyboardHScanCode(int VirtualKeyCode, int KeyScanCode, int Flags, int Message)
         {
 
 
@@ -112,44 +112,44 @@ namespace MainPage
                 case 12: return Language.B67;
                 case 13: return Language.B28;
                 case 16:
-                    // Shift (VK 16) is split by Code1, the scan code (42 or 54, the left and right
-                    // Shift keys). Code2 then picks one of two entries for each side.
-                    if (Convert.ToInt16(Code1) == 42)
+                    // Shift (VK 16) is split by KeyScanCode (42 or 54, the left and right
+                    // Shift keys). Flags then picks one of two entries for each side.
+                    if (Convert.ToInt16(KeyScanCode) == 42)
                     {
-                        if (Convert.ToInt16(Code2) == 0)
+                        if (Convert.ToInt16(Flags) == 0)
                             return Language.BE1;
-                        else if (Convert.ToInt16(Code2) == 1)
+                        else if (Convert.ToInt16(Flags) == 1)
                             return Language.BE11;
                     }
-                    else if (Convert.ToInt16(Code1) == 54)
+                    else if (Convert.ToInt16(KeyScanCode) == 54)
                     {
-                        if (Convert.ToInt16(Code2) == 0)
+                        if (Convert.ToInt16(Flags) == 0)
                             return Language.BE5;
-                        else if (Convert.ToInt16(Code2) == 1)
+                        else if (Convert.ToInt16(Flags) == 1)
                             return Language.BE51;
                     }
                     break;
                 case 17:
-                    // Control (VK 17) and Alt (VK 18) take no scan code. Code2 alone selects among
+                    // Control (VK 17) and Alt (VK 18) take no scan code. Flags alone selects among
                     // four entries, and any other value falls through to the empty result.
-                    if (Convert.ToInt16(Code2) == 0)
+                    if (Convert.ToInt16(Flags) == 0)
                         return Language.BE0;
-                    else if (Convert.ToInt16(Code2) == 1)
+                    else if (Convert.ToInt16(Flags) == 1)
                         return Language.BE01;
-                    else if (Convert.ToInt16(Code2) == 2)
+                    else if (Convert.ToInt16(Flags) == 2)
                         return Language.BE4;
-                    else if (Convert.ToInt16(Code2) == 3)
+                    else if (Convert.ToInt16(Flags) == 3)
                         return Language.BE41;
                     break;
 
                 case 18:
-                    if (Convert.ToInt16(Code2) == 0)
+                    if (Convert.ToInt16(Flags) == 0)
                         return Language.BE2;
-                    else if (Convert.ToInt16(Code2) == 1)
+                    else if (Convert.ToInt16(Flags) == 1)
                         return Language.BE21;
-                    else if (Convert.ToInt16(Code2) == 2)
+                    else if (Convert.ToInt16(Flags) == 2)
                         return Language.BE6;
-                    else if (Convert.ToInt16(Code2) == 3)
+                    else if (Convert.ToInt16(Flags) == 3)
                         return Language.BE61;
                     break;
                 case 20: return Language.B39;
@@ -163,8 +163,8 @@ namespace MainPage
                 case 38: return Language.B52;
                 case 39: return Language.B4F;
                 case 40: return Language.B51;
-                case 44: if (Code2 == 2) return Language.B46;
-                    else if (Code2 == 3) return Language.B461;
+                case 44: if (Flags == 2) return Language.B46;
+                    else if (Flags == 3) return Language.B461;
                     break;
                 case 45: return Language.B49;
                 case 46: return Language.B4C;
@@ -210,13 +210,13 @@ namespace MainPage
                 case 90: return Language.Lan == LCID.GER || Language.Lan == LCID.GER_SWI || Language.Lan == LCID.GER_AUT || Language.Lan == LCID.GER_LUX || Language.Lan == LCID.GER_LIE ? Language.B1C : Language.B1D;
                 case 91:
                     {
-                        if (Convert.ToInt16(Code2) == 2)
+                        if (Convert.ToInt16(Flags) == 2)
                             return Language.BE3;
-                        else if (Convert.ToInt16(Code2) == 3)
+                        else if (Convert.ToInt16(Flags) == 3)
                             return Language.BE31;
-                        else if (Convert.ToInt16(Code2) == 0)
+                        else if (Convert.ToInt16(Flags) == 0)
                             return Language.BE7;
-                        else if (Convert.ToInt16(Code2) == 1)
+                        else if (Convert.ToInt16(Flags) == 1)
                             return Language.BE71;
                         break;
                     }
@@ -308,13 +308,13 @@ namespace MainPage
                         return new string[2];
                     else
                         return Language.B64;
-                // VK 243 and 244 are handled the same way, and only under Japanese. When Code3 is
+                // VK 243 and 244 are handled the same way, and only under Japanese. When Message is
                 // not 257, the second hex byte gets 0x80 added. For example, "29" becomes 0x29 +
                 // 0x80 = 0xA9, which formats as "A9". This relies on Language.B35[1] being a hex
                 // string. A byte of 0x80 or more gives three digits, such as "100".
                 case 243: if (Language.Lan == LCID.JPN)
                     {
-                        if (Code3 == 257)
+                        if (Message == 257)
                             return Language.B35;
                         else
                         {
@@ -328,7 +328,7 @@ namespace MainPage
                         return new string[2];
                 case 244: if (Language.Lan == LCID.JPN)
                     {
-                        if (Code3 == 257)
+                        if (Message == 257)
                             return Language.B35;
                         else
                         {
@@ -339,10 +339,10 @@ namespace MainPage
                     }
                     else
                         return new string[2];
-                // VK 255 carries no distinct key. Code1, the scan code, decides: 69 and 94 each
+                // VK 255 carries no distinct key. KeyScanCode decides: 69 and 94 each
                 // have an entry, and everything else ends as empty.
                 case 255:
-                    switch (Code1)
+                    switch (KeyScanCode)
                     {
                         case 69: return Language.B48;
                         case 94: return Language.B66;
