@@ -132,10 +132,10 @@ public class MacroTests
         Macro.LanguageSelect((IntPtr)1031);
         Assert.Equal("Z", Macro.RetuenKeyboardHScanCode(90, 0x15, 0, 0)[0]);
         Macro.Lan = 1031;
-        Assert.Equal(new[] { "Y", "1D", "89", "2C" }, MainPage.Functions.RetuenKeyboardHScanCode(89, 0x2C, 0, 0));
+        Assert.Equal(new[] { "Y", "1D", "89", "2C" }, MainPage.Functions.ReturnKeyboardHScanCode(89, 0x2C, 0, 0));
         Macro.LanguageSelect((IntPtr)1041);
         Macro.Lan = 1041;
-        Assert.Equal(new[] { "`", "B5" }, MainPage.Functions.RetuenKeyboardHScanCode(243, 0x29, 0, 0));
+        Assert.Equal(new[] { "`", "B5" }, MainPage.Functions.ReturnKeyboardHScanCode(243, 0x29, 0, 0));
         Assert.Equal(new[] { "A", "Key up" }, Macro.GetKeyData(0x84));
         Assert.Equal(new[] { "Scroll Down", "Key up", "306", "132" }, Macro.GetMouseData(1024, -120));
         Macro.LanguageSelect((IntPtr)2070);

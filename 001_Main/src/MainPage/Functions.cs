@@ -101,7 +101,7 @@ namespace MainPage
         /// code. Keys with no mapping, and unmatched tie-breaks, fall through to an array of two
         /// null strings rather than to null.
         /// </summary>
-        internal static String[] RetuenKeyboardHScanCode(int VirtualKeyCode, int KeyScanCode, int Flags, int Message)
+        internal static String[] ReturnKeyboardHScanCode(int VirtualKeyCode, int KeyScanCode, int Flags, int Message)
         {
 
 
