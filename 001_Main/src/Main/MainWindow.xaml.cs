@@ -141,7 +141,7 @@ namespace Main
                 MainPage.RawHIDInput.GetRawInputDeviceInfo((IntPtr)RawData[0][2], 0x20000007u, tmpPointer, ref dwSize);
                 string Mydata = Marshal.PtrToStringAnsi(tmpPointer);
                 Marshal.FreeHGlobal(tmpPointer);
-                int count = Convert.ToInt32(RawData[0][1]);
+                int dwType = Convert.ToInt32(RawData[0][1]);
             }
             return IntPtr.Zero;
         }
