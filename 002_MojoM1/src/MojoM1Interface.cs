@@ -12,7 +12,7 @@ using Saitek.ProfileControl.StoredProfiles;
 using Saitek.Branding.Mainstream;
 using Saitek.RATPro;
 using SaiNode.Schema.SD;
-using Pr0fileEditorForms;
+using ProfileEditorForms;
 
 using MojoM1.Pages.Programming.PMW3389;
 

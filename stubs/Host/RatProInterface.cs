@@ -111,7 +111,7 @@ namespace Saitek.RATPro
     }
 }
 
-namespace Pr0fileEditorForms
+namespace ProfileEditorForms
 {
     /// <summary>The host's message box; here it writes the message to the console.</summary>
     public static class MessageBox
