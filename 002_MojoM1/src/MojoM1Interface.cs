@@ -583,13 +583,13 @@ namespace MojoM1
 			//1. buttons
 			for (int i = 0; i < 8; i++)
 			{
-				var buttonData = profileData.Skip(getButtonAddr(i)).Take(5).ToArray();
+				var buttonData = profileData.Skip(getButtonAddr(i)).Take(BUTTON_LENGTH).ToArray();
 				PrintButtonInfo("Button " + buttonName[i], buttonData);
 			}
 
 			for (int i = 0; i < 2; i++)
 			{
-				var buttonData = profileData.Skip(getButtonAddr(i + 8)).Take(5).ToArray();
+				var buttonData = profileData.Skip(getButtonAddr(i + 8)).Take(BUTTON_LENGTH).ToArray();
 				PrintButtonInfo("Button " + buttonName[i + 8], buttonData);
 			}
 		}
@@ -1228,7 +1228,7 @@ namespace MojoM1
 					m_rawInputDevice.StartListenInput();
 
 					// preload profile data if possible
-					for (int i = 1; i < 6; i++)
+					for (int i = 1; i < NUMBER_OF_PROFILE_SLOTS; i++)
 						GetProfileData((byte)i);
 				}
 				catch
@@ -1578,7 +1578,7 @@ namespace MojoM1
 
 						// The device stores at most 256 bytes per macro, two 128-byte blocks; an
 						// oversized macro is skipped rather than truncated.
-						if (macroData.Count > 256)
+						if (macroData.Count > MACRO_SIZE)
 						{
 							MessageBox.Show(string.Empty, Localize.TooLongMacro);
 						}
