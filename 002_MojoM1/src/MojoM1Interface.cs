@@ -1083,7 +1083,7 @@ namespace MojoM1
 		    int rotax_angle = 0;
 		    byte[] profileData = GetCurrentProfileData();
 		    if (profileData != null)
-		        rotax_angle = (sbyte) ((profileData)[7]);
+		        rotax_angle = (sbyte)profileData[7];
 		    return rotax_angle;
 		}
 		
@@ -1545,7 +1545,7 @@ namespace MojoM1
 									blockData.Add(0x03);
 									blockData.Add((byte)(action.Usage & 0xFF));
 									blockData.Add((byte)(action.Usage >> 8));
-									blockData.Add((byte)0x00);
+									blockData.Add(0x00);
 
 									blockData.Add(0x03);
 									blockData.Add(0x00);
@@ -1805,9 +1805,9 @@ namespace MojoM1
 				// advances move past the rest of the record and are not read afterwards.
 				index += 7;
 				profileData[index++] = 0xFF;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].R;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].G;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].B;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].R;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].G;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].B;
 				index += 186;
 				break;
 
@@ -1819,9 +1819,9 @@ namespace MojoM1
 				index += 4;
 				profileData[index++] = 0x01;
 				profileData[index++] = 0xFF;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].R;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].G;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].B;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].R;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].G;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].B;
 				index += 175;
 				break;
 
