@@ -725,7 +725,7 @@ namespace MojoM1
 
 		protected override void ClearProfile(ProfileDevice device, byte profileSlot, SupportedSensors sensor)
 		{
-			byte[] m_profileData = new byte[] {
+			byte[] defaultProfileData = new byte[] {
 1, 1, 1, 0x75, 0, 0, 0x10, 0, 0x27, 0x09, 0x0A, 0x10, 0, 0x0A, 0x10,
 0x0A, 0x10, 0x0A, 0x10, 0x41, 0xFF, 0x10, 0, 0x10, 0, 0x20, 0, 0x20, 0,
 0x40, 0, 0x40, 0, 0x40, 1, 0x40, 1, 0x40, 1, 0x40, 1, 0x40, 1,
@@ -747,7 +747,7 @@ namespace MojoM1
 
 			try
 			{
-				WriteProfileData(profileSlot, m_profileData);
+				WriteProfileData(profileSlot, defaultProfileData);
 
 				// clear profile name both for m1 device and here.
 				// if m1's, M1 midifies profile index 0 as '1' and writes it.
