@@ -12,7 +12,7 @@ using Saitek.ProfileControl.StoredProfiles;
 using Saitek.Branding.Mainstream;
 using Saitek.RATPro;
 using SaiNode.Schema.SD;
-using Pr0fileEditorForms;
+using ProfileEditorForms;
 
 using MojoM1.Pages.Programming.PMW3389;
 
@@ -583,13 +583,13 @@ namespace MojoM1
 			//1. buttons
 			for (int i = 0; i < 8; i++)
 			{
-				var buttonData = profileData.Skip(getButtonAddr(i)).Take(5).ToArray();
+				var buttonData = profileData.Skip(getButtonAddr(i)).Take(BUTTON_LENGTH).ToArray();
 				PrintButtonInfo("Button " + buttonName[i], buttonData);
 			}
 
 			for (int i = 0; i < 2; i++)
 			{
-				var buttonData = profileData.Skip(getButtonAddr(i + 8)).Take(5).ToArray();
+				var buttonData = profileData.Skip(getButtonAddr(i + 8)).Take(BUTTON_LENGTH).ToArray();
 				PrintButtonInfo("Button " + buttonName[i + 8], buttonData);
 			}
 		}
@@ -725,7 +725,7 @@ namespace MojoM1
 
 		protected override void ClearProfile(ProfileDevice device, byte profileSlot, SupportedSensors sensor)
 		{
-			byte[] m_profileData = new byte[] {
+			byte[] defaultProfileData = new byte[] {
 1, 1, 1, 0x75, 0, 0, 0x10, 0, 0x27, 0x09, 0x0A, 0x10, 0, 0x0A, 0x10,
 0x0A, 0x10, 0x0A, 0x10, 0x41, 0xFF, 0x10, 0, 0x10, 0, 0x20, 0, 0x20, 0,
 0x40, 0, 0x40, 0, 0x40, 1, 0x40, 1, 0x40, 1, 0x40, 1, 0x40, 1,
@@ -747,7 +747,7 @@ namespace MojoM1
 
 			try
 			{
-				WriteProfileData(profileSlot, m_profileData);
+				WriteProfileData(profileSlot, defaultProfileData);
 
 				// clear profile name both for m1 device and here.
 				// if m1's, M1 midifies profile index 0 as '1' and writes it.
@@ -1083,7 +1083,7 @@ namespace MojoM1
 		    int rotax_angle = 0;
 		    byte[] profileData = GetCurrentProfileData();
 		    if (profileData != null)
-		        rotax_angle = (sbyte) ((profileData)[7]);
+		        rotax_angle = (sbyte)profileData[7];
 		    return rotax_angle;
 		}
 		
@@ -1228,7 +1228,7 @@ namespace MojoM1
 					m_rawInputDevice.StartListenInput();
 
 					// preload profile data if possible
-					for (int i = 1; i < 6; i++)
+					for (int i = 1; i < NUMBER_OF_PROFILE_SLOTS; i++)
 						GetProfileData((byte)i);
 				}
 				catch
@@ -1545,7 +1545,7 @@ namespace MojoM1
 									blockData.Add(0x03);
 									blockData.Add((byte)(action.Usage & 0xFF));
 									blockData.Add((byte)(action.Usage >> 8));
-									blockData.Add((byte)0x00);
+									blockData.Add(0x00);
 
 									blockData.Add(0x03);
 									blockData.Add(0x00);
@@ -1578,7 +1578,7 @@ namespace MojoM1
 
 						// The device stores at most 256 bytes per macro, two 128-byte blocks; an
 						// oversized macro is skipped rather than truncated.
-						if (macroData.Count > 256)
+						if (macroData.Count > MACRO_SIZE)
 						{
 							MessageBox.Show(string.Empty, Localize.TooLongMacro);
 						}
@@ -1805,9 +1805,9 @@ namespace MojoM1
 				// advances move past the rest of the record and are not read afterwards.
 				index += 7;
 				profileData[index++] = 0xFF;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].R;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].G;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].B;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].R;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].G;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].B;
 				index += 186;
 				break;
 
@@ -1819,9 +1819,9 @@ namespace MojoM1
 				index += 4;
 				profileData[index++] = 0x01;
 				profileData[index++] = 0xFF;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].R;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].G;
-				profileData[index++] = (byte)m_sensorSettings.ColourZones[zone].B;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].R;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].G;
+				profileData[index++] = m_sensorSettings.ColourZones[zone].B;
 				index += 175;
 				break;
 
