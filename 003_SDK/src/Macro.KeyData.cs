@@ -1026,9 +1026,9 @@ partial class Macro
     {
         string A = string.Empty;
         string B = string.Empty;
-        // Datax is set to the binary form before the switch, so it is updated even when no case
+        // MouseFlagBits gets the binary form before the switch, so it is updated even when no case
         // matches. For example, 1024 becomes "10000000000".
-        Datax = Convert.ToString(Data, 2);
+        MouseFlagBits = Convert.ToString(Data, 2);
         // Data must be exactly one flag. A combined value such as 3 (1 | 2) matches no case and
         // falls through to the null result. Each press flag is an even power of two and its
         // release is the next bit up: 1/2, 4/8, 16/32, 64/128, 256/512.

@@ -22,7 +22,7 @@ partial class Macro
     [DllImport("kernel32.dll")]
     private static extern ushort GetSystemDefaultLangID();
 
-    static string Datax = "";
+    static string MouseFlagBits = "";
 
     /// <summary>
     /// Converts the text lines of a saved macro into the byte packet the device plays back. Every
@@ -166,9 +166,9 @@ partial class Macro
 
         // The length counts every byte after the five-byte header. For example, a packet of 17
         // bytes stores 12 as 12, 0.
-        int Index = DataSendList.Count - 5;
-        DataSendList[3] = (Index % 256);
-        DataSendList[4] = (Index / 256);
+        int Length = DataSendList.Count - 5;
+        DataSendList[3] = Length % 256;
+        DataSendList[4] = Length / 256;
 
         byte[] SendByte = new byte[DataSendList.Count];
 
@@ -1225,7 +1225,7 @@ partial class Macro
     /// Maps a displayed mouse function name to its code from 301 to 307. Any other name gives 300,
     /// which RetuenKeyboardHScanCode does not map.
     /// </summary>
-    internal static int RetuenMouseUserDefineCode(string Key)
+    internal static int ReturnMouseUserDefineCode(string Key)
     {
         // The returned language id is discarded.
         GetSystemDefaultLangID();
