@@ -12,7 +12,7 @@ partial class Macro
         // The Y/Z swap below follows the system default language ID, not the active input
         // language, so a German system reports the swapped names even while another keyboard
         // layout is selected.
-        ushort b = GetSystemDefaultLangID();
+        ushort LangID = GetSystemDefaultLangID();
         var a = System.Windows.Forms.InputLanguage.InstalledInputLanguages;
         LanguageSelect(System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle);
         // Both start empty, so a code with no case returns two empty strings and never null
@@ -125,7 +125,7 @@ partial class Macro
             // Codes 28 and 29 are the Y and Z keys. When the system language is one of the five
             // listed IDs, their names are exchanged, so 28 reads B1D and 29 reads B1C.
             case 28:
-                switch (b)
+                switch (LangID)
                 {
                     // These five IDs all have primary language 0x07 (German) in the low byte, with
                     // sublanguages 1 to 5 in the high bits. The same list is repeated in the cases
@@ -147,7 +147,7 @@ partial class Macro
             case 29:
                 // This must stay the mirror of case 28. If only one of the two is changed, both
                 // codes map to the same name.
-                switch (b)
+                switch (LangID)
                 {
                     case 0x0407:
                     case 0x0807:
@@ -611,7 +611,7 @@ partial class Macro
             // step with case 28, and case 157 with case 29, or press and release of one key will
             // report different names.
             case 156:
-                switch (b)
+                switch (LangID)
                 {
                     case 0x0407:
                     case 0x0807:
@@ -628,7 +628,7 @@ partial class Macro
                 }
                 break;
             case 157:
-                switch (b)
+                switch (LangID)
                 {
                     case 0x0407:
                     case 0x0807:
@@ -1000,13 +1000,13 @@ partial class Macro
     {
         // The string is split on commas with no trimming, so a space after a comma stays part of
         // the name. A null argument throws a NullReferenceException here.
-        string[] T = Data.Split(',');
+        string[] Fields = Data.Split(',');
         // Only the first two fields are used, and any further fields are ignored.
-        if (T.Length >= 2)
+        if (Fields.Length >= 2)
         {
             // The input order is event then key, and the output swaps it to match the byte
             // overload. For example, "down,A" gives { "A", "down" }.
-            return new string[2] { T[1], T[0] };
+            return new string[2] { Fields[1], Fields[0] };
         }
         else
         {
