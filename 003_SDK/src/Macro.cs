@@ -738,12 +738,12 @@ partial class Macro
     }
 
     /// <summary>
-    /// Maps a raw scan code, refined by the raw-input flags (Code1) or the virtual key, to a key
+    /// Maps a raw scan code, refined by the raw-input flags (Flags) or the virtual key, to a key
     /// entry. Keys that share a scan code, such as the extended and keypad keys, are told apart by
     /// flags 2 and 3 or by the virtual key. An unmatched combination returns an array of four
     /// nulls, which callers treat as "no key".
     /// </summary>
-    internal static string[] RetuenKeyboardHScanCode(int VirtualKeyCode, int KeyScanCode, int Code1, int Code2)
+    internal static string[] RetuenKeyboardHScanCode(int VirtualKeyCode, int KeyScanCode, int Flags, int Code2)
     {
         switch (KeyScanCode)
         {
@@ -820,7 +820,7 @@ partial class Macro
             case 11:
                 return B27;
             case 28:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return B28;
@@ -862,7 +862,7 @@ partial class Macro
             case 52:
                 return B37;
             case 53:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return B38;
@@ -902,7 +902,7 @@ partial class Macro
             case 88:
                 return B45;
             case 42:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return BE11;
@@ -916,7 +916,7 @@ partial class Macro
                         return new string[4];
                 }
             case 55:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return B55;
@@ -928,7 +928,7 @@ partial class Macro
             case 70:
                 return B47;
             case 29:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return BE01;
@@ -968,7 +968,7 @@ partial class Macro
                         return new string[4];
                 }
             case 71:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         switch (VirtualKeyCode)
@@ -1014,7 +1014,7 @@ partial class Macro
                         return new string[4];
                 }
             case 73:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         switch (VirtualKeyCode)
@@ -1130,7 +1130,7 @@ partial class Macro
                         return new string[4];
                 }
             case 69:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         switch (VirtualKeyCode)
@@ -1168,7 +1168,7 @@ partial class Macro
             case 93:
                 return B65;
             case 56:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return BE21;
