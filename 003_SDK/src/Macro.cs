@@ -193,7 +193,7 @@ partial class Macro
         // The current keyboard layout is applied before recording, and its handle is kept in Lan.
         // Only the low 16 bits, the language id, are kept.
         LanguageSelect(Buffer2.Handle);
-        Lan = (short)(int)System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle;
+        Lan = (short)System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle;
         Time1 = 0;
         Time2 = 0;
         Time3 = 0;
@@ -346,7 +346,7 @@ partial class Macro
             {
                 for (int j = 0; KeyboardData[i].Length > j; j++)
                 {
-                    KeyboardDatax[i][j] = (object)KeyboardData[i][j];
+                    KeyboardDatax[i][j] = KeyboardData[i][j];
                 }
             }
             Returndata[0] = Macrodata;
@@ -412,7 +412,7 @@ partial class Macro
             {
                 for (int j = 0; KeyboardData[i].Length > j; j++)
                 {
-                    KeyboardDatax[i][j] = (object)KeyboardData[i][j];
+                    KeyboardDatax[i][j] = KeyboardData[i][j];
                 }
             }
             // When a button step was recorded in the same report, the move step's delay becomes 0,
