@@ -34,35 +34,35 @@ partial class Macro
     {
         string[] Buffer = MacroTxtData;
         System.Collections.ArrayList DataSendList = new System.Collections.ArrayList();
-        string[] Buffer2;
-        // Buffer3 is reused as the split of each step line inside the loop, so the settings line
-        // is split a second time into Buffer4, which keeps its values for the per-step delay
+        string[] Offsets;
+        // Fields is reused as the split of each step line inside the loop, so the settings line
+        // is split a second time into Settings, which keeps its values for the per-step delay
         // choice.
-        string[] Buffer3 = MacroTxtData[MacroTxtData.Length - 1].Split(',');
-        string[] Buffer4 = MacroTxtData[MacroTxtData.Length - 1].Split(',');
+        string[] Fields = MacroTxtData[MacroTxtData.Length - 1].Split(',');
+        string[] Settings = MacroTxtData[MacroTxtData.Length - 1].Split(',');
         // A settings line with only the method and count gets WithDelay, as in LoadMacroDataToUI.
-        if (Buffer4.Length < 4)
+        if (Settings.Length < 4)
         {
-            Buffer4 = new string[] { Buffer4[0], Buffer4[1], API.Macro_DelayMode.WithDelay, "1" };
+            Settings = new string[] { Settings[0], Settings[1], API.Macro_DelayMode.WithDelay, "1" };
         }
 
         // The first two bytes are the play mode and its count. Any method that matches none of the
         // three named ones is sent as 0x01, 0x01. The count is added as a string and becomes a
         // byte only at the final Convert.ToByte, so a count above 255 throws there.
-        if (Buffer3[0] == API.Macro_Method.Repeat)
+        if (Fields[0] == API.Macro_Method.Repeat)
         {
             DataSendList.Add(0x08);
-            DataSendList.Add(Buffer3[1]);
+            DataSendList.Add(Fields[1]);
         }
-        else if (Buffer3[0] == API.Macro_Method.RUN_PRESSED)
+        else if (Fields[0] == API.Macro_Method.RUN_PRESSED)
         {
             DataSendList.Add(0x07);
-            DataSendList.Add(Buffer3[1]);
+            DataSendList.Add(Fields[1]);
         }
-        else if (Buffer3[0] == API.Macro_Method.RUN_LOOP)
+        else if (Fields[0] == API.Macro_Method.RUN_LOOP)
         {
             DataSendList.Add(0x04);
-            DataSendList.Add(Buffer3[1]);
+            DataSendList.Add(Fields[1]);
         }
         else
         {
@@ -79,25 +79,25 @@ partial class Macro
         // The last line is the settings line and is never parsed as a step.
         for (int i = 0; Buffer.Length - 1 > i; i++)
         {
-            Buffer3 = Buffer[i].Split(',');
+            Fields = Buffer[i].Split(',');
             // A step whose key is a comma splits into seven fields. Fields are shifted left here
             // so that index 1 holds "," and indexes 2 to 5 line up with the normal six-field
             // layout.
-            if (Buffer3.Length == 7)
+            if (Fields.Length == 7)
             {
-                Buffer3[1] = ",";
-                Buffer3[2] = Buffer3[3];
-                Buffer3[3] = Buffer3[4];
-                Buffer3[4] = Buffer3[5];
-                Buffer3[5] = Buffer3[6];
+                Fields[1] = ",";
+                Fields[2] = Fields[3];
+                Fields[3] = Fields[4];
+                Fields[4] = Fields[5];
+                Fields[5] = Fields[6];
             }
 
             // Mouse
-            if (Buffer3[0] == "Move")
+            if (Fields[0] == "Move")
             {
                 DataSendList.Add(0x80);
-                Buffer2 = Buffer3[1].Split('&');
-                int PosX = Convert.ToInt32(Buffer2[0]), PosY = Convert.ToInt32(Buffer2[1]);
+                Offsets = Fields[1].Split('&');
+                int PosX = Convert.ToInt32(Offsets[0]), PosY = Convert.ToInt32(Offsets[1]);
 
                 // Negative offsets are stored in two's complement. For example, -3 gives 65533,
                 // which is written as 0xFD, 0xFF. Values outside -32768..65535 give a high byte
@@ -128,7 +128,7 @@ partial class Macro
             {
                 // Keys and mouse buttons send a single code built from the key name, field 3 (the
                 // action) and field 4 (the scan code).
-                DataSendList.Add(GetKeyScanCode(Buffer3[1], Buffer3[3], Convert.ToInt32(Buffer3[4])));
+                DataSendList.Add(GetKeyScanCode(Fields[1], Fields[3], Convert.ToInt32(Fields[4])));
             }
 
             // Each step is code bytes, then 0x01, then a two-byte little-endian delay.
@@ -136,28 +136,28 @@ partial class Macro
 
             // A recorded delay of 0 is raised to 1 before it is used. This raising is done only in
             // this buffer.
-            if (Convert.ToInt32(Buffer3[2]) == 0)
+            if (Convert.ToInt32(Fields[2]) == 0)
             {
-                Buffer3[2] = "1";
+                Fields[2] = "1";
             }
 
             // The delay mode comes from the settings line and applies to every step. WithDelay
             // uses each step's own recorded delay, SetDelay uses the single value from the
             // settings line, and NoDelay always sends 1 ms. An unknown mode adds no delay bytes at
             // all, which shifts every later step in the packet.
-            if (Buffer4[2] == API.Macro_DelayMode.WithDelay)
+            if (Settings[2] == API.Macro_DelayMode.WithDelay)
             {                
                 // For example, a delay of 300 ms is written as 44, 1 (300 = 1*256 + 44). Delays of
                 // 65536 ms or more overflow the high byte and throw at conversion.
-                DataSendList.Add(Convert.ToInt32(Buffer3[2]) % 256);
-                DataSendList.Add(Convert.ToInt32(Buffer3[2]) / 256);
+                DataSendList.Add(Convert.ToInt32(Fields[2]) % 256);
+                DataSendList.Add(Convert.ToInt32(Fields[2]) / 256);
             }
-            else if (Buffer4[2] == API.Macro_DelayMode.SetDelay)
+            else if (Settings[2] == API.Macro_DelayMode.SetDelay)
             {
-                DataSendList.Add(Convert.ToInt32(Buffer4[3]) % 256);
-                DataSendList.Add(Convert.ToInt32(Buffer4[3]) / 256);
+                DataSendList.Add(Convert.ToInt32(Settings[3]) % 256);
+                DataSendList.Add(Convert.ToInt32(Settings[3]) / 256);
             }
-            else if (Buffer4[2] == API.Macro_DelayMode.NoDelay)
+            else if (Settings[2] == API.Macro_DelayMode.NoDelay)
             {
                 DataSendList.Add(0x01);
                 DataSendList.Add(0x00);
