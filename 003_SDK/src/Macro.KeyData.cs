@@ -1024,8 +1024,6 @@ partial class Macro
     /// <returns>String[0]=按键或滚轮，String[1]=按键事件，String[2]=键 代码，String[3]=动作 代码</returns>
     internal static string[] GetMouseData(int Data, int Delta)
     {
-        string A = string.Empty;
-        string B = string.Empty;
         // MouseFlagBits gets the binary form before the switch, so it is updated even when no case
         // matches. For example, 1024 becomes "10000000000".
         MouseFlagBits = Convert.ToString(Data, 2);

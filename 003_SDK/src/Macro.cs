@@ -32,7 +32,6 @@ partial class Macro
     /// </summary>
     internal static byte[] Loadmacrofile(string[] MacroTxtData)
     {
-        string[] Buffer = MacroTxtData;
         System.Collections.ArrayList DataSendList = new System.Collections.ArrayList();
         string[] Offsets;
         // Fields is reused as the split of each step line inside the loop, so the settings line
@@ -77,9 +76,9 @@ partial class Macro
         DataSendList.Add(0x00);
 
         // The last line is the settings line and is never parsed as a step.
-        for (int i = 0; Buffer.Length - 1 > i; i++)
+        for (int i = 0; MacroTxtData.Length - 1 > i; i++)
         {
-            Fields = Buffer[i].Split(',');
+            Fields = MacroTxtData[i].Split(',');
             // A step whose key is a comma splits into seven fields. Fields are shifted left here
             // so that index 1 holds "," and indexes 2 to 5 line up with the normal six-field
             // layout.
@@ -189,10 +188,9 @@ partial class Macro
     {
         MacroCount = Count;
         System.Windows.Forms.InputLanguageCollection Buffer = System.Windows.Forms.InputLanguage.InstalledInputLanguages;
-        System.Windows.Forms.InputLanguage Buffer2 = System.Windows.Forms.InputLanguage.CurrentInputLanguage;
         // The current keyboard layout is applied before recording, and its handle is kept in Lan.
         // Only the low 16 bits, the language id, are kept.
-        LanguageSelect(Buffer2.Handle);
+        LanguageSelect(System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle);
         Lan = (short)System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle;
         Time1 = 0;
         Time2 = 0;
@@ -436,12 +434,10 @@ partial class Macro
     internal static bool HDD_MacroSave(string MacroName, string Method, string DelayMode, int RepeatCount, int CommandDelay)
     {
         string[] MacroSaveData = new string[API.MacroUIData.Count + 1];
-        string SavePath, Keys, Delay, DownOrUp, ScanCode, IsMouse;
+        string SavePath, Keys, DownOrUp;
 
         for (int i = 0; MacroSaveData.Length - 1 > i; i++)
         {
-            Keys = "";
-            Delay = "";
             Keys = API.MacroUIData[i].KeyOrDelay;
             DownOrUp = API.MacroUIData[i].DownOrUp;
             // The step line layout is action, key, ms, action, scan code, IsMouse. DownOrUp fills
