@@ -517,72 +517,72 @@ partial class Macro
 
         try
         {
-            string[] AnyData, AnyData2;
+            string[] Fields, Settings;
 
             for (int i = 0; MacroDataAll.Length - 1 > i; i ++)
             {
                 API.Data Data = new API.Data();
-                AnyData = MacroDataAll[i].Split(',');
+                Fields = MacroDataAll[i].Split(',');
 
-                if (AnyData.Length == 7)
+                if (Fields.Length == 7)
                 {
-                    AnyData[1] = ",";
-                    AnyData[2] = AnyData[3];
-                    AnyData[3] = AnyData[4];
-                    AnyData[4] = AnyData[5];
-                    AnyData[5] = AnyData[6];
+                    Fields[1] = ",";
+                    Fields[2] = Fields[3];
+                    Fields[3] = Fields[4];
+                    Fields[4] = Fields[5];
+                    Fields[5] = Fields[6];
                 }
-                else if (AnyData.Length < 6)
+                else if (Fields.Length < 6)
                 {
                     API.MacroUIData.Clear();
                     return false;
                 }
 
                 // Action joins the first field with the upper-cased IsMouse text.
-                Data.Action = AnyData[0] + AnyData[5].ToUpper();
-                Data.KeyOrDelay = AnyData[1];
-                Data.ms = AnyData[2];
-                Data.DownOrUp = AnyData[3];
+                Data.Action = Fields[0] + Fields[5].ToUpper();
+                Data.KeyOrDelay = Fields[1];
+                Data.ms = Fields[2];
+                Data.DownOrUp = Fields[3];
 
                 try
                 {
                     // A scan code that is not an integer leaves Data.ScanCode unset, and loading
                     // goes on.
-                    Data.ScanCode = Convert.ToInt32(AnyData[4]).ToString();
+                    Data.ScanCode = Convert.ToInt32(Fields[4]).ToString();
                 }
                 catch (System.SystemException)
                 {
                 }
                 
-                Data.IsMouse = Convert.ToBoolean(AnyData[5]);
+                Data.IsMouse = Convert.ToBoolean(Fields[5]);
                 Data.No = (i + 1).ToString();
                 API.MacroUIData.Add(Data);
             }
 
-            AnyData = MacroDataAll[MacroDataAll.Length - 1].Split(',');
+            Fields = MacroDataAll[MacroDataAll.Length - 1].Split(',');
 
             // A settings line with only the method and count gets WithDelay and a delay of 1 as
             // its defaults.
-            if (AnyData.Length < 4)
+            if (Fields.Length < 4)
             {
-                AnyData2 = new string[] { AnyData[0], AnyData[1], API.Macro_DelayMode.WithDelay, "1" };
+                Settings = new string[] { Fields[0], Fields[1], API.Macro_DelayMode.WithDelay, "1" };
             }
             else 
             {
-                AnyData2 = new string[] { AnyData[0], AnyData[1], AnyData[2], AnyData[3] };
+                Settings = new string[] { Fields[0], Fields[1], Fields[2], Fields[3] };
             }
 
             // An unrecognised method or delay mode falls back to Repeat or WithDelay instead of
             // failing.
-            if (AnyData2[0] == API.Macro_Method.Repeat)
+            if (Settings[0] == API.Macro_Method.Repeat)
             {
                 Method = API.Macro_Method.Repeat;
             }
-            else if (AnyData2[0] == API.Macro_Method.RUN_PRESSED)
+            else if (Settings[0] == API.Macro_Method.RUN_PRESSED)
             {
                 Method = API.Macro_Method.RUN_PRESSED;
             }
-            else if (AnyData2[0] == API.Macro_Method.RUN_LOOP)
+            else if (Settings[0] == API.Macro_Method.RUN_LOOP)
             {
                 Method = API.Macro_Method.RUN_LOOP;
             }
@@ -590,17 +590,17 @@ partial class Macro
             {
                 Method = API.Macro_Method.Repeat;
             }
-            RepeatCount = Convert.ToInt32(AnyData2[1]);
+            RepeatCount = Convert.ToInt32(Settings[1]);
 
-            if (AnyData2[2] == API.Macro_DelayMode.WithDelay)
+            if (Settings[2] == API.Macro_DelayMode.WithDelay)
             {
                 DelayMode = API.Macro_DelayMode.WithDelay;
             }
-            else if (AnyData2[2] == API.Macro_DelayMode.SetDelay)
+            else if (Settings[2] == API.Macro_DelayMode.SetDelay)
             {
                 DelayMode = API.Macro_DelayMode.SetDelay;
             }
-            else if (AnyData2[2] == API.Macro_DelayMode.NoDelay)
+            else if (Settings[2] == API.Macro_DelayMode.NoDelay)
             {
                 DelayMode = API.Macro_DelayMode.NoDelay;
             }
@@ -609,7 +609,7 @@ partial class Macro
                 DelayMode = API.Macro_DelayMode.WithDelay;
             }
 
-            CommandDelay = Convert.ToInt32(AnyData2[3]);
+            CommandDelay = Convert.ToInt32(Settings[3]);
 
             return true;
         }
