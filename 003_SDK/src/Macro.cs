@@ -241,11 +241,11 @@ partial class Macro
             // KeyboardDatax is still refreshed below.
             if (Convert.ToInt32(KeyboardData[2][1]) != Convert.ToInt32(KeyboardDatax[2][1]) || Convert.ToInt32(KeyboardData[2][2]) != Convert.ToInt32(KeyboardDatax[2][2]) || Convert.ToInt32(KeyboardData[2][3]) != Convert.ToInt32(KeyboardDatax[2][3]) || Convert.ToInt32(KeyboardData[2][4]) != Convert.ToInt32(KeyboardDatax[2][4]) || Convert.ToInt32(KeyboardData[2][5]) != Convert.ToInt32(KeyboardDatax[2][5]))
             {
-                string[] Buffer2 = RetuenKeyboardHScanCode(Convert.ToInt32(KeyboardData[2][5]), Convert.ToInt32(KeyboardData[2][2]), Convert.ToInt32(KeyboardData[2][1]), Convert.ToInt32(KeyboardData[2][3]));
+                string[] KeyEntry = RetuenKeyboardHScanCode(Convert.ToInt32(KeyboardData[2][5]), Convert.ToInt32(KeyboardData[2][2]), Convert.ToInt32(KeyboardData[2][1]), Convert.ToInt32(KeyboardData[2][3]));
 
                 Macrodata.VisualKcode = KeyboardData[2][5].ToString();
-                Macrodata.Kcode = Buffer2[3];
-                Macrodata.Button = Buffer2[0];
+                Macrodata.Kcode = KeyEntry[3];
+                Macrodata.Button = KeyEntry[0];
 
                 // Ctrl, Shift and Alt (virtual keys 17, 16, 18) take the display code from the
                 // table entry in every branch, so left and right keys show their own codes.
@@ -253,33 +253,33 @@ partial class Macro
                 {
                     if (Macrodata.Button == "L-Ctrl")
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                     else
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                 }
                 if (Convert.ToInt32(KeyboardData[2][5]) == 16)
                 {
                     if (Macrodata.Button == "L-Shift")
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                     else
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                 }
                 if (Convert.ToInt32(KeyboardData[2][5]) == 18)
                 {
                     if (Macrodata.Button == "L-Alt")
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                     else
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                 }
 
@@ -288,39 +288,39 @@ partial class Macro
                 // 244 always use the code as it is.
                 if (Convert.ToInt32(KeyboardData[2][5]) == 243 || Convert.ToInt32(KeyboardData[2][5]) == 244)
                 {
-                    Buffer2 = GetKeyData(Convert.ToByte(Buffer2[1], 16));
+                    KeyEntry = GetKeyData(Convert.ToByte(KeyEntry[1], 16));
                 }
 
                 else if (Convert.ToInt32(KeyboardData[2][1]) == 0 || Convert.ToInt32(KeyboardData[2][1]) == 4)
                 {
-                    Buffer2 = GetKeyData(Convert.ToByte(Buffer2[1], 16));
+                    KeyEntry = GetKeyData(Convert.ToByte(KeyEntry[1], 16));
                 }
 
                 else if (Convert.ToInt32(KeyboardData[2][1]) == 1 || Convert.ToInt32(KeyboardData[2][1]) == 5)
                 {
-                    Buffer2 = GetKeyData(Convert.ToByte(Convert.ToInt32(Buffer2[1], 16) + 0x80));
+                    KeyEntry = GetKeyData(Convert.ToByte(Convert.ToInt32(KeyEntry[1], 16) + 0x80));
                 }
 
                 else if (Convert.ToInt32(KeyboardData[2][1]) == 2)
                 {
-                    Buffer2 = GetKeyData(Convert.ToByte(Buffer2[1], 16));
+                    KeyEntry = GetKeyData(Convert.ToByte(KeyEntry[1], 16));
                 }
 
                 else if (Convert.ToInt32(KeyboardData[2][1]) == 3)
                 {
-                    Buffer2 = GetKeyData(Convert.ToByte(Convert.ToInt32(Buffer2[1], 16) + 0x80));
+                    KeyEntry = GetKeyData(Convert.ToByte(Convert.ToInt32(KeyEntry[1], 16) + 0x80));
                 }
 
                 // A key with no table entry ends the call with an empty step. KeyboardDatax is
                 // then left unchanged, so the next report of that key is compared against the
                 // older state.
-                if (Buffer2[0] == null || Buffer2[0] == "")
+                if (KeyEntry[0] == null || KeyEntry[0] == "")
                 {
                     Returndata[0] = new Macrox();
                     return Returndata;
                 }
                 
-                Macrodata.Action = Buffer2[1];
+                Macrodata.Action = KeyEntry[1];
                 Macrodata.No = MacroCount.ToString();
                 Macrodata.IsMouse = false;
 
@@ -353,44 +353,44 @@ partial class Macro
         if (Convert.ToInt32(KeyboardData[0][1]) == 0)
         {
             Macrox Macrodata = new Macrox();
-            Macrox Macrodata2 = new Macrox();
-            string[] Buffer2;
+            Macrox MoveData = new Macrox();
+            string[] ButtonEntry;
 
             // Any non-zero X or Y offset becomes a Move step. Its delay is measured without
             // advancing Time1 or MacroCount, so the next step is still timed from the last counted
             // step.
             if (Convert.ToInt32(KeyboardData[1][5]) != 0 || Convert.ToInt32(KeyboardData[1][6]) != 0)
             {
-                Macrodata2.VisualKcode = "0";
-                Macrodata2.Kcode = "0";
-                Macrodata2.Button = Convert.ToInt32(KeyboardData[1][5]).ToString() + "&" + Convert.ToInt32(KeyboardData[1][6]).ToString();
-                Macrodata2.Action = "Move";
-                Macrodata2.No = MacroCount.ToString();
-                Macrodata2.IsMouse = true;
+                MoveData.VisualKcode = "0";
+                MoveData.Kcode = "0";
+                MoveData.Button = Convert.ToInt32(KeyboardData[1][5]).ToString() + "&" + Convert.ToInt32(KeyboardData[1][6]).ToString();
+                MoveData.Action = "Move";
+                MoveData.No = MacroCount.ToString();
+                MoveData.IsMouse = true;
                 Time2 = Watchtime.ElapsedMilliseconds;
-                Macrodata2.Delay = (Time2 - Time1).ToString();
+                MoveData.Delay = (Time2 - Time1).ToString();
             }
             
             // A mouse button step is made when the button flags or data change, or when row 1
             // index 0 is non-zero.
             if (Convert.ToInt32(KeyboardData[1][1]) != Convert.ToInt32(KeyboardDatax[1][1]) || Convert.ToInt32(KeyboardData[1][2]) != Convert.ToInt32(KeyboardDatax[1][2]) || Convert.ToInt32(KeyboardData[1][0]) != 0)
             {
-                Buffer2 = GetMouseData(Convert.ToInt32(KeyboardData[1][1]), Convert.ToInt32(KeyboardData[1][0]));
+                ButtonEntry = GetMouseData(Convert.ToInt32(KeyboardData[1][1]), Convert.ToInt32(KeyboardData[1][0]));
 
                 // A button that GetMouseData cannot name (null, such as the flags of 0 in the first
                 // move after a click) ends the call with an empty button slot and the move, and
                 // KeyboardDatax is not updated.
-                if (Buffer2[1] == null)
+                if (ButtonEntry[1] == null)
                 {
                     Returndata[0] = Macrodata;
-                    Returndata[1] = Macrodata2;
+                    Returndata[1] = MoveData;
                     return Returndata;
                 }
                 
-                Macrodata.VisualKcode = Buffer2[2];
-                Macrodata.Kcode = Buffer2[3];
-                Macrodata.Button = Buffer2[0];
-                Macrodata.Action = Buffer2[1];
+                Macrodata.VisualKcode = ButtonEntry[2];
+                Macrodata.Kcode = ButtonEntry[3];
+                Macrodata.Button = ButtonEntry[0];
+                Macrodata.Action = ButtonEntry[1];
                 Macrodata.No = MacroCount.ToString();
                 Macrodata.IsMouse = true;
 
@@ -417,10 +417,10 @@ partial class Macro
             // because the button step already took the elapsed time.
             if (Macrodata.Button != null)
             {
-                Macrodata2.Delay = "0";
+                MoveData.Delay = "0";
             }
             Returndata[0] = Macrodata;
-            Returndata[1] = Macrodata2;
+            Returndata[1] = MoveData;
             return Returndata;
         }
         return Returndata;
