@@ -22,7 +22,7 @@ partial class Macro
     [DllImport("kernel32.dll")]
     private static extern ushort GetSystemDefaultLangID();
 
-    static string Datax = "";
+    static string MouseFlagBits = "";
 
     /// <summary>
     /// Converts the text lines of a saved macro into the byte packet the device plays back. Every
@@ -32,37 +32,36 @@ partial class Macro
     /// </summary>
     internal static byte[] Loadmacrofile(string[] MacroTxtData)
     {
-        string[] Buffer = MacroTxtData;
         System.Collections.ArrayList DataSendList = new System.Collections.ArrayList();
-        string[] Buffer2;
-        // Buffer3 is reused as the split of each step line inside the loop, so the settings line
-        // is split a second time into Buffer4, which keeps its values for the per-step delay
+        string[] Offsets;
+        // Fields is reused as the split of each step line inside the loop, so the settings line
+        // is split a second time into Settings, which keeps its values for the per-step delay
         // choice.
-        string[] Buffer3 = MacroTxtData[MacroTxtData.Length - 1].Split(',');
-        string[] Buffer4 = MacroTxtData[MacroTxtData.Length - 1].Split(',');
+        string[] Fields = MacroTxtData[MacroTxtData.Length - 1].Split(',');
+        string[] Settings = MacroTxtData[MacroTxtData.Length - 1].Split(',');
         // A settings line with only the method and count gets WithDelay, as in LoadMacroDataToUI.
-        if (Buffer4.Length < 4)
+        if (Settings.Length < 4)
         {
-            Buffer4 = new string[] { Buffer4[0], Buffer4[1], API.Macro_DelayMode.WithDelay, "1" };
+            Settings = new string[] { Settings[0], Settings[1], API.Macro_DelayMode.WithDelay, "1" };
         }
 
         // The first two bytes are the play mode and its count. Any method that matches none of the
         // three named ones is sent as 0x01, 0x01. The count is added as a string and becomes a
         // byte only at the final Convert.ToByte, so a count above 255 throws there.
-        if (Buffer3[0] == API.Macro_Method.Repeat)
+        if (Fields[0] == API.Macro_Method.Repeat)
         {
             DataSendList.Add(0x08);
-            DataSendList.Add(Buffer3[1]);
+            DataSendList.Add(Fields[1]);
         }
-        else if (Buffer3[0] == API.Macro_Method.RUN_PRESSED)
+        else if (Fields[0] == API.Macro_Method.RUN_PRESSED)
         {
             DataSendList.Add(0x07);
-            DataSendList.Add(Buffer3[1]);
+            DataSendList.Add(Fields[1]);
         }
-        else if (Buffer3[0] == API.Macro_Method.RUN_LOOP)
+        else if (Fields[0] == API.Macro_Method.RUN_LOOP)
         {
             DataSendList.Add(0x04);
-            DataSendList.Add(Buffer3[1]);
+            DataSendList.Add(Fields[1]);
         }
         else
         {
@@ -77,27 +76,27 @@ partial class Macro
         DataSendList.Add(0x00);
 
         // The last line is the settings line and is never parsed as a step.
-        for (int i = 0; Buffer.Length - 1 > i; i++)
+        for (int i = 0; MacroTxtData.Length - 1 > i; i++)
         {
-            Buffer3 = Buffer[i].Split(',');
+            Fields = MacroTxtData[i].Split(',');
             // A step whose key is a comma splits into seven fields. Fields are shifted left here
             // so that index 1 holds "," and indexes 2 to 5 line up with the normal six-field
             // layout.
-            if (Buffer3.Length == 7)
+            if (Fields.Length == 7)
             {
-                Buffer3[1] = ",";
-                Buffer3[2] = Buffer3[3];
-                Buffer3[3] = Buffer3[4];
-                Buffer3[4] = Buffer3[5];
-                Buffer3[5] = Buffer3[6];
+                Fields[1] = ",";
+                Fields[2] = Fields[3];
+                Fields[3] = Fields[4];
+                Fields[4] = Fields[5];
+                Fields[5] = Fields[6];
             }
 
             // Mouse
-            if (Buffer3[0] == "Move")
+            if (Fields[0] == "Move")
             {
                 DataSendList.Add(0x80);
-                Buffer2 = Buffer3[1].Split('&');
-                int PosX = Convert.ToInt32(Buffer2[0]), PosY = Convert.ToInt32(Buffer2[1]);
+                Offsets = Fields[1].Split('&');
+                int PosX = Convert.ToInt32(Offsets[0]), PosY = Convert.ToInt32(Offsets[1]);
 
                 // Negative offsets are stored in two's complement. For example, -3 gives 65533,
                 // which is written as 0xFD, 0xFF. Values outside -32768..65535 give a high byte
@@ -128,7 +127,7 @@ partial class Macro
             {
                 // Keys and mouse buttons send a single code built from the key name, field 3 (the
                 // action) and field 4 (the scan code).
-                DataSendList.Add(GetKeyScanCode(Buffer3[1], Buffer3[3], Convert.ToInt32(Buffer3[4])));
+                DataSendList.Add(GetKeyScanCode(Fields[1], Fields[3], Convert.ToInt32(Fields[4])));
             }
 
             // Each step is code bytes, then 0x01, then a two-byte little-endian delay.
@@ -136,28 +135,28 @@ partial class Macro
 
             // A recorded delay of 0 is raised to 1 before it is used. This raising is done only in
             // this buffer.
-            if (Convert.ToInt32(Buffer3[2]) == 0)
+            if (Convert.ToInt32(Fields[2]) == 0)
             {
-                Buffer3[2] = "1";
+                Fields[2] = "1";
             }
 
             // The delay mode comes from the settings line and applies to every step. WithDelay
             // uses each step's own recorded delay, SetDelay uses the single value from the
             // settings line, and NoDelay always sends 1 ms. An unknown mode adds no delay bytes at
             // all, which shifts every later step in the packet.
-            if (Buffer4[2] == API.Macro_DelayMode.WithDelay)
+            if (Settings[2] == API.Macro_DelayMode.WithDelay)
             {                
                 // For example, a delay of 300 ms is written as 44, 1 (300 = 1*256 + 44). Delays of
                 // 65536 ms or more overflow the high byte and throw at conversion.
-                DataSendList.Add(Convert.ToInt32(Buffer3[2]) % 256);
-                DataSendList.Add(Convert.ToInt32(Buffer3[2]) / 256);
+                DataSendList.Add(Convert.ToInt32(Fields[2]) % 256);
+                DataSendList.Add(Convert.ToInt32(Fields[2]) / 256);
             }
-            else if (Buffer4[2] == API.Macro_DelayMode.SetDelay)
+            else if (Settings[2] == API.Macro_DelayMode.SetDelay)
             {
-                DataSendList.Add(Convert.ToInt32(Buffer4[3]) % 256);
-                DataSendList.Add(Convert.ToInt32(Buffer4[3]) / 256);
+                DataSendList.Add(Convert.ToInt32(Settings[3]) % 256);
+                DataSendList.Add(Convert.ToInt32(Settings[3]) / 256);
             }
-            else if (Buffer4[2] == API.Macro_DelayMode.NoDelay)
+            else if (Settings[2] == API.Macro_DelayMode.NoDelay)
             {
                 DataSendList.Add(0x01);
                 DataSendList.Add(0x00);
@@ -166,9 +165,9 @@ partial class Macro
 
         // The length counts every byte after the five-byte header. For example, a packet of 17
         // bytes stores 12 as 12, 0.
-        int Index = DataSendList.Count - 5;
-        DataSendList[3] = (Index % 256);
-        DataSendList[4] = (Index / 256);
+        int Length = DataSendList.Count - 5;
+        DataSendList[3] = Length % 256;
+        DataSendList[4] = Length / 256;
 
         byte[] SendByte = new byte[DataSendList.Count];
 
@@ -189,11 +188,10 @@ partial class Macro
     {
         MacroCount = Count;
         System.Windows.Forms.InputLanguageCollection Buffer = System.Windows.Forms.InputLanguage.InstalledInputLanguages;
-        System.Windows.Forms.InputLanguage Buffer2 = System.Windows.Forms.InputLanguage.CurrentInputLanguage;
         // The current keyboard layout is applied before recording, and its handle is kept in Lan.
         // Only the low 16 bits, the language id, are kept.
-        LanguageSelect(Buffer2.Handle);
-        Lan = (short)(int)System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle;
+        LanguageSelect(System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle);
+        Lan = (short)System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle;
         Time1 = 0;
         Time2 = 0;
         Time3 = 0;
@@ -243,11 +241,11 @@ partial class Macro
             // KeyboardDatax is still refreshed below.
             if (Convert.ToInt32(KeyboardData[2][1]) != Convert.ToInt32(KeyboardDatax[2][1]) || Convert.ToInt32(KeyboardData[2][2]) != Convert.ToInt32(KeyboardDatax[2][2]) || Convert.ToInt32(KeyboardData[2][3]) != Convert.ToInt32(KeyboardDatax[2][3]) || Convert.ToInt32(KeyboardData[2][4]) != Convert.ToInt32(KeyboardDatax[2][4]) || Convert.ToInt32(KeyboardData[2][5]) != Convert.ToInt32(KeyboardDatax[2][5]))
             {
-                string[] Buffer2 = RetuenKeyboardHScanCode(Convert.ToInt32(KeyboardData[2][5]), Convert.ToInt32(KeyboardData[2][2]), Convert.ToInt32(KeyboardData[2][1]), Convert.ToInt32(KeyboardData[2][3]));
+                string[] KeyEntry = RetuenKeyboardHScanCode(Convert.ToInt32(KeyboardData[2][5]), Convert.ToInt32(KeyboardData[2][2]), Convert.ToInt32(KeyboardData[2][1]), Convert.ToInt32(KeyboardData[2][3]));
 
                 Macrodata.VisualKcode = KeyboardData[2][5].ToString();
-                Macrodata.Kcode = Buffer2[3];
-                Macrodata.Button = Buffer2[0];
+                Macrodata.Kcode = KeyEntry[3];
+                Macrodata.Button = KeyEntry[0];
 
                 // Ctrl, Shift and Alt (virtual keys 17, 16, 18) take the display code from the
                 // table entry in every branch, so left and right keys show their own codes.
@@ -255,33 +253,33 @@ partial class Macro
                 {
                     if (Macrodata.Button == "L-Ctrl")
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                     else
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                 }
                 if (Convert.ToInt32(KeyboardData[2][5]) == 16)
                 {
                     if (Macrodata.Button == "L-Shift")
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                     else
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                 }
                 if (Convert.ToInt32(KeyboardData[2][5]) == 18)
                 {
                     if (Macrodata.Button == "L-Alt")
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                     else
                     {
-                        Macrodata.VisualKcode = Buffer2[2];
+                        Macrodata.VisualKcode = KeyEntry[2];
                     }
                 }
 
@@ -290,39 +288,39 @@ partial class Macro
                 // 244 always use the code as it is.
                 if (Convert.ToInt32(KeyboardData[2][5]) == 243 || Convert.ToInt32(KeyboardData[2][5]) == 244)
                 {
-                    Buffer2 = GetKeyData(Convert.ToByte(Buffer2[1], 16));
+                    KeyEntry = GetKeyData(Convert.ToByte(KeyEntry[1], 16));
                 }
 
                 else if (Convert.ToInt32(KeyboardData[2][1]) == 0 || Convert.ToInt32(KeyboardData[2][1]) == 4)
                 {
-                    Buffer2 = GetKeyData(Convert.ToByte(Buffer2[1], 16));
+                    KeyEntry = GetKeyData(Convert.ToByte(KeyEntry[1], 16));
                 }
 
                 else if (Convert.ToInt32(KeyboardData[2][1]) == 1 || Convert.ToInt32(KeyboardData[2][1]) == 5)
                 {
-                    Buffer2 = GetKeyData(Convert.ToByte(Convert.ToInt32(Buffer2[1], 16) + 0x80));
+                    KeyEntry = GetKeyData(Convert.ToByte(Convert.ToInt32(KeyEntry[1], 16) + 0x80));
                 }
 
                 else if (Convert.ToInt32(KeyboardData[2][1]) == 2)
                 {
-                    Buffer2 = GetKeyData(Convert.ToByte(Buffer2[1], 16));
+                    KeyEntry = GetKeyData(Convert.ToByte(KeyEntry[1], 16));
                 }
 
                 else if (Convert.ToInt32(KeyboardData[2][1]) == 3)
                 {
-                    Buffer2 = GetKeyData(Convert.ToByte(Convert.ToInt32(Buffer2[1], 16) + 0x80));
+                    KeyEntry = GetKeyData(Convert.ToByte(Convert.ToInt32(KeyEntry[1], 16) + 0x80));
                 }
 
                 // A key with no table entry ends the call with an empty step. KeyboardDatax is
                 // then left unchanged, so the next report of that key is compared against the
                 // older state.
-                if (Buffer2[0] == null || Buffer2[0] == "")
+                if (KeyEntry[0] == null || KeyEntry[0] == "")
                 {
                     Returndata[0] = new Macrox();
                     return Returndata;
                 }
                 
-                Macrodata.Action = Buffer2[1];
+                Macrodata.Action = KeyEntry[1];
                 Macrodata.No = MacroCount.ToString();
                 Macrodata.IsMouse = false;
 
@@ -346,7 +344,7 @@ partial class Macro
             {
                 for (int j = 0; KeyboardData[i].Length > j; j++)
                 {
-                    KeyboardDatax[i][j] = (object)KeyboardData[i][j];
+                    KeyboardDatax[i][j] = KeyboardData[i][j];
                 }
             }
             Returndata[0] = Macrodata;
@@ -355,44 +353,44 @@ partial class Macro
         if (Convert.ToInt32(KeyboardData[0][1]) == 0)
         {
             Macrox Macrodata = new Macrox();
-            Macrox Macrodata2 = new Macrox();
-            string[] Buffer2;
+            Macrox MoveData = new Macrox();
+            string[] ButtonEntry;
 
             // Any non-zero X or Y offset becomes a Move step. Its delay is measured without
             // advancing Time1 or MacroCount, so the next step is still timed from the last counted
             // step.
             if (Convert.ToInt32(KeyboardData[1][5]) != 0 || Convert.ToInt32(KeyboardData[1][6]) != 0)
             {
-                Macrodata2.VisualKcode = "0";
-                Macrodata2.Kcode = "0";
-                Macrodata2.Button = Convert.ToInt32(KeyboardData[1][5]).ToString() + "&" + Convert.ToInt32(KeyboardData[1][6]).ToString();
-                Macrodata2.Action = "Move";
-                Macrodata2.No = MacroCount.ToString();
-                Macrodata2.IsMouse = true;
+                MoveData.VisualKcode = "0";
+                MoveData.Kcode = "0";
+                MoveData.Button = Convert.ToInt32(KeyboardData[1][5]).ToString() + "&" + Convert.ToInt32(KeyboardData[1][6]).ToString();
+                MoveData.Action = "Move";
+                MoveData.No = MacroCount.ToString();
+                MoveData.IsMouse = true;
                 Time2 = Watchtime.ElapsedMilliseconds;
-                Macrodata2.Delay = (Time2 - Time1).ToString();
+                MoveData.Delay = (Time2 - Time1).ToString();
             }
             
             // A mouse button step is made when the button flags or data change, or when row 1
             // index 0 is non-zero.
             if (Convert.ToInt32(KeyboardData[1][1]) != Convert.ToInt32(KeyboardDatax[1][1]) || Convert.ToInt32(KeyboardData[1][2]) != Convert.ToInt32(KeyboardDatax[1][2]) || Convert.ToInt32(KeyboardData[1][0]) != 0)
             {
-                Buffer2 = GetMouseData(Convert.ToInt32(KeyboardData[1][1]), Convert.ToInt32(KeyboardData[1][0]));
+                ButtonEntry = GetMouseData(Convert.ToInt32(KeyboardData[1][1]), Convert.ToInt32(KeyboardData[1][0]));
 
                 // A button that GetMouseData cannot name (null, such as the flags of 0 in the first
                 // move after a click) ends the call with an empty button slot and the move, and
                 // KeyboardDatax is not updated.
-                if (Buffer2[1] == null)
+                if (ButtonEntry[1] == null)
                 {
                     Returndata[0] = Macrodata;
-                    Returndata[1] = Macrodata2;
+                    Returndata[1] = MoveData;
                     return Returndata;
                 }
                 
-                Macrodata.VisualKcode = Buffer2[2];
-                Macrodata.Kcode = Buffer2[3];
-                Macrodata.Button = Buffer2[0];
-                Macrodata.Action = Buffer2[1];
+                Macrodata.VisualKcode = ButtonEntry[2];
+                Macrodata.Kcode = ButtonEntry[3];
+                Macrodata.Button = ButtonEntry[0];
+                Macrodata.Action = ButtonEntry[1];
                 Macrodata.No = MacroCount.ToString();
                 Macrodata.IsMouse = true;
 
@@ -412,17 +410,17 @@ partial class Macro
             {
                 for (int j = 0; KeyboardData[i].Length > j; j++)
                 {
-                    KeyboardDatax[i][j] = (object)KeyboardData[i][j];
+                    KeyboardDatax[i][j] = KeyboardData[i][j];
                 }
             }
             // When a button step was recorded in the same report, the move step's delay becomes 0,
             // because the button step already took the elapsed time.
             if (Macrodata.Button != null)
             {
-                Macrodata2.Delay = "0";
+                MoveData.Delay = "0";
             }
             Returndata[0] = Macrodata;
-            Returndata[1] = Macrodata2;
+            Returndata[1] = MoveData;
             return Returndata;
         }
         return Returndata;
@@ -436,12 +434,10 @@ partial class Macro
     internal static bool HDD_MacroSave(string MacroName, string Method, string DelayMode, int RepeatCount, int CommandDelay)
     {
         string[] MacroSaveData = new string[API.MacroUIData.Count + 1];
-        string SavePath, Keys, Delay, DownOrUp, ScanCode, IsMouse;
+        string SavePath, Keys, DownOrUp;
 
         for (int i = 0; MacroSaveData.Length - 1 > i; i++)
         {
-            Keys = "";
-            Delay = "";
             Keys = API.MacroUIData[i].KeyOrDelay;
             DownOrUp = API.MacroUIData[i].DownOrUp;
             // The step line layout is action, key, ms, action, scan code, IsMouse. DownOrUp fills
@@ -521,72 +517,72 @@ partial class Macro
 
         try
         {
-            string[] AnyData, AnyData2;
+            string[] Fields, Settings;
 
             for (int i = 0; MacroDataAll.Length - 1 > i; i ++)
             {
                 API.Data Data = new API.Data();
-                AnyData = MacroDataAll[i].Split(',');
+                Fields = MacroDataAll[i].Split(',');
 
-                if (AnyData.Length == 7)
+                if (Fields.Length == 7)
                 {
-                    AnyData[1] = ",";
-                    AnyData[2] = AnyData[3];
-                    AnyData[3] = AnyData[4];
-                    AnyData[4] = AnyData[5];
-                    AnyData[5] = AnyData[6];
+                    Fields[1] = ",";
+                    Fields[2] = Fields[3];
+                    Fields[3] = Fields[4];
+                    Fields[4] = Fields[5];
+                    Fields[5] = Fields[6];
                 }
-                else if (AnyData.Length < 6)
+                else if (Fields.Length < 6)
                 {
                     API.MacroUIData.Clear();
                     return false;
                 }
 
                 // Action joins the first field with the upper-cased IsMouse text.
-                Data.Action = AnyData[0] + AnyData[5].ToUpper();
-                Data.KeyOrDelay = AnyData[1];
-                Data.ms = AnyData[2];
-                Data.DownOrUp = AnyData[3];
+                Data.Action = Fields[0] + Fields[5].ToUpper();
+                Data.KeyOrDelay = Fields[1];
+                Data.ms = Fields[2];
+                Data.DownOrUp = Fields[3];
 
                 try
                 {
                     // A scan code that is not an integer leaves Data.ScanCode unset, and loading
                     // goes on.
-                    Data.ScanCode = Convert.ToInt32(AnyData[4]).ToString();
+                    Data.ScanCode = Convert.ToInt32(Fields[4]).ToString();
                 }
                 catch (System.SystemException)
                 {
                 }
                 
-                Data.IsMouse = Convert.ToBoolean(AnyData[5]);
+                Data.IsMouse = Convert.ToBoolean(Fields[5]);
                 Data.No = (i + 1).ToString();
                 API.MacroUIData.Add(Data);
             }
 
-            AnyData = MacroDataAll[MacroDataAll.Length - 1].Split(',');
+            Fields = MacroDataAll[MacroDataAll.Length - 1].Split(',');
 
             // A settings line with only the method and count gets WithDelay and a delay of 1 as
             // its defaults.
-            if (AnyData.Length < 4)
+            if (Fields.Length < 4)
             {
-                AnyData2 = new string[] { AnyData[0], AnyData[1], API.Macro_DelayMode.WithDelay, "1" };
+                Settings = new string[] { Fields[0], Fields[1], API.Macro_DelayMode.WithDelay, "1" };
             }
             else 
             {
-                AnyData2 = new string[] { AnyData[0], AnyData[1], AnyData[2], AnyData[3] };
+                Settings = new string[] { Fields[0], Fields[1], Fields[2], Fields[3] };
             }
 
             // An unrecognised method or delay mode falls back to Repeat or WithDelay instead of
             // failing.
-            if (AnyData2[0] == API.Macro_Method.Repeat)
+            if (Settings[0] == API.Macro_Method.Repeat)
             {
                 Method = API.Macro_Method.Repeat;
             }
-            else if (AnyData2[0] == API.Macro_Method.RUN_PRESSED)
+            else if (Settings[0] == API.Macro_Method.RUN_PRESSED)
             {
                 Method = API.Macro_Method.RUN_PRESSED;
             }
-            else if (AnyData2[0] == API.Macro_Method.RUN_LOOP)
+            else if (Settings[0] == API.Macro_Method.RUN_LOOP)
             {
                 Method = API.Macro_Method.RUN_LOOP;
             }
@@ -594,17 +590,17 @@ partial class Macro
             {
                 Method = API.Macro_Method.Repeat;
             }
-            RepeatCount = Convert.ToInt32(AnyData2[1]);
+            RepeatCount = Convert.ToInt32(Settings[1]);
 
-            if (AnyData2[2] == API.Macro_DelayMode.WithDelay)
+            if (Settings[2] == API.Macro_DelayMode.WithDelay)
             {
                 DelayMode = API.Macro_DelayMode.WithDelay;
             }
-            else if (AnyData2[2] == API.Macro_DelayMode.SetDelay)
+            else if (Settings[2] == API.Macro_DelayMode.SetDelay)
             {
                 DelayMode = API.Macro_DelayMode.SetDelay;
             }
-            else if (AnyData2[2] == API.Macro_DelayMode.NoDelay)
+            else if (Settings[2] == API.Macro_DelayMode.NoDelay)
             {
                 DelayMode = API.Macro_DelayMode.NoDelay;
             }
@@ -613,7 +609,7 @@ partial class Macro
                 DelayMode = API.Macro_DelayMode.WithDelay;
             }
 
-            CommandDelay = Convert.ToInt32(AnyData2[3]);
+            CommandDelay = Convert.ToInt32(Settings[3]);
 
             return true;
         }
@@ -738,12 +734,12 @@ partial class Macro
     }
 
     /// <summary>
-    /// Maps a raw scan code, refined by the raw-input flags (Code1) or the virtual key, to a key
+    /// Maps a raw scan code, refined by the raw-input flags (Flags) or the virtual key, to a key
     /// entry. Keys that share a scan code, such as the extended and keypad keys, are told apart by
     /// flags 2 and 3 or by the virtual key. An unmatched combination returns an array of four
     /// nulls, which callers treat as "no key".
     /// </summary>
-    internal static string[] RetuenKeyboardHScanCode(int VirtualKeyCode, int KeyScanCode, int Code1, int Code2)
+    internal static string[] RetuenKeyboardHScanCode(int VirtualKeyCode, int KeyScanCode, int Flags, int Code2)
     {
         switch (KeyScanCode)
         {
@@ -820,7 +816,7 @@ partial class Macro
             case 11:
                 return B27;
             case 28:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return B28;
@@ -862,7 +858,7 @@ partial class Macro
             case 52:
                 return B37;
             case 53:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return B38;
@@ -902,7 +898,7 @@ partial class Macro
             case 88:
                 return B45;
             case 42:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return BE11;
@@ -916,7 +912,7 @@ partial class Macro
                         return new string[4];
                 }
             case 55:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return B55;
@@ -928,7 +924,7 @@ partial class Macro
             case 70:
                 return B47;
             case 29:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return BE01;
@@ -968,7 +964,7 @@ partial class Macro
                         return new string[4];
                 }
             case 71:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         switch (VirtualKeyCode)
@@ -1014,7 +1010,7 @@ partial class Macro
                         return new string[4];
                 }
             case 73:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         switch (VirtualKeyCode)
@@ -1130,7 +1126,7 @@ partial class Macro
                         return new string[4];
                 }
             case 69:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         switch (VirtualKeyCode)
@@ -1168,7 +1164,7 @@ partial class Macro
             case 93:
                 return B65;
             case 56:
-                switch (Code1)
+                switch (Flags)
                 {
                     case 0:
                         return BE21;
@@ -1225,7 +1221,7 @@ partial class Macro
     /// Maps a displayed mouse function name to its code from 301 to 307. Any other name gives 300,
     /// which RetuenKeyboardHScanCode does not map.
     /// </summary>
-    internal static int RetuenMouseUserDefineCode(string Key)
+    internal static int ReturnMouseUserDefineCode(string Key)
     {
         // The returned language id is discarded.
         GetSystemDefaultLangID();
