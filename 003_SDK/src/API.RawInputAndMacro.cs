@@ -33,25 +33,23 @@ namespace SDK
                             case 160:
 
                                 // The DPI report packs two 4-bit values into each of bytes 2 and
-                                // 3, assuming Pixel_Threshold_2 is a 0x0F mask. The X and Y DPI
-                                // are little-endian 16-bit steps plus one, times B10Parameter2.
-                                // For example, bytes 3 and 0 with a step of 50 give (3 + 0 * 256 +
-                                // 1) * 50 = 200.
+                                // 3. The X and Y DPI are little-endian 16-bit steps plus one,
+                                // times 100. For example, bytes 3 and 0 give (3 + 0 * 256 + 1) *
+                                // 100 = 400.
                                 if (null != ProfileDPI)
-                                    ProfileDPI(new int[]{   (Data[3][2] >> 4) & Pixel_Threshold_2 , 
-                                                            (Data[3][2])      & Pixel_Threshold_2 ,
-                                                            (Data[3][3] >> 4) & Pixel_Threshold_2 , 
-                                                            (Data[3][3])      & Pixel_Threshold_2 , 
-                                                            (Data[3][4] + Data[3][5] * 256 + 1) * B10Parameter2 , 
-                                                            (Data[3][6] + Data[3][7] * 256 + 1) * B10Parameter2});
+                                    ProfileDPI(new int[]{   (Data[3][2] >> 4) & 0x0F , 
+                                                            (Data[3][2])      & 0x0F ,
+                                                            (Data[3][3] >> 4) & 0x0F , 
+                                                            (Data[3][3])      & 0x0F , 
+                                                            (Data[3][4] + Data[3][5] * 256 + 1) * 100 , 
+                                                            (Data[3][6] + Data[3][7] * 256 + 1) * 100});
 
                                 return true;
 
                             case 166:
 
                                 // Report 166 carries up to 24 buttons across three bytes, most
-                                // significant bit first. Some ButtonState indexes are given by
-                                // named constants and must stay within the array.
+                                // significant bit first.
                                 byte bFirst = (byte)Data[3][2];
                                 ButtonByte1 = (byte)Data[3][3];
                                 ButtonByte2 = (byte)Data[3][4];
@@ -124,35 +122,35 @@ namespace SDK
                                 if (!GetBitState(ButtonByte1, 5) && ButtonState[10])
                                     ButtonState[10] = false;
 
-                                if (GetBitState(ButtonByte1, 4) && !ButtonState[Min_SQUAL_Run_Default])
-                                    ButtonState[Min_SQUAL_Run_Default] = true;
+                                if (GetBitState(ButtonByte1, 4) && !ButtonState[11])
+                                    ButtonState[11] = true;
 
-                                if (!GetBitState(ButtonByte1, 4) && ButtonState[Min_SQUAL_Run_Default])
-                                    ButtonState[Min_SQUAL_Run_Default] = false;
+                                if (!GetBitState(ButtonByte1, 4) && ButtonState[11])
+                                    ButtonState[11] = false;
 
-                                if (GetBitState(ButtonByte1, 3) && !ButtonState[Current_Lift_cut_off])
-                                    ButtonState[Current_Lift_cut_off] = true;
+                                if (GetBitState(ButtonByte1, 3) && !ButtonState[12])
+                                    ButtonState[12] = true;
 
-                                if (!GetBitState(ButtonByte1, 3) && ButtonState[Current_Lift_cut_off])
-                                    ButtonState[Current_Lift_cut_off] = false;
+                                if (!GetBitState(ButtonByte1, 3) && ButtonState[12])
+                                    ButtonState[12] = false;
 
-                                if (GetBitState(ButtonByte1, 2) && !ButtonState[Pixel_Threshold_1])
-                                    ButtonState[Pixel_Threshold_1] = true;
+                                if (GetBitState(ButtonByte1, 2) && !ButtonState[13])
+                                    ButtonState[13] = true;
 
-                                if (!GetBitState(ButtonByte1, 2) && ButtonState[Pixel_Threshold_1])
-                                    ButtonState[Pixel_Threshold_1] = false;
+                                if (!GetBitState(ButtonByte1, 2) && ButtonState[13])
+                                    ButtonState[13] = false;
 
-                                if (GetBitState(ButtonByte1, 1) && !ButtonState[Min_SQUAL_Run_1])
-                                    ButtonState[Min_SQUAL_Run_1] = true;
+                                if (GetBitState(ButtonByte1, 1) && !ButtonState[14])
+                                    ButtonState[14] = true;
 
-                                if (!GetBitState(ButtonByte1, 1) && ButtonState[Min_SQUAL_Run_1])
-                                    ButtonState[Min_SQUAL_Run_1] = false;
+                                if (!GetBitState(ButtonByte1, 1) && ButtonState[14])
+                                    ButtonState[14] = false;
 
-                                if (GetBitState(ButtonByte1, 0) && !ButtonState[Pixel_Threshold_2])
-                                    ButtonState[Pixel_Threshold_2] = true;
+                                if (GetBitState(ButtonByte1, 0) && !ButtonState[15])
+                                    ButtonState[15] = true;
 
-                                if (!GetBitState(ButtonByte1, 0) && ButtonState[Pixel_Threshold_2])
-                                    ButtonState[Pixel_Threshold_2] = false;
+                                if (!GetBitState(ButtonByte1, 0) && ButtonState[15])
+                                    ButtonState[15] = false;
 
                                 if (GetBitState(ButtonByte2, 7) && !ButtonState[16])
                                     ButtonState[16] = true;
@@ -166,41 +164,41 @@ namespace SDK
                                 if (!GetBitState(ButtonByte2, 6) && ButtonState[17])
                                     ButtonState[17] = false;
 
-                                if (GetBitState(ButtonByte2, 5) && !ButtonState[Min_SQUAL_Run_3])
-                                    ButtonState[Min_SQUAL_Run_3] = true;
+                                if (GetBitState(ButtonByte2, 5) && !ButtonState[18])
+                                    ButtonState[18] = true;
 
-                                if (!GetBitState(ButtonByte2, 5) && ButtonState[Min_SQUAL_Run_3])
-                                    ButtonState[Min_SQUAL_Run_3] = false;
+                                if (!GetBitState(ButtonByte2, 5) && ButtonState[18])
+                                    ButtonState[18] = false;
 
-                                if (GetBitState(ButtonByte2, 4) && !ButtonState[DPI])
-                                    ButtonState[DPI] = true;
+                                if (GetBitState(ButtonByte2, 4) && !ButtonState[19])
+                                    ButtonState[19] = true;
 
-                                if (!GetBitState(ButtonByte2, 4) && ButtonState[DPI])
-                                    ButtonState[DPI] = false;
+                                if (!GetBitState(ButtonByte2, 4) && ButtonState[19])
+                                    ButtonState[19] = false;
 
-                                if (GetBitState(ButtonByte2, 3) && !ButtonState[DPIONOFF])
-                                    ButtonState[DPIONOFF] = true;
+                                if (GetBitState(ButtonByte2, 3) && !ButtonState[20])
+                                    ButtonState[20] = true;
 
-                                if (!GetBitState(ButtonByte2, 3) && ButtonState[DPIONOFF])
-                                    ButtonState[DPIONOFF] = false;
+                                if (!GetBitState(ButtonByte2, 3) && ButtonState[20])
+                                    ButtonState[20] = false;
 
-                                if (GetBitState(ButtonByte2, 2) && !ButtonState[DPI1X_Low])
-                                    ButtonState[DPI1X_Low] = true;
+                                if (GetBitState(ButtonByte2, 2) && !ButtonState[21])
+                                    ButtonState[21] = true;
 
-                                if (!GetBitState(ButtonByte2, 2) && ButtonState[DPI1X_Low])
-                                    ButtonState[DPI1X_Low] = false;
+                                if (!GetBitState(ButtonByte2, 2) && ButtonState[21])
+                                    ButtonState[21] = false;
 
-                                if (GetBitState(ButtonByte2, 1) && !ButtonState[DPI1X_High])
-                                    ButtonState[DPI1X_High] = true;
+                                if (GetBitState(ButtonByte2, 1) && !ButtonState[22])
+                                    ButtonState[22] = true;
 
-                                if (!GetBitState(ButtonByte2, 1) && ButtonState[DPI1X_High])
-                                    ButtonState[DPI1X_High] = false;
+                                if (!GetBitState(ButtonByte2, 1) && ButtonState[22])
+                                    ButtonState[22] = false;
 
-                                if (GetBitState(ButtonByte2, 0) && !ButtonState[DPI1Y_Low])
-                                    ButtonState[DPI1Y_Low] = true;
+                                if (GetBitState(ButtonByte2, 0) && !ButtonState[23])
+                                    ButtonState[23] = true;
 
-                                if (!GetBitState(ButtonByte2, 0) && ButtonState[DPI1Y_Low])
-                                    ButtonState[DPI1Y_Low] = false;
+                                if (!GetBitState(ButtonByte2, 0) && ButtonState[23])
+                                    ButtonState[23] = false;
 
                                 //設置按鍵測試OSD
                                 if (null != ButtonTesMode)
@@ -213,7 +211,7 @@ namespace SDK
                                 // The app-launch report splits byte 2 into high and low nibbles
                                 // and passes byte 3 through unchanged.
                                 if (null != LaunchAP)
-                                    LaunchAP(new int[] {(Data[3][2] >> 4) & Pixel_Threshold_2 , (Data[3][2]) & Pixel_Threshold_2, Data[3][3]});
+                                    LaunchAP(new int[] {(Data[3][2] >> 4) & 0x0F , (Data[3][2]) & 0x0F, Data[3][3]});
 
                                 return true;
 
@@ -361,11 +359,11 @@ namespace SDK
                         if (ButtonLSB == 0x0a && ButtonByte1 == 0x00 && ButtonState[10])
                             ButtonState[10] = false;
 
-                        if (ButtonLSB == Min_SQUAL_Run_Default && ButtonByte1 == 0x01 && !ButtonState[Min_SQUAL_Run_Default])
-                            ButtonState[Min_SQUAL_Run_Default] = true;
+                        if (ButtonLSB == 0x0b && ButtonByte1 == 0x01 && !ButtonState[11])
+                            ButtonState[11] = true;
                         
-                        if (ButtonLSB == Min_SQUAL_Run_Default && ButtonByte1 == 0x00 && ButtonState[Min_SQUAL_Run_Default])
-                            ButtonState[Min_SQUAL_Run_Default] = false;
+                        if (ButtonLSB == 0x0b && ButtonByte1 == 0x00 && ButtonState[11])
+                            ButtonState[11] = false;
 
                         //設置按鍵測試OSD
                         if (null != ButtonTesMode)
@@ -423,19 +421,19 @@ namespace SDK
                 {
                     int ButtonByte = Data[1][1];
                     
-                    if (Get16BitState(ButtonByte, Pixel_Threshold_2) && !ButtonState[0])
+                    if (Get16BitState(ButtonByte, 15) && !ButtonState[0])
                         ButtonState[0] = true;
 
-                    if (Get16BitState(ButtonByte, Min_SQUAL_Run_1) && ButtonState[0])
+                    if (Get16BitState(ButtonByte, 14) && ButtonState[0])
                         ButtonState[0] = false;
 
-                    if (Get16BitState(ButtonByte, Pixel_Threshold_1) && !ButtonState[1])
+                    if (Get16BitState(ButtonByte, 13) && !ButtonState[1])
                         ButtonState[1] = true;
 
-                    if (Get16BitState(ButtonByte, Current_Lift_cut_off) && ButtonState[1])
+                    if (Get16BitState(ButtonByte, 12) && ButtonState[1])
                         ButtonState[1] = false;
 
-                    if (Get16BitState(ButtonByte, Min_SQUAL_Run_Default) && !ButtonState[2])
+                    if (Get16BitState(ButtonByte, 11) && !ButtonState[2])
                         ButtonState[2] = true;
 
                     if (Get16BitState(ButtonByte, 10) && ButtonState[2])
@@ -737,10 +735,10 @@ namespace SDK
         }
         private static bool checkMacroLength()
         {
-            // When the recorded list grows past the limit held in LEDZONE7_Color_7_R, trailing
+            // When the recorded list grows past the limit of 510 entries, trailing
             // key-down entries are dropped first. This keeps a press with no matching release from
             // being left at the end of the macro.
-            if (MacroUIData.Count > LEDZONE7_Color_7_R)
+            if (MacroUIData.Count > 510)
             {
                 int idx = MacroUIData.Count - 1;
 
@@ -757,7 +755,7 @@ namespace SDK
                         break;
                 }
 
-                if (MacroUIData.Count > LEDZONE7_Color_7_R)         
+                if (MacroUIData.Count > 510)         
                 {
                     var end = MacroUIData[MacroUIData.Count - 1];
 
@@ -929,11 +927,11 @@ namespace SDK
                     MacroCheckSum = (byte)(MacroCheckSum + MacroBuf[i]);
 
                 if (MacroCheckSum != 0)
-                    MacroCheckSum = Convert.ToByte(LEDZONE2_Color_4_B - MacroCheckSum + 1);
+                    MacroCheckSum = Convert.ToByte(0xFF - MacroCheckSum + 1);
                  
                     var Buffer = new byte[MacroSize + 5];
                     Buffer[0] = ReportID;
-                    Buffer[1] = LEDZONE1_Color_2_B;
+                    Buffer[1] = 0xC6;
                     Buffer[2] = 0x01;
                     Buffer[3] = MacroNum;
                     Buffer[4] = MacroCheckSum;
@@ -946,12 +944,12 @@ namespace SDK
                 // The feature report is sent first and read back afterwards. GetFeature replaces
                 // Buffer, so the outgoing bytes are not available after this point.
                 SetFeature(Buffer, MacroWriteDelay);
-                GetFeature(out Buffer, Current_Lift_cut_off);
+                GetFeature(out Buffer, 0x0C);
 
-                // The write counts as accepted only when the read-back report echoes ReportID,
-                // WheelUpParameter3 and the command byte, and its status byte is 1. Only then is
+                // The write counts as accepted only when the read-back report holds ReportID,
+                // the ack byte 0xB0 and the command byte, and its status byte is 1. Only then is
                 // the button bound and the setting enabled.
-                if (System.Convert.ToInt16(Buffer[0]) == ReportID && System.Convert.ToInt16(Buffer[1]) == WheelUpParameter3 && System.Convert.ToInt16(Buffer[2]) == LEDZONE1_Color_2_B && System.Convert.ToInt16(Buffer[3]) == 1)
+                if (System.Convert.ToInt16(Buffer[0]) == ReportID && System.Convert.ToInt16(Buffer[1]) == 0xB0 && System.Convert.ToInt16(Buffer[2]) == 0xC6 && System.Convert.ToInt16(Buffer[3]) == 1)
                 {
                     WriteButtonFunction(Button, "Macro", MacroNum, 0);
                     EnableSetting();
@@ -973,7 +971,7 @@ namespace SDK
                 {
                     var Buffer = new byte[MacroSize + 5];
                     Buffer[0] = ReportID;
-                    Buffer[1] = LEDZONE1_Color_2_B;
+                    Buffer[1] = 0xC6;
                     Buffer[2] = 0x01;
                     Buffer[3] = idx;
                     Buffer[4] = i;
@@ -984,10 +982,10 @@ namespace SDK
                     }
 
                     SetFeature(Buffer, 70);
-                    GetFeature(out Buffer, Current_Lift_cut_off);
+                    GetFeature(out Buffer, 0x0C);
 
                     // Both halves are sent; a half that is not acknowledged ends with false.
-                    if (!(System.Convert.ToInt16(Buffer[0]) == ReportID && System.Convert.ToInt16(Buffer[1]) == WheelUpParameter3 && System.Convert.ToInt16(Buffer[2]) == LEDZONE1_Color_2_B && System.Convert.ToInt16(Buffer[3]) == 1))
+                    if (!(System.Convert.ToInt16(Buffer[0]) == ReportID && System.Convert.ToInt16(Buffer[1]) == 0xB0 && System.Convert.ToInt16(Buffer[2]) == 0xC6 && System.Convert.ToInt16(Buffer[3]) == 1))
                     {
                         return false;
                     }
@@ -1004,11 +1002,11 @@ namespace SDK
                     MacroCheckSum = (byte)(MacroCheckSum + MacroData[i]);
 
                 if (MacroCheckSum != 0)
-                    MacroCheckSum = Convert.ToByte(LEDZONE2_Color_4_B - MacroCheckSum + 1);
+                    MacroCheckSum = Convert.ToByte(0xFF - MacroCheckSum + 1);
 
                 var Buffer = new byte[MacroSize + 5];
                 Buffer[0] = ReportID;
-                Buffer[1] = LEDZONE1_Color_2_B;
+                Buffer[1] = 0xC6;
                 Buffer[2] = 0x01;
                 Buffer[3] = idx;
                 Buffer[4] = MacroCheckSum;
@@ -1018,9 +1016,9 @@ namespace SDK
 
 
                     SetFeature(Buffer, MacroWriteDelay);
-                    GetFeature(out Buffer, Current_Lift_cut_off);
+                    GetFeature(out Buffer, 0x0C);
 
-                    if (System.Convert.ToInt16(Buffer[0]) == ReportID && System.Convert.ToInt16(Buffer[1]) == WheelUpParameter3 && System.Convert.ToInt16(Buffer[2]) == LEDZONE1_Color_2_B && System.Convert.ToInt16(Buffer[3]) == 1)
+                    if (System.Convert.ToInt16(Buffer[0]) == ReportID && System.Convert.ToInt16(Buffer[1]) == 0xB0 && System.Convert.ToInt16(Buffer[2]) == 0xC6 && System.Convert.ToInt16(Buffer[3]) == 1)
                     {
                         return true;
                     }
@@ -1037,7 +1035,7 @@ namespace SDK
 
                 // The LED argument selects the zone. Color is read as three bytes, so it must hold
                 // at least three elements.
-                return SendCommand(new byte[] { Current_Lift_cut_off, LEDZONE1_Color_2_R, 0x03, 0x02, 0x03, LED, Color[0], Color[1], Color[2] }, 10);
+                return SendCommand(new byte[] { 0x0C, 0xC4, 0x03, 0x02, 0x03, LED, Color[0], Color[1], Color[2] }, 10);
                 
                
         }
@@ -1063,7 +1061,7 @@ namespace SDK
             if (UseDevice == "")
                 return false;
 
-            byte[] tmpBuf = new byte[] { 0x00, LEDZONE2_Color_3_G, 0x01, 0x00, 0x00, Color[0], Color[1], Color[2] };
+            byte[] tmpBuf = new byte[] { 0x00, 0xFA, 0x01, 0x00, 0x00, Color[0], Color[1], Color[2] };
 
             return SetInterrupt_out(ref tmpBuf, 10);
         }
