@@ -132,24 +132,21 @@ public partial class API
      /// <summary>
      /// These arrays are feature reports that start with the report ID, followed by command bytes.
      /// </summary>
-     public static byte[] ButtonTestMode = { Current_Lift_cut_off, LEDZONE1_Color_2_R, 0x06, 0x01, 0x00 };
-     public static byte[] LEDInit = { Current_Lift_cut_off, LEDZONE1_Color_2_R, 0x03, 0x02, 0x02, 0x00 }; //Green
-     public static byte[] Leave_ButtonTestMode = { Current_Lift_cut_off, LEDZONE1_Color_2_R, 0x06, 0x00, 0x00 };
+     public static byte[] ButtonTestMode = { 0x0C, 0xC4, 0x06, 0x01, 0x00 };
+     public static byte[] LEDInit = { 0x0C, 0xC4, 0x03, 0x02, 0x02, 0x00 }; //Green
+     public static byte[] Leave_ButtonTestMode = { 0x0C, 0xC4, 0x06, 0x00, 0x00 };
      public static bool DongleConnect = false; //主要控制是否可讀取滑鼠版本資訊
 
      /// <summary>
-     /// Holds one entry per button, sized by the DPI1Y_High constant.
+     /// Holds one entry per button, 24 in all.
      /// </summary>
-     public static bool[] ButtonState = new bool[DPI1Y_High];
+     public static bool[] ButtonState = new bool[24];
         #endregion
 
      #region Profile Manager UI variables
      public static byte SensorID = 0; //主要判別六軸要這次算多少
 
-     /// <summary>
-     /// The DPI increment also doubles as the pause length after profile writes.
-     /// </summary>
-     public static int DPIStep = B10Parameter2; //DPI增量
+     public static int DPIStep = 100; //DPI增量
      #endregion
 
      #region  Thread variable
@@ -176,7 +173,7 @@ public partial class API
      /// <summary>
      /// 讀取錯誤判別變數
      /// </summary>
-     public static byte ErrorData = LEDZONE2_Color_4_B;
+     public static byte ErrorData = 0xFF;
 
         #endregion
 
@@ -185,7 +182,7 @@ public partial class API
      /// <summary>
      /// Every feature report sent to the device starts with this ID.
      /// </summary>
-     public static byte ReportID = Current_Lift_cut_off; //Control device Report ID by Feature report
+     public static byte ReportID = 0x0C; //Control device Report ID by Feature report
 
      public static String UseDevice = string.Empty; //紀錄當前使用的裝置
 
@@ -204,7 +201,7 @@ public partial class API
      /// <summary>
      /// Each device row has five string columns.
      /// </summary>
-     public static string[,] GeviceInfo = new string[LEDZONE1_Color_3_R, 5];
+     public static string[,] GeviceInfo = new string[200, 5];
 
      #endregion
 
@@ -391,7 +388,7 @@ public partial class API
                              API.EnableSetting();
                              // Pauses the calling thread after the write. This blocks the UI if
                              // the setter is called from it.
-                             System.Threading.Thread.Sleep(B10Parameter2);
+                             System.Threading.Thread.Sleep(100);
                          }
 
                      }
@@ -423,7 +420,7 @@ public partial class API
                              OnPropertyChanged("ProfileNum");
                              API.WriteProfileLEVEL(ProfileLevels[0], (ProfileLevels[1] + 1));
                              API.EnableSetting();
-                             System.Threading.Thread.Sleep(B10Parameter2);
+                             System.Threading.Thread.Sleep(100);
                          }
                      }
                  }
