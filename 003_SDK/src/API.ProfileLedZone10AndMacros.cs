@@ -798,7 +798,7 @@ public partial class API {
 			get {
 				// Only the first 30 bytes of this buffer are filled from the profile, so the name
 				// field is 30 bytes long like the profile name.
-				byte[] MacroName = new byte[DPI7X_High];
+				byte[] MacroName = new byte[46];
 				for (int i = 0; i < 30; i++) {
 					MacroName[i] = FullData[ProfileNum][Macro1NameAdd + i];
 				}
@@ -808,7 +808,7 @@ public partial class API {
 			set {
 				// As with ProfileName, the zeroed buffer means the bytes after a short name are
 				// stored as zeros.
-				byte[] MacroName = new byte[DPI7X_High];
+				byte[] MacroName = new byte[46];
 
 				//이름을 바이트로 변환
 				byte[] Namebyte = System.Text.Encoding.Unicode.GetBytes(value);
@@ -879,7 +879,7 @@ public partial class API {
 
 		public string Macro2Name {
 			get {
-				byte[] MacroName = new byte[DPI7X_High];
+				byte[] MacroName = new byte[46];
 				for (int i = 0; i < 30; i++) {
 					MacroName[i] = FullData[ProfileNum][Macro2NameAdd + i];
 				}
@@ -887,7 +887,7 @@ public partial class API {
 				return GettheNameString(MacroName);
 			}
 			set {
-				byte[] MacroName = new byte[DPI7X_High];
+				byte[] MacroName = new byte[46];
 
 				//이름을 바이트로 변환
 				byte[] Namebyte = System.Text.Encoding.Unicode.GetBytes(value);
@@ -944,7 +944,7 @@ public partial class API {
 
 		public string Macro3Name {
 			get {
-				byte[] MacroName = new byte[DPI7X_High];
+				byte[] MacroName = new byte[46];
 				for (int i = 0; i < 30; i++) {
 					MacroName[i] = FullData[ProfileNum][Macro3NameAdd + i];
 				}
@@ -954,7 +954,7 @@ public partial class API {
 			set {
 				// The same 30-byte layout and zero padding as Macro1Name, stored starting at
 				// Macro3NameAdd.
-				byte[] MacroName = new byte[DPI7X_High];
+				byte[] MacroName = new byte[46];
 
 				//이름을 바이트로 변환
 				byte[] Namebyte = System.Text.Encoding.Unicode.GetBytes(value);

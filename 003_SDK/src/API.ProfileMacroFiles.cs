@@ -41,9 +41,9 @@ public partial class API
         public string Macro22Name {
             get
             {
-                // The buffer is DPI7X_High bytes long, but only the first 30 bytes of the name
+                // The buffer is 46 bytes long, but only the first 30 bytes of the name
                 // area are read into it.
-                byte[] data = new byte[DPI7X_High];
+                byte[] data = new byte[46];
                 for (int i = 0; i < 30; i++)
                 {
                     data[i] = FullData[ProfileNum][Macro22NameAdd + i];
@@ -52,7 +52,7 @@ public partial class API
             }
             set
             {
-                byte[] data = new byte[DPI7X_High];
+                byte[] data = new byte[46];
                 // UTF-16 uses two bytes per character, so the 30 stored bytes hold at most 15
                 // characters. For example, "Fire" takes 8 bytes and the remaining 22 stay zero. A
                 // string longer than the buffer is cut to it in the loop below.
@@ -100,13 +100,13 @@ public partial class API
                     FullData[ProfileNum][API.Macro22DataAddress + i] = value[i];
                 }
                 // Pushes the padded buffer, not value, so the device always receives exactly
-                // MacroSize bytes. The slot index is ProfileNum * UseMacro + DPI1X_Low, so each
+                // MacroSize bytes. The slot index is ProfileNum * UseMacro + 21, so each
                 // profile owns a contiguous block of UseMacro macro slots.
-                API.SetMacroData((byte)(ProfileNum * API.UseMacro + DPI1X_Low), data);
+                API.SetMacroData((byte)(ProfileNum * API.UseMacro + 21), data);
                 // Runs after SetMacroData so the button is bound to a slot that already holds the
                 // new macro. The first argument picks the button and the third repeats the slot
                 // index passed to SetMacroData.
-                API.WriteButtonFunction(DPI1X_High, "Macro", ProfileNum * API.UseMacro + DPI1X_Low, 0);
+                API.WriteButtonFunction(22, "Macro", ProfileNum * API.UseMacro + 21, 0);
 
             }
         }
@@ -127,7 +127,7 @@ public partial class API
         public string Macro23Name {
             get
             {
-                byte[] data = new byte[DPI7X_High];
+                byte[] data = new byte[46];
                 for (int i = 0; i < 30; i++)
                 {
                     data[i] = FullData[ProfileNum][Macro23NameAdd + i];
@@ -136,7 +136,7 @@ public partial class API
             }
             set
             {
-                byte[] data = new byte[DPI7X_High];
+                byte[] data = new byte[46];
                 byte[] buf = System.Text.Encoding.Unicode.GetBytes(value);// 유니코드 변환
                 for (int i = 0; i < buf.Length && i < data.Length; i++)
                 {
@@ -173,9 +173,9 @@ public partial class API
                     FullData[ProfileNum][API.Macro23DataAddress + i] = value[i];
                 }
                 // The same slot pattern again: SetMacroData and the binding call use the same
-                // index, ProfileNum * UseMacro + DPI1X_High.
-                API.SetMacroData((byte)(ProfileNum * API.UseMacro + DPI1X_High), data);
-                API.WriteButtonFunction(DPI1Y_Low, "Macro", ProfileNum * API.UseMacro + DPI1X_High, 0);
+                // index, ProfileNum * UseMacro + 22.
+                API.SetMacroData((byte)(ProfileNum * API.UseMacro + 22), data);
+                API.WriteButtonFunction(23, "Macro", ProfileNum * API.UseMacro + 22, 0);
 
             }
         }
@@ -196,7 +196,7 @@ public partial class API
         public string Macro24Name {
             get
             {
-                byte[] data = new byte[DPI7X_High];
+                byte[] data = new byte[46];
                 for (int i = 0; i < 30; i++)
                 {
                     data[i] = FullData[ProfileNum][Macro24NameAdd + i];
@@ -205,7 +205,7 @@ public partial class API
             }
             set
             {
-                byte[] data = new byte[DPI7X_High];
+                byte[] data = new byte[46];
                 byte[] buf = System.Text.Encoding.Unicode.GetBytes(value);// 유니코드 변환
                 for (int i = 0; i < buf.Length && i < data.Length; i++)
                 {
@@ -241,8 +241,8 @@ public partial class API
                     data[i] = value[i];
                     FullData[ProfileNum][API.Macro24DataAddress + i] = value[i];
                 }
-                API.SetMacroData((byte)(ProfileNum * API.UseMacro + DPI1Y_Low), data);
-                API.WriteButtonFunction(DPI1Y_High, "Macro", ProfileNum * API.UseMacro + DPI1Y_Low, 0);
+                API.SetMacroData((byte)(ProfileNum * API.UseMacro + 23), data);
+                API.WriteButtonFunction(24, "Macro", ProfileNum * API.UseMacro + 23, 0);
 
             }
         }
@@ -264,7 +264,7 @@ public partial class API
         {
             get
             {
-                byte[] data = new byte[DPI7X_High];
+                byte[] data = new byte[46];
                 for (int i = 0; i < 30; i++)
                 {
                     data[i] = FullData[ProfileNum][Macro25NameAdd + i];
@@ -273,7 +273,7 @@ public partial class API
             }
             set
             {
-                byte[] data = new byte[DPI7X_High];
+                byte[] data = new byte[46];
                 byte[] buf = System.Text.Encoding.Unicode.GetBytes(value);// 유니코드 변환
                 for (int i = 0; i < buf.Length && i < data.Length; i++)
                 {
@@ -309,8 +309,8 @@ public partial class API
                     data[i] = value[i];
                     FullData[ProfileNum][API.Macro25DataAddress + i] = value[i];
                 }
-                API.SetMacroData((byte)(ProfileNum * API.UseMacro + DPI1Y_High), data);
-                API.WriteButtonFunction(DPI2X_Low, "Macro", ProfileNum * API.UseMacro + DPI1Y_High, 0);
+                API.SetMacroData((byte)(ProfileNum * API.UseMacro + 24), data);
+                API.WriteButtonFunction(25, "Macro", ProfileNum * API.UseMacro + 24, 0);
 
             }
         }
@@ -332,7 +332,7 @@ public partial class API
         {
             get
             {
-                byte[] data = new byte[DPI7X_High];
+                byte[] data = new byte[46];
                 for (int i = 0; i < 30; i++)
                 {
                     data[i] = FullData[ProfileNum][Macro26NameAdd + i];
@@ -341,7 +341,7 @@ public partial class API
             }
             set
             {
-                byte[] data = new byte[DPI7X_High];
+                byte[] data = new byte[46];
                 byte[] buf = System.Text.Encoding.Unicode.GetBytes(value);// 유니코드 변환
                 for (int i = 0; i < buf.Length && i < data.Length; i++)
                 {
@@ -377,10 +377,8 @@ public partial class API
                     data[i] = value[i];
                     FullData[ProfileNum][API.Macro26DataAddress + i] = value[i];
                 }
-                API.SetMacroData((byte)(ProfileNum * API.UseMacro + DPI2X_Low), data);
-                // Unlike the other slots, the button argument here is the literal 26 rather than a
-                // named field.
-                API.WriteButtonFunction(26, "Macro", ProfileNum * API.UseMacro + DPI2X_Low, 0);
+                API.SetMacroData((byte)(ProfileNum * API.UseMacro + 25), data);
+                API.WriteButtonFunction(26, "Macro", ProfileNum * API.UseMacro + 25, 0);
 
             }
         }

@@ -90,9 +90,9 @@ public partial class API {
         /// </summary>
         public string Macro4Name {
             get {
-                // b is DPI7X_High bytes long, but only the first 30 are filled from the profile
-                // and the rest stay zero. DPI7X_High must be at least 30 or this loop throws.
-                byte[] b = new byte[DPI7X_High];
+                // b is 46 bytes long, but only the first 30 are filled from the profile
+                // and the rest stay zero.
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -106,12 +106,12 @@ public partial class API {
             set {
                 // b starts all zero, so a name shorter than 30 bytes is zero-filled, and an empty
                 // name clears all 30 bytes.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // Encoding.Unicode is UTF-16 little-endian, two bytes per character for common
                 // text. "Fire" becomes 8 bytes, and the 30-byte field holds at most 15 characters.
                 // A null value throws ArgumentNullException here.
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                // A name whose encoded length exceeds DPI7X_High is cut to that length here.
+                // A name whose encoded length exceeds 46 bytes is cut to that length here.
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
@@ -181,7 +181,7 @@ public partial class API {
         /// </summary>
         public string Macro5Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -193,7 +193,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -257,7 +257,7 @@ public partial class API {
         /// </summary>
         public string Macro6Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -269,7 +269,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -333,7 +333,7 @@ public partial class API {
         /// </summary>
         public string Macro7Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -345,7 +345,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -409,7 +409,7 @@ public partial class API {
         /// </summary>
         public string Macro8Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -421,7 +421,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -483,7 +483,7 @@ public partial class API {
         /// </summary>
         public string Macro9Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -495,7 +495,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -557,7 +557,7 @@ public partial class API {
         /// </summary>
         public string Macro10Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -569,7 +569,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -631,7 +631,7 @@ public partial class API {
         /// </summary>
         public string Macro11Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -643,7 +643,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -705,7 +705,7 @@ public partial class API {
         /// </summary>
         public string Macro12Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -717,7 +717,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -779,7 +779,7 @@ public partial class API {
         /// </summary>
         public string Macro13Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -791,7 +791,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -853,7 +853,7 @@ public partial class API {
         /// </summary>
         public string Macro14Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -865,7 +865,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -927,7 +927,7 @@ public partial class API {
         /// </summary>
         public string Macro15Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -939,7 +939,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1001,7 +1001,7 @@ public partial class API {
         /// </summary>
         public string Macro16Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -1013,7 +1013,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1075,7 +1075,7 @@ public partial class API {
         /// </summary>
         public string Macro17Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -1087,7 +1087,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1149,7 +1149,7 @@ public partial class API {
         /// </summary>
         public string Macro18Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -1161,7 +1161,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1223,7 +1223,7 @@ public partial class API {
         /// </summary>
         public string Macro19Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -1235,7 +1235,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1297,7 +1297,7 @@ public partial class API {
         /// </summary>
         public string Macro20Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -1309,7 +1309,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1371,7 +1371,7 @@ public partial class API {
         /// </summary>
         public string Macro21Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -1383,7 +1383,7 @@ public partial class API {
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
