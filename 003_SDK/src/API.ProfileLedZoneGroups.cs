@@ -115,10 +115,7 @@ namespace SDK
                     FullData[ProfileNum][API.LEDZONE2_Color_2_Brightness] = value;
                     FullData[ProfileNum][API.LEDZONE2_Color_3_Brightness] = value;
                     FullData[ProfileNum][API.LEDZONE2_Color_4_Brightness] = value;
-                    // This slot's offset also serves as the base for the breathing-time split in
-                    // zone 1. Writing it here changes only the buffer byte at that offset, not the
-                    // constant used by the timing arithmetic.
-                    FullData[ProfileNum][256] = value;
+                    FullData[ProfileNum][API.LEDZONE2_Color_5_Brightness] = value;
                     FullData[ProfileNum][API.LEDZONE2_Color_6_Brightness] = value;
                     FullData[ProfileNum][API.LEDZONE2_Color_7_Brightness] = value;
                     FullData[ProfileNum][API.LEDZONE2_Color_8_Brightness] = value;
