@@ -832,27 +832,27 @@ public partial class API {
 			get {
 				// Always returns MacroSize bytes read from Macro1DataAddress, whatever length was
 				// last assigned.
-				byte[] TTT = new byte[MacroSize];
-				for (int a = 0; a < TTT.Length; a++) {
-					TTT[a] = FullData[ProfileNum][Macro1DataAddress + a];
+				byte[] data = new byte[MacroSize];
+				for (int a = 0; a < data.Length; a++) {
+					data[a] = FullData[ProfileNum][Macro1DataAddress + a];
 				}
-				return TTT;
+				return data;
 			}
 			set {
 				// The copy sent to the device is always MacroSize long and padded with zeros.
 				// Profile bytes past value.Length keep their old contents, so the getter can
 				// return leftover bytes after a shorter macro.
-				byte[] TTT = new byte[MacroSize];
+				byte[] data = new byte[MacroSize];
 				for (int a = 0; a < value.Length; a++) {
 					// A value longer than MacroSize throws here when a reaches MacroSize, after
 					// the earlier bytes have already been stored in the profile and before
 					// anything is sent.
-					TTT[a] = value[a];
+					data[a] = value[a];
 					FullData[ProfileNum][Macro1DataAddress + a] = value[a];
 				}
 				// Each profile has UseMacro macro slots, and macro 1 uses the first of them:
 				// ProfileNum * UseMacro.
-				SetMacroData((byte)(ProfileNum * UseMacro), TTT);
+				SetMacroData((byte)(ProfileNum * UseMacro), data);
 				// The data is stored in its slot first, and only then is button 1 assigned to that
 				// slot.
 				WriteButtonFunction(1, "Macro", ProfileNum * UseMacro, 0);
@@ -869,9 +869,9 @@ public partial class API {
 				// A name whose file is missing is ignored, with no error and no change to the
 				// profile.
 				if (File.Exists(MacroFolder + value + MacroExt)) {
-					byte[] TTT = Loadmacrofile(File.ReadAllLines(MacroFolder + value + MacroExt));
+					byte[] data = Loadmacrofile(File.ReadAllLines(MacroFolder + value + MacroExt));
 					// The data is set before the name, so the macro is sent to the device first.
-					Macro1Data = TTT;
+					Macro1Data = data;
 					Macro1Name = value;
 				}
 			}
@@ -908,22 +908,22 @@ public partial class API {
 
 		public byte[] Macro2Data {
 			get {
-				byte[] TTT = new byte[MacroSize];
-				for (int a = 0; a < TTT.Length; a++) {
-					TTT[a] = FullData[ProfileNum][Macro2DataAddress + a];
+				byte[] data = new byte[MacroSize];
+				for (int a = 0; a < data.Length; a++) {
+					data[a] = FullData[ProfileNum][Macro2DataAddress + a];
 				}
-				return TTT;
+				return data;
 			}
 			set {
 				// The copy is padded to MacroSize, and longer input throws, exactly as in
 				// Macro1Data.
-				byte[] TTT = new byte[MacroSize];
+				byte[] data = new byte[MacroSize];
 				for (int a = 0; a < value.Length; a++) {
-					TTT[a] = value[a];
+					data[a] = value[a];
 					FullData[ProfileNum][Macro2DataAddress + a] = value[a];
 				}
 				// Macro 2 uses the second slot of the profile, one past Macro 1's slot.
-				SetMacroData((byte)(ProfileNum * UseMacro + 1), TTT);
+				SetMacroData((byte)(ProfileNum * UseMacro + 1), data);
 				// The slot sent here must match the one in the call above, or button 2 would run
 				// another macro.
 				WriteButtonFunction(2, "Macro", ProfileNum * UseMacro + 1, 0);
@@ -935,8 +935,8 @@ public partial class API {
 				// A missing file is ignored with no error; otherwise the data is set before the
 				// name, as in Macro1DataFile.
 				if (File.Exists(MacroFolder + value + MacroExt)) {
-					byte[] TTT = Loadmacrofile(File.ReadAllLines(MacroFolder + value + MacroExt));
-					Macro2Data = TTT;
+					byte[] data = Loadmacrofile(File.ReadAllLines(MacroFolder + value + MacroExt));
+					Macro2Data = data;
 					Macro2Name = value;
 				}
 			}
