@@ -448,7 +448,7 @@ public partial class API
                      {
                          // This is the inverse mapping from index to raw code. An index outside
                          // 0..5 is stored unchanged as the raw code.
-                         switch ((byte)value)
+                         switch (value)
                          {
                              case 0: value = 8; break;
                              case 1: value = 4; break;
@@ -457,7 +457,7 @@ public partial class API
                              case 4: value = 0; break;
                              case 5: value = 16; break;
                          }
-                         FullData[ProfileNum][0] = (byte)value;
+                         FullData[ProfileNum][0] = value;
                          OnPropertyChanged("ReportRate");
                          // Every per-rate flag is raised too, because each of them reads the same
                          // byte 0.
@@ -488,7 +488,7 @@ public partial class API
                          // Only a true value writes. Setting false does nothing, so a radio button
                          // being unchecked cannot overwrite the rate chosen by the one being
                          // checked.
-                         if (value == true){valueA = 8; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate125");}
+                         if (value == true){valueA = 8; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate125");}
                      }
                  }
 
@@ -507,7 +507,7 @@ public partial class API
                      set 
                      {
                          byte valueA = 1;
-                         if (value == true) { valueA = 4; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate250"); }
+                         if (value == true) { valueA = 4; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate250"); }
                      }
                  }
 
@@ -526,7 +526,7 @@ public partial class API
                      set 
                      {
                          byte valueA = 1;
-                         if (value == true) { valueA = 2; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate500"); }
+                         if (value == true) { valueA = 2; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate500"); }
                      }
                  }
 
@@ -545,7 +545,7 @@ public partial class API
                      set 
                      {
                          byte valueA = 1;
-                         if (value == true) { valueA = 1; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate1000"); }
+                         if (value == true) { valueA = 1; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate1000"); }
                      }
                  }
 
@@ -564,7 +564,7 @@ public partial class API
                      set 
                      {
                          byte valueA = 1;
-                         if (value == true) { valueA = 0; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate2000"); }
+                         if (value == true) { valueA = 0; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate2000"); }
                      }
                  }
 
@@ -583,7 +583,7 @@ public partial class API
                      set 
                      {
                          byte valueA = 1;
-                         if (value == true) { valueA = 16; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate3000"); }
+                         if (value == true) { valueA = 16; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate3000"); }
                      }
                  }
 
@@ -664,7 +664,7 @@ public partial class API
                          else { valueA = 0; }
                          // Overwrites the whole byte with 128 or 0, which also clears any lower
                          // bits held in byte 5.
-                         FullData[ProfileNum][5] = (byte)valueA;
+                         FullData[ProfileNum][5] = valueA;
                          OnPropertyChanged("AngleSnapOn");
                      }
                  }
