@@ -15,9 +15,9 @@ public partial class API
         /// </summary>
         public int SniperDPIXY
         {
-            // The stored value is two bytes: low + high * 256. If that
-            // multiplier were 256, a low byte of 232 and a high byte of 3 would give a raw value
-            // of 1000 before UpdateSensorDatatoUI converts it.
+            // The stored value is two bytes: low + high * 256. A low byte
+            // of 232 and a high byte of 3 give a raw value of 1000 before
+            // UpdateSensorDatatoUI converts it.
             get { return UpdateSensorDatatoUI(FullData[ProfileNum][SniperX_Low] + FullData[ProfileNum][SniperX_High] * 256); }
             set {
                 // The value is converted to its raw form once, before it is split into bytes. This

@@ -91,9 +91,9 @@ public partial class API
         /// <summary>
         /// Step time is a two-byte value: the stored value is Low + High *
         /// 256, and the setter splits it with % and / by that same
-        /// constant. If the constant were 256, 1000 would split into Low 232 and High 3 and read
-        /// back as 1000. Both bytes are truncated by the byte cast, so values at or above the
-        /// constant times 256 do not round-trip, and a negative value yields wrapped bytes.
+        /// number. 1000 splits into Low 232 and High 3 and reads
+        /// back as 1000. Both bytes are truncated by the byte cast, so values at or above
+        /// 65536 do not round-trip, and a negative value yields wrapped bytes.
         /// </summary>
         public int LEDZONE7TimeforStep { get { return FullData[ProfileNum][LEDZONE7_Time_Step_Low] + FullData[ProfileNum][LEDZONE7_Time_Step_High] * 256; } set { FullData[ProfileNum][LEDZONE7_Time_Step_Low] = (byte)(value % 256); FullData[ProfileNum][LEDZONE7_Time_Step_High] = (byte)(value / 256); OnPropertyChanged("LEDZONE7TimeforStep"); } }
         /// <summary>

@@ -642,7 +642,6 @@ namespace SDK
 
             /// <summary>
             /// The zone 4 step time uses the same base, 256, as zone 3.
-            /// Changing that constant changes how every zone's timings are read and written.
             /// </summary>
             public int LEDZONE4TimeforStep
             {
