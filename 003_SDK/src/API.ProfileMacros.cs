@@ -100,8 +100,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro4NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // b starts all zero, so a name shorter than 30 bytes is zero-filled, and an empty
@@ -188,8 +187,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro5NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -264,8 +262,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro6NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -340,8 +337,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro7NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -416,8 +412,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro8NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -490,8 +485,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro9NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -564,8 +558,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro10NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -638,8 +631,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro11NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -712,8 +704,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro12NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -786,8 +777,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro13NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -860,8 +850,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro14NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -934,8 +923,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro15NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -1008,8 +996,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro16NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -1082,8 +1069,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro17NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -1156,8 +1142,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro18NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -1230,8 +1215,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro19NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -1304,8 +1288,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro20NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
@@ -1378,8 +1361,7 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro21NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
