@@ -893,7 +893,7 @@ namespace SDK
                         MacroBuf[5 + length] = (byte)macroDataValue[i, 0];
                         MacroBuf[5 + length + 1] = (byte)(macroDataValue[i, 3] % 256);
                         MacroBuf[5 + length + 2] = (byte)(macroDataValue[i, 3] / 256);
-                        MacroBuf[5 + length + 3] = (byte)1;
+                        MacroBuf[5 + length + 3] = 1;
                         MacroBuf[5 + length + 4] = (byte)(macroDataValue[i, 2] % 256);
                         MacroBuf[5 + length + 5] = (byte)(macroDataValue[i, 2] / 256);
 
@@ -905,7 +905,7 @@ namespace SDK
                         // 128, then a fixed 1, then the delay split into low and high bytes by the
                         // 256 divisor.
                         MacroBuf[5 + length] = (byte)(macroDataValue[i, 0] + macroDataValue[i, 1] * 128);
-                        MacroBuf[5 + length + 1] = (byte)1;
+                        MacroBuf[5 + length + 1] = 1;
                         MacroBuf[5 + length + 2] = (byte)(macroDataValue[i, 2] % 256);
                         MacroBuf[5 + length + 3] = (byte)(macroDataValue[i, 2] / 256);
 
