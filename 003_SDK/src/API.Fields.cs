@@ -132,24 +132,21 @@ public partial class API
      /// <summary>
      /// These arrays are feature reports that start with the report ID, followed by command bytes.
      /// </summary>
-     public static byte[] ButtonTestMode = { Current_Lift_cut_off, LEDZONE1_Color_2_R, 0x06, 0x01, 0x00 };
-     public static byte[] LEDInit = { Current_Lift_cut_off, LEDZONE1_Color_2_R, 0x03, 0x02, 0x02, 0x00 }; //Green
-     public static byte[] Leave_ButtonTestMode = { Current_Lift_cut_off, LEDZONE1_Color_2_R, 0x06, 0x00, 0x00 };
+     public static byte[] ButtonTestMode = { 0x0C, 0xC4, 0x06, 0x01, 0x00 };
+     public static byte[] LEDInit = { 0x0C, 0xC4, 0x03, 0x02, 0x02, 0x00 }; //Green
+     public static byte[] Leave_ButtonTestMode = { 0x0C, 0xC4, 0x06, 0x00, 0x00 };
      public static bool DongleConnect = false; //主要控制是否可讀取滑鼠版本資訊
 
      /// <summary>
-     /// Holds one entry per button, sized by the DPI1Y_High constant.
+     /// Holds one entry per button, 24 in all.
      /// </summary>
-     public static bool[] ButtonState = new bool[DPI1Y_High];
+     public static bool[] ButtonState = new bool[24];
         #endregion
 
      #region Profile Manager UI variables
      public static byte SensorID = 0; //主要判別六軸要這次算多少
 
-     /// <summary>
-     /// The DPI increment also doubles as the pause length after profile writes.
-     /// </summary>
-     public static int DPIStep = B10Parameter2; //DPI增量
+     public static int DPIStep = 100; //DPI增量
      #endregion
 
      #region  Thread variable
@@ -176,7 +173,7 @@ public partial class API
      /// <summary>
      /// 讀取錯誤判別變數
      /// </summary>
-     public static byte ErrorData = LEDZONE2_Color_4_B;
+     public static byte ErrorData = 0xFF;
 
         #endregion
 
@@ -185,7 +182,7 @@ public partial class API
      /// <summary>
      /// Every feature report sent to the device starts with this ID.
      /// </summary>
-     public static byte ReportID = Current_Lift_cut_off; //Control device Report ID by Feature report
+     public static byte ReportID = 0x0C; //Control device Report ID by Feature report
 
      public static String UseDevice = string.Empty; //紀錄當前使用的裝置
 
@@ -204,7 +201,7 @@ public partial class API
      /// <summary>
      /// Each device row has five string columns.
      /// </summary>
-     public static string[,] GeviceInfo = new string[LEDZONE1_Color_3_R, 5];
+     public static string[,] GeviceInfo = new string[200, 5];
 
      #endregion
 
@@ -391,7 +388,7 @@ public partial class API
                              API.EnableSetting();
                              // Pauses the calling thread after the write. This blocks the UI if
                              // the setter is called from it.
-                             System.Threading.Thread.Sleep(B10Parameter2);
+                             System.Threading.Thread.Sleep(100);
                          }
 
                      }
@@ -423,7 +420,7 @@ public partial class API
                              OnPropertyChanged("ProfileNum");
                              API.WriteProfileLEVEL(ProfileLevels[0], (ProfileLevels[1] + 1));
                              API.EnableSetting();
-                             System.Threading.Thread.Sleep(B10Parameter2);
+                             System.Threading.Thread.Sleep(100);
                          }
                      }
                  }
@@ -451,7 +448,7 @@ public partial class API
                      {
                          // This is the inverse mapping from index to raw code. An index outside
                          // 0..5 is stored unchanged as the raw code.
-                         switch ((byte)value)
+                         switch (value)
                          {
                              case 0: value = 8; break;
                              case 1: value = 4; break;
@@ -460,7 +457,7 @@ public partial class API
                              case 4: value = 0; break;
                              case 5: value = 16; break;
                          }
-                         FullData[ProfileNum][0] = (byte)value;
+                         FullData[ProfileNum][0] = value;
                          OnPropertyChanged("ReportRate");
                          // Every per-rate flag is raised too, because each of them reads the same
                          // byte 0.
@@ -491,7 +488,7 @@ public partial class API
                          // Only a true value writes. Setting false does nothing, so a radio button
                          // being unchecked cannot overwrite the rate chosen by the one being
                          // checked.
-                         if (value == true){valueA = 8; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate125");}
+                         if (value == true){valueA = 8; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate125");}
                      }
                  }
 
@@ -510,7 +507,7 @@ public partial class API
                      set 
                      {
                          byte valueA = 1;
-                         if (value == true) { valueA = 4; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate250"); }
+                         if (value == true) { valueA = 4; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate250"); }
                      }
                  }
 
@@ -529,7 +526,7 @@ public partial class API
                      set 
                      {
                          byte valueA = 1;
-                         if (value == true) { valueA = 2; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate500"); }
+                         if (value == true) { valueA = 2; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate500"); }
                      }
                  }
 
@@ -548,7 +545,7 @@ public partial class API
                      set 
                      {
                          byte valueA = 1;
-                         if (value == true) { valueA = 1; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate1000"); }
+                         if (value == true) { valueA = 1; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate1000"); }
                      }
                  }
 
@@ -567,7 +564,7 @@ public partial class API
                      set 
                      {
                          byte valueA = 1;
-                         if (value == true) { valueA = 0; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate2000"); }
+                         if (value == true) { valueA = 0; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate2000"); }
                      }
                  }
 
@@ -586,7 +583,7 @@ public partial class API
                      set 
                      {
                          byte valueA = 1;
-                         if (value == true) { valueA = 16; FullData[ProfileNum][0] = (byte)valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate3000"); }
+                         if (value == true) { valueA = 16; FullData[ProfileNum][0] = valueA; OnPropertyChanged("ReportRate"); OnPropertyChanged("ReportRate3000"); }
                      }
                  }
 
@@ -667,7 +664,7 @@ public partial class API
                          else { valueA = 0; }
                          // Overwrites the whole byte with 128 or 0, which also clears any lower
                          // bits held in byte 5.
-                         FullData[ProfileNum][5] = (byte)valueA;
+                         FullData[ProfileNum][5] = valueA;
                          OnPropertyChanged("AngleSnapOn");
                      }
                  }

@@ -90,9 +90,9 @@ public partial class API {
         /// </summary>
         public string Macro4Name {
             get {
-                // b is DPI7X_High bytes long, but only the first 30 are filled from the profile
-                // and the rest stay zero. DPI7X_High must be at least 30 or this loop throws.
-                byte[] b = new byte[DPI7X_High];
+                // b is 46 bytes long, but only the first 30 are filled from the profile
+                // and the rest stay zero.
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
@@ -100,18 +100,17 @@ public partial class API {
                     b[i] = FullData[ProfileNum][Macro4NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // b starts all zero, so a name shorter than 30 bytes is zero-filled, and an empty
                 // name clears all 30 bytes.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // Encoding.Unicode is UTF-16 little-endian, two bytes per character for common
                 // text. "Fire" becomes 8 bytes, and the 30-byte field holds at most 15 characters.
                 // A null value throws ArgumentNullException here.
                 byte[] d = Encoding.Unicode.GetBytes(value);
-                // A name whose encoded length exceeds DPI7X_High is cut to that length here.
+                // A name whose encoded length exceeds 46 bytes is cut to that length here.
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
                 }
@@ -181,19 +180,18 @@ public partial class API {
         /// </summary>
         public string Macro5Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro5NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -257,19 +255,18 @@ public partial class API {
         /// </summary>
         public string Macro6Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro6NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -333,19 +330,18 @@ public partial class API {
         /// </summary>
         public string Macro7Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro7NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -409,19 +405,18 @@ public partial class API {
         /// </summary>
         public string Macro8Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro8NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -483,19 +478,18 @@ public partial class API {
         /// </summary>
         public string Macro9Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro9NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -557,19 +551,18 @@ public partial class API {
         /// </summary>
         public string Macro10Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro10NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -631,19 +624,18 @@ public partial class API {
         /// </summary>
         public string Macro11Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro11NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -705,19 +697,18 @@ public partial class API {
         /// </summary>
         public string Macro12Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro12NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -779,19 +770,18 @@ public partial class API {
         /// </summary>
         public string Macro13Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro13NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -853,19 +843,18 @@ public partial class API {
         /// </summary>
         public string Macro14Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro14NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -927,19 +916,18 @@ public partial class API {
         /// </summary>
         public string Macro15Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro15NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1001,19 +989,18 @@ public partial class API {
         /// </summary>
         public string Macro16Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro16NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1075,19 +1062,18 @@ public partial class API {
         /// </summary>
         public string Macro17Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro17NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1149,19 +1135,18 @@ public partial class API {
         /// </summary>
         public string Macro18Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro18NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1223,19 +1208,18 @@ public partial class API {
         /// </summary>
         public string Macro19Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro19NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1297,19 +1281,18 @@ public partial class API {
         /// </summary>
         public string Macro20Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro20NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
@@ -1371,19 +1354,18 @@ public partial class API {
         /// </summary>
         public string Macro21Name {
             get {
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 // 名稱
                 for (int i = 0; i < 30; i++)
                 {
                     b[i] = FullData[ProfileNum][Macro21NameAdd + i];
                 }
 
-                var c = GettheNameString(b); //把名稱讀出來                            
-                return c;
+                return GettheNameString(b); //把名稱讀出來                            
             }
             set {
                 // Same 30-byte field and limits as Macro4Name.
-                byte[] b = new byte[DPI7X_High];
+                byte[] b = new byte[46];
                 byte[] d = Encoding.Unicode.GetBytes(value);
                 for (int i = 0; i < d.Length && i < b.Length; i++) {//名稱目前只能用英文
                     b[i] = d[i];
