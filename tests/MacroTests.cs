@@ -128,9 +128,9 @@ public class MacroTests
     public void KeyAndMouseNamesFollowTheKeyboardLayout()
     {
         Macro.LanguageSelect((IntPtr)1033);
-        Assert.Equal("Y", Macro.RetuenKeyboardHScanCode(89, 0x15, 0, 0)[0]);
+        Assert.Equal("Y", Macro.ReturnKeyboardHScanCode(89, 0x15, 0, 0)[0]);
         Macro.LanguageSelect((IntPtr)1031);
-        Assert.Equal("Z", Macro.RetuenKeyboardHScanCode(90, 0x15, 0, 0)[0]);
+        Assert.Equal("Z", Macro.ReturnKeyboardHScanCode(90, 0x15, 0, 0)[0]);
         Macro.Lan = 1031;
         Assert.Equal(new[] { "Y", "1D", "89", "2C" }, MainPage.Functions.ReturnKeyboardHScanCode(89, 0x2C, 0, 0));
         Macro.LanguageSelect((IntPtr)1041);
@@ -139,13 +139,13 @@ public class MacroTests
         Assert.Equal(new[] { "A", "Key up" }, Macro.GetKeyData(0x84));
         Assert.Equal(new[] { "Scroll Down", "Key up", "306", "132" }, Macro.GetMouseData(1024, -120));
         Macro.LanguageSelect((IntPtr)2070);
-        Assert.Equal(new[] { "´", "30", "186", "1B" }, Macro.RetuenKeyboardHScanCode(186, 0x1B, 0, 0));
+        Assert.Equal(new[] { "´", "30", "186", "1B" }, Macro.ReturnKeyboardHScanCode(186, 0x1B, 0, 0));
     }
 
     [Fact]
     public void UnknownKeyCodeGivesNoKey()
     {
         Assert.Equal(0, Macro.GetKeyScanCode("A", "Key down", 0x7F));
-        Assert.Equal(new string[4], Macro.RetuenKeyboardHScanCode(0, 0x7F, 0, 0));
+        Assert.Equal(new string[4], Macro.ReturnKeyboardHScanCode(0, 0x7F, 0, 0));
     }
 }

@@ -470,7 +470,7 @@ namespace SDK
             // With CheckDevice false, any device is passed through.
             if (deviceName.Contains(DeviceInfo[4].ToString()) && deviceName.Contains(DeviceInfo[5].ToString()) || !CheckDevice)
             {
-                string[] d = Macro.RetuenKeyboardHScanCode(Data[2][5], Data[2][2], Data[2][1], Data[2][3]);
+                string[] d = Macro.ReturnKeyboardHScanCode(Data[2][5], Data[2][2], Data[2][1], Data[2][3]);
                 var c = new string[d.Length + 1];
 
                 for (int i = 0 ; d.Length > i;i++)

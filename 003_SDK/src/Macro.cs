@@ -241,7 +241,7 @@ partial class Macro
             // KeyboardDatax is still refreshed below.
             if (Convert.ToInt32(KeyboardData[2][1]) != Convert.ToInt32(KeyboardDatax[2][1]) || Convert.ToInt32(KeyboardData[2][2]) != Convert.ToInt32(KeyboardDatax[2][2]) || Convert.ToInt32(KeyboardData[2][3]) != Convert.ToInt32(KeyboardDatax[2][3]) || Convert.ToInt32(KeyboardData[2][4]) != Convert.ToInt32(KeyboardDatax[2][4]) || Convert.ToInt32(KeyboardData[2][5]) != Convert.ToInt32(KeyboardDatax[2][5]))
             {
-                string[] KeyEntry = RetuenKeyboardHScanCode(Convert.ToInt32(KeyboardData[2][5]), Convert.ToInt32(KeyboardData[2][2]), Convert.ToInt32(KeyboardData[2][1]), Convert.ToInt32(KeyboardData[2][3]));
+                string[] KeyEntry = ReturnKeyboardHScanCode(Convert.ToInt32(KeyboardData[2][5]), Convert.ToInt32(KeyboardData[2][2]), Convert.ToInt32(KeyboardData[2][1]), Convert.ToInt32(KeyboardData[2][3]));
 
                 Macrodata.VisualKcode = KeyboardData[2][5].ToString();
                 Macrodata.Kcode = KeyEntry[3];
@@ -739,7 +739,7 @@ partial class Macro
     /// flags 2 and 3 or by the virtual key. An unmatched combination returns an array of four
     /// nulls, which callers treat as "no key".
     /// </summary>
-    internal static string[] RetuenKeyboardHScanCode(int VirtualKeyCode, int KeyScanCode, int Flags, int Code2)
+    internal static string[] ReturnKeyboardHScanCode(int VirtualKeyCode, int KeyScanCode, int Flags, int Message)
     {
         switch (KeyScanCode)
         {
@@ -1219,7 +1219,7 @@ partial class Macro
 
     /// <summary>
     /// Maps a displayed mouse function name to its code from 301 to 307. Any other name gives 300,
-    /// which RetuenKeyboardHScanCode does not map.
+    /// which ReturnKeyboardHScanCode does not map.
     /// </summary>
     internal static int ReturnMouseUserDefineCode(string Key)
     {
