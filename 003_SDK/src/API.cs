@@ -225,7 +225,7 @@ public partial class API
             return false;
         }
 
-        return GetFeature(out Data, Current_Lift_cut_off);
+        return GetFeature(out Data, 12);
     }
 
     public static Boolean GetCommandWithReportID(Byte ID,out Byte[] Data)
@@ -383,14 +383,14 @@ public partial class API
             // worker looping.
             do
             {
-                if (!(SetFeature(new byte[] { Current_Lift_cut_off, LEDZONE1_Color_3_Brightness, 0x00,(Byte)p ,0x00,0x00 },500, 0) && UseDevice != ""))
+                if (!(SetFeature(new byte[] { 0x0C, 0xC7, 0x00,(Byte)p ,0x00,0x00 },500, 0) && UseDevice != ""))
                 {
                     ReadProfileBlock_Thread.ReportProgress(-1);
                     e.Result = false;
                     return;
                 }
 
-                if (GetFeature(out InPutReport,Current_Lift_cut_off)==false)
+                if (GetFeature(out InPutReport,12)==false)
                 {
                     ReadProfileBlock_Thread.ReportProgress(-1);
                     e.Result = false;
@@ -398,7 +398,7 @@ public partial class API
                 }
                 Thread.Sleep(50);
             }
-            while ((InPutReport[1] != WheelUpParameter3 || InPutReport[2] != LEDZONE1_Color_3_Brightness)||(InPutReport[3] != 0x00));
+            while ((InPutReport[1] != 0xB0 || InPutReport[2] != 0xC7)||(InPutReport[3] != 0x00));
 
 
             for (int i = 0; ProfileMemSize > i; i++)
@@ -490,7 +490,7 @@ public partial class API
             {
                 do
                 {
-                    if (!(SetFeature(new byte[] { Current_Lift_cut_off, LEDZONE1_Color_3_Brightness, 0x00, (Byte)p, (Byte)R, 0x00 }, 50, 0) && UseDevice != ""))
+                    if (!(SetFeature(new byte[] { 0x0C, 0xC7, 0x00, (Byte)p, (Byte)R, 0x00 }, 50, 0) && UseDevice != ""))
                     {
                         ReadLowEndProfileBlock_Thread.ReportProgress(-1);
                         e.Result = false;
@@ -498,10 +498,10 @@ public partial class API
                     }
                     // The result of GetFeature is ignored here. A failed read only shows up as a
                     // reply that does not match, which makes the loop send the request again.
-                    GetFeature(out InPutReport, Current_Lift_cut_off);
+                    GetFeature(out InPutReport, 12);
                     Thread.Sleep(50);
                 }
-                while ((InPutReport[1] != WheelUpParameter3 || InPutReport[2] != LEDZONE1_Color_3_Brightness || InPutReport[3] != 0x00 || InPutReport[4] != p));
+                while ((InPutReport[1] != 0xB0 || InPutReport[2] != 0xC7 || InPutReport[3] != 0x00 || InPutReport[4] != p));
 
                 
   
@@ -618,7 +618,7 @@ public partial class API
             ProfileTempData.Profilelevels = ProfileData.Profilelevels;
         }
 
-        Thread.Sleep(B10Parameter2);
+        Thread.Sleep(100);
 
         for (int p = 0; UseProfile > p; p++)
         {
@@ -662,7 +662,7 @@ public partial class API
             }
         }
 
-        WriteOnebyteProfile_Thread.ReportProgress(B10Parameter2);
+        WriteOnebyteProfile_Thread.ReportProgress(100);
         ThreadFlag = false;
         e.Result = true;
     }
@@ -736,7 +736,7 @@ public partial class API
         Write_MEM_BLOCK_Thread.ReportProgress(1);
            byte[] OutPut = new byte[134];
             OutPut[0] = ReportID;
-            OutPut[1] = LEDZONE1_Color_3_R;
+            OutPut[1] = 0xC8;
             OutPut[2] = 1;
             OutPut[3] = 0;
             byte[] InPutReport = new byte[1];
@@ -761,14 +761,14 @@ public partial class API
 
                     // Each chunk is resent until the reply echoes the command, with no limit on
                     // retries.
-                    GetFeature(out InPutReport, Current_Lift_cut_off);
+                    GetFeature(out InPutReport, 12);
                 }
-                while ((InPutReport[1] != WheelUpParameter3 || (InPutReport[2] != LEDZONE1_Color_3_R || InPutReport[3] != 1)));
+                while ((InPutReport[1] != 0xB0 || (InPutReport[2] != 0xC8 || InPutReport[3] != 1)));
             }
 
-            // A second range of chunk numbers is taken from the two bounds named here, and the
+            // A second range of chunk numbers is taken from the two bounds given here, and the
             // chunk number also sets the source offset i*128.
-            for (int i = LEDZONE1_Color_9_R; 256 > i; i++)
+            for (int i = 224; 256 > i; i++)
             {
                 OutPut[3] = (byte)i;
                 for (byte j = 0; 128 > j; j++)
@@ -785,14 +785,14 @@ public partial class API
                         return;
                     }
 
-                    GetFeature(out InPutReport, Current_Lift_cut_off);
+                    GetFeature(out InPutReport, 12);
                 }
-                while ((InPutReport[1] != WheelUpParameter3 || (InPutReport[2] != LEDZONE1_Color_3_R || InPutReport[3] != 1)));
+                while ((InPutReport[1] != 0xB0 || (InPutReport[2] != 0xC8 || InPutReport[3] != 1)));
             }
 
-            Write_MEM_BLOCK_Thread.ReportProgress(B10Parameter2);
+            Write_MEM_BLOCK_Thread.ReportProgress(100);
             EnableSetting();
-            Thread.Sleep(B10Parameter2);
+            Thread.Sleep(100);
 
         ThreadFlag = false;
         e.Result = true;
@@ -863,7 +863,7 @@ public partial class API
         WriteProfileBlock_Thread.ReportProgress(1);
             byte[] OutPut = new byte[2054];
             OutPut[0] = ReportID;
-            OutPut[1] = LEDZONE1_Color_3_Brightness;
+            OutPut[1] = 0xC7;
             OutPut[2] = 1;
             OutPut[3] = (byte)Profiles;
             byte[] InPutReport = new byte[1];
@@ -883,9 +883,9 @@ public partial class API
                     return;
                 }
 
-                 GetFeature(out InPutReport, Current_Lift_cut_off);
+                 GetFeature(out InPutReport, 12);
             }
-            while ((InPutReport[1] != WheelUpParameter3 || (InPutReport[2] != LEDZONE1_Color_3_Brightness || InPutReport[3] != 1)));
+            while ((InPutReport[1] != 0xB0 || (InPutReport[2] != 0xC7 || InPutReport[3] != 1)));
 
             // The device copy is updated only after the device has echoed the command, so later
             // byte-by-byte writes see no difference here.
@@ -895,7 +895,7 @@ public partial class API
             }
             WriteProfileBlock_Thread.ReportProgress(100);
             EnableSetting();
-            Thread.Sleep(B10Parameter2);
+            Thread.Sleep(100);
         
         ThreadFlag = false;
         e.Result = true;
@@ -950,7 +950,7 @@ public partial class API
         WriteLowEndProfileBlock_Thread.ReportProgress(1);
             byte[] OutPut = new byte[134];
             OutPut[0] = ReportID;
-            OutPut[1] = LEDZONE1_Color_3_Brightness;
+            OutPut[1] = 0xC7;
             OutPut[2] = 1;
             OutPut[3] = (byte)Profiles;
             byte[] InPutReport = new byte[1];
@@ -972,20 +972,18 @@ public partial class API
                         return;
                     }
 
-                    GetFeature(out InPutReport, Current_Lift_cut_off);
+                    GetFeature(out InPutReport, 12);
                 }
-                while ((InPutReport[1] != WheelUpParameter3 || (InPutReport[2] != LEDZONE1_Color_3_Brightness || InPutReport[3] != 1)));
+                while ((InPutReport[1] != 0xB0 || (InPutReport[2] != 0xC7 || InPutReport[3] != 1)));
             }
 
             for (int i = 0; ProfileMemSize > i; i++)
             {
                 ProfileTempData.FullData[Profiles][i] = ProfileData.FullData[Profiles][i];
             }
-            // Final progress is reported with B10Parameter2, the same value the byte-by-byte
-            // writer uses, and not with a fixed 100.
-            WriteLowEndProfileBlock_Thread.ReportProgress(B10Parameter2);
+            WriteLowEndProfileBlock_Thread.ReportProgress(100);
             EnableSetting();
-            Thread.Sleep(B10Parameter2);
+            Thread.Sleep(100);
         
 
 
