@@ -31,7 +31,7 @@ public partial class API
         // has already gone out.
         if (Setcommand)//Send conmand, false mean already send
         {
-            Setcommand = SetFeature(new byte[] { ReportID, LEDZONE1_Color_9_Brightness, low, high, high2, 0x00, 0x00 }, 7, 0u);// Command for get ledzone1 color9
+            Setcommand = SetFeature(new byte[] { ReportID, 0xDF, low, high, high2, 0x00, 0x00 }, 7, 0u);
         }
         else
         {
@@ -49,8 +49,8 @@ public partial class API
             {
                 // The full echo carries the three address bytes, and the value follows at index 6.
                 if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelUpParameter3
-                    && Feature_report[2] == LEDZONE1_Color_9_Brightness
+                    && Feature_report[1] == 0xB0
+                    && Feature_report[2] == 0xDF
                     && Feature_report[3] == low
                     && Feature_report[4] == high
                     && Feature_report[5] == high2)//Data get you want want
@@ -62,8 +62,8 @@ public partial class API
                 // This shorter echo has no high2 byte, so the value sits one place earlier, at
                 // index 5.
                 if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelUpParameter3
-                    && Feature_report[2] == LEDZONE1_Color_1_R
+                    && Feature_report[1] == 0xB0
+                    && Feature_report[2] == 0xC0
                     && Feature_report[3] == low
                     && Feature_report[4] == high)//Data get you want want
                 {
@@ -71,8 +71,8 @@ public partial class API
                     MemData = Feature_report[5];
                     return true;
                 }
-                else if (Feature_report[0] == WheelUpParameter3
-                    && Feature_report[1] == LEDZONE1_Color_1_R)
+                else if (Feature_report[0] == 0xB0
+                    && Feature_report[1] == 0xC0)
                 {
                     Retry = 0;
                     if ((Convert.ToInt32(DeviceInfo[6]) >= 0x4000 && Convert.ToInt32(DeviceInfo[6]) <= 0x4099) || (Convert.ToInt32(DeviceInfo[6]) >= 0x7500 && Convert.ToInt32(DeviceInfo[6]) <= 0x7599))
@@ -114,15 +114,15 @@ public partial class API
         {
             if (Convert.ToInt32(DeviceInfo[6]) >= 0x4000 && Convert.ToInt32(DeviceInfo[6]) <= 0x4099)
             {
-                Setcommand = SetFeature(new byte[] { ReportID, LEDZONE1_Color_8_B, low, high, MemData, 0x00, 0x00 }, 17, 0u);//Command for set ledzone1 color8
+                Setcommand = SetFeature(new byte[] { ReportID, 0xDE, low, high, MemData, 0x00, 0x00 }, 17, 0u);
             }
             else if ((Convert.ToInt32(DeviceInfo[6]) >= 0x7500 && Convert.ToInt32(DeviceInfo[6]) <= 0x7599))
             {
-                Setcommand = SetFeature(new byte[] { ReportID, LEDZONE1_Color_8_B, low, high, MemData, 0x00, 0x00 }, 17, 0u);//Command for set ledzone1 color8
+                Setcommand = SetFeature(new byte[] { ReportID, 0xDE, low, high, MemData, 0x00, 0x00 }, 17, 0u);
             }
             else
             {
-                Setcommand = SetFeature(new byte[] { ReportID, LEDZONE1_Color_8_B, low, high, high2, MemData, 0x00 }, 17, 0u);//Command for set ledzone1 color8
+                Setcommand = SetFeature(new byte[] { ReportID, 0xDE, low, high, high2, MemData, 0x00 }, 17, 0u);
             }
         }
         else
@@ -140,8 +140,8 @@ public partial class API
                 // A matching echo counts as success. MemData is only a local copy here, so the
                 // byte read back does not reach the caller.
                 if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelUpParameter3
-                    && Feature_report[2] == LEDZONE1_Color_8_B
+                    && Feature_report[1] == 0xB0
+                    && Feature_report[2] == 0xDE
                     && Feature_report[3] == low
                     && Feature_report[4] == high
                     && Feature_report[5] == high2)//Data get you want want
@@ -150,8 +150,8 @@ public partial class API
                     MemData = Feature_report[6];
                     return true;
                 }
-                else if (Feature_report[0] == WheelUpParameter3
-                    && Feature_report[1] == LEDZONE1_Color_1_G)
+                else if (Feature_report[0] == 0xB0
+                    && Feature_report[1] == 0xC1)
                 {
                     Retry = 0;
                     MemData = Feature_report[3];
@@ -193,7 +193,7 @@ public partial class API
 
         if (Setcommand)
         {
-            Setcommand = SetFeature(new byte[] { ReportID, LEDZONE1_Color_8_B, low, high, high2, MemData, 0x00 }, 17, 0u);//Command for set ledzone1 color8
+            Setcommand = SetFeature(new byte[] { ReportID, 0xDE, low, high, high2, MemData, 0x00 }, 17, 0u);
         }
         else
         {
@@ -206,8 +206,8 @@ public partial class API
             if (GetFeature(out Feature_report, 12))
             {
                 if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelUpParameter3
-                    && Feature_report[2] == LEDZONE1_Color_8_B
+                    && Feature_report[1] == 0xB0
+                    && Feature_report[2] == 0xDE
                     && Feature_report[3] == low
                     && Feature_report[4] == high
                     && Feature_report[5] == high2)//Data get you want want
@@ -216,7 +216,7 @@ public partial class API
                     MemData = Feature_report[6];
                     return true;
                 }
-                else if (Feature_report[0] == WheelUpParameter3 && Feature_report[1] == LEDZONE1_Color_1_G)
+                else if (Feature_report[0] == 0xB0 && Feature_report[1] == 0xC1)
                 {
                     Retry = 0;
                     MemData = Feature_report[3];
@@ -224,12 +224,12 @@ public partial class API
 
                 }
                 else if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelUpParameter4)
+                    && Feature_report[1] == 0xB1)
                 {
                     return WriteSROMData(Address, MemData, false);
                 }
                 else if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelDownParameter1)
+                    && Feature_report[1] == 0xB3)
                 {
                     return WriteSROMData(Address, MemData, true);
                 }
@@ -265,7 +265,7 @@ public partial class API
         {
             // The request layout uses 0x01 after the command byte, and the echo must carry the
             // same 0x01 to be a read reply. Writes use 0x00 in that place.
-            Setcommand = SetFeature(new byte[] { ReportID, LEDZONE1_Color_2_G, 0x01, low, 0x00, 0x00, 0x00, 0x00 }, 7, 0u);//Command for get ledzone1 brightness
+            Setcommand = SetFeature(new byte[] { ReportID, 0xC5, 0x01, low, 0x00, 0x00, 0x00, 0x00 }, 7, 0u);
         }
         else
         {
@@ -278,17 +278,17 @@ public partial class API
             if (GetFeature(out Feature_report, 12))
             {
                 if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelUpParameter3
-                    && Feature_report[2] == LEDZONE1_Color_2_G
+                    && Feature_report[1] == 0xB0
+                    && Feature_report[2] == 0xC5
                     && Feature_report[3] == 0x01
                     && Feature_report[4] == low)//Data get you want want
                 {
-                    // Address 0 is checked further. Its value must be one of B5Parameter3,
-                    // B3Parameter3 or B4Parameter3, and otherwise it is requested up to 10 more
+                    // Address 0 is checked further. Its value must be one of 76, 66 or
+                    // 71, and otherwise it is requested up to 10 more
                     // times.
                     if (Feature_report[4] == 0x00)
                     {
-                        if (Feature_report[6] == B5Parameter3 || Feature_report[6] == B3Parameter3 || Feature_report[6] == B4Parameter3)
+                        if (Feature_report[6] == 76 || Feature_report[6] == 66 || Feature_report[6] == 71)
                         {
                             MemData = Feature_report[6];
                             return true;
@@ -299,15 +299,15 @@ public partial class API
                             // only inspects whatever array it returns.
                             for (int i = 0; 10 > i; i++)
                             {
-                                Setcommand = SetFeature(new byte[] { ReportID, LEDZONE1_Color_2_G, 0x01, low, 0x00, 0x00, 0x00, 0x00 }, 7, 0u);//Command for get ledzone1 brightness
+                                Setcommand = SetFeature(new byte[] { ReportID, 0xC5, 0x01, low, 0x00, 0x00, 0x00, 0x00 }, 7, 0u);
                                 GetFeature(out Feature_report, 12);
                                 if (Feature_report[0] == ReportID
-                                    && Feature_report[1] == WheelUpParameter3
-                                    && Feature_report[2] == LEDZONE1_Color_2_G
+                                    && Feature_report[1] == 0xB0
+                                    && Feature_report[2] == 0xC5
                                     && Feature_report[3] == 0x01
                                     && Feature_report[4] == low)//Data get you want want
                                 {
-                                    if (Feature_report[6] == B5Parameter3 || Feature_report[6] == B3Parameter3 || Feature_report[6] == B4Parameter3)
+                                    if (Feature_report[6] == 76 || Feature_report[6] == 66 || Feature_report[6] == 71)
                                     {
                                         MemData = Feature_report[6];
                                         return true;
@@ -321,21 +321,21 @@ public partial class API
                     MemData = Feature_report[6];
                     return true;
                 }
-                else if (Feature_report[0] == WheelUpParameter3 && Feature_report[1] == LEDZONE1_Color_1_B)
+                else if (Feature_report[0] == 0xB0 && Feature_report[1] == 0xC2)
                 {
                     MemData = Feature_report[3];
                     return true;
 
                 }
                 else if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelUpParameter4 && Retries < 50)
+                    && Feature_report[1] == 0xB1 && Retries < 50)
                 {
                     // The device asked to be polled again, so only the reply is awaited. Re-polls
                     // and resends together stop after 50, and the read then fails.
                     return ReadSenMemData(Address, ref MemData, false, Retries + 1);
                 }
                 else if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelDownParameter1 && Retries < 50)
+                    && Feature_report[1] == 0xB3 && Retries < 50)
                 {
                     // The device asked for a resend.
                     return ReadSenMemData(Address, ref MemData, true, Retries + 1);
@@ -366,7 +366,7 @@ public partial class API
 
         if (Setcommand)
         {
-            Setcommand = SetFeature(new byte[] { ReportID, LEDZONE1_Color_2_G, 0x00, low, MemData, 0x00, 0x00 }, 17, 0u);//Command for set ledzone1 color2
+            Setcommand = SetFeature(new byte[] { ReportID, 0xC5, 0x00, low, MemData, 0x00, 0x00 }, 17, 0u);
         }
         else
         {
@@ -379,8 +379,8 @@ public partial class API
             if (GetFeature(out Feature_report, 12))
             {
                 if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelUpParameter3
-                    && Feature_report[2] == LEDZONE1_Color_2_G
+                    && Feature_report[1] == 0xB0
+                    && Feature_report[2] == 0xC5
                     && Feature_report[3] == 0x00
                     && Feature_report[4] == low)//Data get you want want
                 {
@@ -391,20 +391,20 @@ public partial class API
                     return true;
 
                 }
-                else if (Feature_report[0] == WheelUpParameter3 && Feature_report[1] == LEDZONE1_Color_2_Brightness)
+                else if (Feature_report[0] == 0xB0 && Feature_report[1] == 0xC3)
                 {
                     MemData = Feature_report[5];
                     return true;
 
                 }
                 else if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelUpParameter4 && Retries < 50)
+                    && Feature_report[1] == 0xB1 && Retries < 50)
                 {
                     // Same pending and resend handling as in the read, with the same limit of 50.
                     return WriteSenMemData(Address, MemData, false, Retries + 1);
                 }
                 else if (Feature_report[0] == ReportID
-                    && Feature_report[1] == WheelDownParameter1 && Retries < 50)
+                    && Feature_report[1] == 0xB3 && Retries < 50)
                 {
                     return WriteSenMemData(Address, MemData, true, Retries + 1);
                 }
