@@ -54,7 +54,7 @@ namespace SDK
         /// </summary>
         public static bool EnableSetting()
         {
-            return SendCommand(new byte[] { ReportID, LEDZONE1_Color_2_R, 0x00 }, 10, 0u);
+            return SendCommand(new byte[] { ReportID, 0xC4, 0x00 }, 10, 0u);
         }
 
         /// <summary>
