@@ -15,8 +15,8 @@ partial class API
 			// The first command clears the test pattern before the new channel is selected.
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				3,
 				0,
@@ -27,8 +27,8 @@ partial class API
 			}, 10, 0u);
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				RGB,
@@ -38,11 +38,11 @@ partial class API
 			}, 10, 0u);
 			// This pause separates the two selections so the device handles the first one before
 			// the second (RGB + 3) arrives.
-			System.Threading.Thread.Sleep(LEDZONE5_Color_4_R);
+			System.Threading.Thread.Sleep(400);
 			return SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				(byte)(RGB + 3),
@@ -53,8 +53,8 @@ partial class API
 		}
 		return SendCommand(new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			3,
 			1,
@@ -72,8 +72,8 @@ partial class API
 		}
 		return SendCommand(new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			3,
 			1,
@@ -94,8 +94,8 @@ partial class API
 		{
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				0,
 				i,
@@ -108,42 +108,42 @@ partial class API
 		{
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				0,
-				LEDZONE2_Color_4_B
+				255
 			}, 10, 0u);
 		}
 		if (Color[1] > 0)
 		{
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				1,
-				LEDZONE2_Color_4_B
+				255
 			}, 10, 0u);
 		}
 		if (Color[2] > 0)
 		{
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				2,
-				LEDZONE2_Color_4_B
+				255
 			}, 10, 0u);
 		}
 		return SendCommand(new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			2,
@@ -161,8 +161,8 @@ partial class API
 		}
 		byte[] value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			3,
 			0,
@@ -182,8 +182,8 @@ partial class API
 		case 0:
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				4,
@@ -196,8 +196,8 @@ partial class API
 			SendCommand(value, 10, 0u);
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				0,
@@ -212,8 +212,8 @@ partial class API
 		case 1:
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				5,
@@ -226,8 +226,8 @@ partial class API
 			SendCommand(value, 10, 0u);
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				1,
@@ -242,8 +242,8 @@ partial class API
 		case 2:
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				2,
@@ -260,8 +260,8 @@ partial class API
 		{
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				4,
@@ -274,8 +274,8 @@ partial class API
 			SendCommand(value, 10, 0u);
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				5,
@@ -288,8 +288,8 @@ partial class API
 			SendCommand(value, 10, 0u);
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				3,
@@ -305,8 +305,8 @@ partial class API
 		}
 		value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			0,
@@ -321,8 +321,8 @@ partial class API
 		// value.
 		value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			1,
@@ -335,8 +335,8 @@ partial class API
 		SendCommand(value, 10, 0u);
 		value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			1,
@@ -349,8 +349,8 @@ partial class API
 		SendCommand(value, 10, 0u);
 		value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			1,
@@ -370,16 +370,16 @@ partial class API
 		}
 		// The report is zero-filled, so everything except the one lit slot or the colour pattern
 		// stays 0 and feeds into the checksum as 0.
-		byte[] array = new byte[B2Function];
+		byte[] array = new byte[58];
 		byte b = 0;
 		// LEDCount selects a single slot to light at full value. Any value at or above the limit
 		// fills every slot with the repeating Color[0], Color[1], Color[2] pattern instead.
-		if (LEDCount < B1Parameter1)
+		if (LEDCount < 54)
 		{
 			// The payload begins at offset 4. Offsets 0 to 3 hold the header and checksum, which
 			// are written after the sum is taken.
-			array[4 + (int)LEDCount] = LEDZONE2_Color_4_B;
-			for (int i = 4; B2Function > i; i++)
+			array[4 + (int)LEDCount] = 255;
+			for (int i = 4; 58 > i; i++)
 			{
 				// The sum is kept in a byte, so it wraps modulo 256. With one lit slot it equals
 				// that slot's value.
@@ -388,20 +388,20 @@ partial class API
 		}
 		else
 		{
-			for (int i = 4; B2Function > i; i++)
+			for (int i = 4; 58 > i; i++)
 			{
 				array[i] = Color[(i - 4) % 3];
 				b = (byte)((int)b + (int)array[i]);
 			}
 		}
-		// A zero sum keeps a zero checksum. Any other sum becomes the constant minus the sum plus
-		// one, again wrapped to a byte. For example, a sum of 3 gives constant - 2.
+		// A zero sum keeps a zero checksum. Any other sum becomes 255 minus the sum plus
+		// one, again wrapped to a byte. For example, a sum of 3 gives 253.
 		if (b != 0)
 		{
-			b = (byte)(LEDZONE2_Color_4_B - b + 1);
+			b = (byte)(255 - b + 1);
 		}
 		// The header is written last so the checksum loop, which starts at 4, never includes it.
-		array[0] = Pixel_Threshold_2;
+		array[0] = 0x0F;
 		array[1] = 0;
 		array[2] = 0;
 		array[3] = b;
@@ -417,21 +417,21 @@ partial class API
 		{
 			return false;
 		}
-		byte[] array = new byte[B7Parameter2];
+		byte[] array = new byte[85];
 		byte b = 0;
-		if (LEDCount < B6Parameter3)
+		if (LEDCount < 81)
 		{
 			// The lit slot is at offset 4 + LEDCount. LEDCount must stay below the limit checked
 			// above, or the index leaves the array.
-			array[4 + (int)LEDCount] = LEDZONE2_Color_4_B;
-			for (int i = 4; B7Parameter2 > i; i++)
+			array[4 + (int)LEDCount] = 255;
+			for (int i = 4; 85 > i; i++)
 			{
 				b = (byte)((int)b + (int)array[i]);
 			}
 		}
 		else
 		{
-			for (int i = 4; B7Parameter2 > i; i++)
+			for (int i = 4; 85 > i; i++)
 			{
 				array[i] = Color[(i - 4) % 3];
 				b = (byte)((int)b + (int)array[i]);
@@ -439,9 +439,9 @@ partial class API
 		}
 		if (b != 0)
 		{
-			b = (byte)(LEDZONE2_Color_4_B - b + 1);
+			b = (byte)(255 - b + 1);
 		}
-		array[0] = Pixel_Threshold_2;
+		array[0] = 0x0F;
 		array[1] = 0;
 		array[2] = 0;
 		array[3] = b;
@@ -455,12 +455,12 @@ partial class API
 		}
 		// There are four groups of three colour bytes. Each group sets R, G and B at a stride of
 		// 3, starting at three different base offsets.
-		byte[] array = new byte[DPI1Y_Low];
+		byte[] array = new byte[23];
 		for (int i = 0; 4 > i; i++)
 		{
 			array[10 + i * 3] = Color[0];
-			array[Min_SQUAL_Run_Default + i * 3] = Color[1];
-			array[Current_Lift_cut_off + i * 3] = Color[2];
+			array[11 + i * 3] = Color[1];
+			array[12 + i * 3] = Color[2];
 		}
 		array[0] = 9;
 		array[1] = 0;
@@ -468,8 +468,8 @@ partial class API
 		array[3] = 0;
 		byte[] value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			1,
@@ -488,15 +488,15 @@ partial class API
 		}
 		byte[] array = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			5,
 			0,
 			Color[0],
 			Color[1],
 			Color[2],
-			B16Parameter1
+			129
 		};
 		// This overwrites the 0 placed at offset 4 in the initialiser. The result of the send is
 		// ignored, and the method returns true whenever a device is selected.
@@ -519,33 +519,33 @@ partial class API
 		{
 			byte[] value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				8,
 				0,
 				0
 			};
 			SendCommand(value, 10, 0u);
-			System.Threading.Thread.Sleep(B10Parameter2);
-			GetFeature(out array, Current_Lift_cut_off);
+			System.Threading.Thread.Sleep(100);
+			GetFeature(out array, 12);
 			System.Threading.Thread.Sleep(10);
-			if (array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3)
+			if (array[0] == 0xB0 || array[1] == 0xB0)
 			{
 				break;
 			}
 		}
 		// The reply can arrive with or without a leading byte, so the version is read at offset 3
 		// or 4, depending on where the marker was found.
-		if (array[0] == WheelUpParameter3)
+		if (array[0] == 0xB0)
 		{
 			FW = array[3];
 		}
-		else if (array[1] == WheelUpParameter3)
+		else if (array[1] == 0xB0)
 		{
 			FW = array[4];
 		}
 		// False when no try matched, and FW is then left untouched.
-		return array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3;
+		return array[0] == 0xB0 || array[1] == 0xB0;
 	}
 	public static bool Quasatia_Get_Dongle_FW_Ver(ref byte FW)
 	{
@@ -561,29 +561,29 @@ partial class API
 			byte[] value = new byte[]
 			{
 				0,
-				LEDZONE1_Color_2_R,
+				0xC4,
 				8,
 				0,
 				0
 			};
 			SendCommand(value, 10, 0u);
-			System.Threading.Thread.Sleep(B10Parameter2);
-			GetFeature(out array, Current_Lift_cut_off);
+			System.Threading.Thread.Sleep(100);
+			GetFeature(out array, 12);
 			System.Threading.Thread.Sleep(10);
-			if (array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3)
+			if (array[0] == 0xB0 || array[1] == 0xB0)
 			{
 				break;
 			}
 		}
-		if (array[0] == WheelUpParameter3)
+		if (array[0] == 0xB0)
 		{
 			FW = array[3];
 		}
-		else if (array[1] == WheelUpParameter3)
+		else if (array[1] == 0xB0)
 		{
 			FW = array[4];
 		}
-		return array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3;
+		return array[0] == 0xB0 || array[1] == 0xB0;
 	}
 	public static bool Quasatia_Get_RF_FW_Ver(ref byte FW)
 	{
@@ -598,30 +598,30 @@ partial class API
 			// main firmware.
 			byte[] value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				8,
 				2,
 				0
 			};
 			SendCommand(value, 10, 0u);
-			System.Threading.Thread.Sleep(B10Parameter2);
-			GetFeature(out array, Current_Lift_cut_off);
+			System.Threading.Thread.Sleep(100);
+			GetFeature(out array, 12);
 			System.Threading.Thread.Sleep(10);
-			if (array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3)
+			if (array[0] == 0xB0 || array[1] == 0xB0)
 			{
 				break;
 			}
 		}
-		if (array[0] == WheelUpParameter3)
+		if (array[0] == 0xB0)
 		{
 			FW = array[3];
 		}
-		else if (array[1] == WheelUpParameter3)
+		else if (array[1] == 0xB0)
 		{
 			FW = array[4];
 		}
-		return array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3;
+		return array[0] == 0xB0 || array[1] == 0xB0;
 	}
 	public static bool GalsaFen_Get_FW_Ver(ref int FW)
 	{
@@ -642,18 +642,18 @@ partial class API
 				0,
 				3,
 				0,
-				B16Parameter1,
+				0x81,
 				0
 			};
 			SendCommand(value, 10, 0u);
 			System.Threading.Thread.Sleep(30);
-			GetFeature(out array, Current_Lift_cut_off);
-			if (array[1] == B22Parameter2)
+			GetFeature(out array, 12);
+			if (array[1] == 0xA0)
 			{
 				return false;
 			}
 		}
-		// The version is built from two bytes, high byte first: array[8] times the multiplier,
+		// The version is built from two bytes, high byte first: array[8] times 256,
 		// plus array[9].
 		FW = (int)(array[8] * 256 + array[9]);
 		return true;
@@ -667,8 +667,8 @@ partial class API
 		byte[] array = new byte[]
 		{
 			0,
-			LEDZONE2_Color_3_G,
-			DPI7Y_High,
+			0xFA,
+			0x30,
 			1,
 			0,
 			0
@@ -693,7 +693,7 @@ partial class API
 			}
 			if (b2 == BatS.Length - 1)
 			{
-				b = B8Parameter2;
+				b = 90;
 				break;
 			}
 		}
@@ -702,8 +702,8 @@ partial class API
 		array = new byte[]
 		{
 			0,
-			LEDZONE2_Color_3_G,
-			DPI7Y_High,
+			0xFA,
+			0x30,
 			2,
 			0,
 			b
@@ -726,8 +726,8 @@ partial class API
 		byte[] array = new byte[]
 		{
 			0,
-			LEDZONE2_Color_3_G,
-			DPI7Y_High,
+			0xFA,
+			0x30,
 			1,
 			0,
 			0
@@ -754,13 +754,13 @@ partial class API
 				0,
 				2,
 				0,
-				B16Parameter3,
+				0x83,
 				0
 			};
 			SendCommand(value, 10, 0u);
 			System.Threading.Thread.Sleep(30);
-			GetFeature(out array, Current_Lift_cut_off);
-			if (array[1] == B22Parameter2)
+			GetFeature(out array, 12);
+			if (array[1] == 0xA0)
 			{
 				return false;
 			}
@@ -783,8 +783,8 @@ partial class API
 		{
 			byte[] value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				17,
 				0,
 				0,
@@ -792,7 +792,7 @@ partial class API
 			};
 			SendCommand(value, 10, 0u);
 			System.Threading.Thread.Sleep(30);
-			GetFeature(out array, Current_Lift_cut_off);
+			GetFeature(out array, 12);
 		}
 		Cap[0] = array[2];
 		Cap[1] = array[2];
