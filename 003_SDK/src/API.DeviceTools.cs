@@ -1092,17 +1092,17 @@ partial class API
 		switch (sensorID)
 		{
 		case 66:
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			return;
 		case 71:
 			 DPIStep = 50;
 			return;
 		default:
-			if (sensorID != B5Parameter3)
+			if (sensorID != 76)
 			{
 				return;
 			}
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			return;
 		}
 	}
@@ -1116,18 +1116,18 @@ partial class API
 		switch (sensorID)
 		{
 		case 66:
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			return Data + 1;
 		case 71:
 			 DPIStep = 50;
 			return Data;
 		default:
 		{
-			if (sensorID != B5Parameter3)
+			if (sensorID != 76)
 			{
 				return Data;
 			}
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			switch (Data)
 			{
 			case 4:
@@ -1149,171 +1149,171 @@ partial class API
 			case 22:
 				return 10;
 			case 24:
-				return Min_SQUAL_Run_Default;
+				return 11;
 			case 27:
-				return Current_Lift_cut_off;
+				return 12;
 			case 29:
-				return Pixel_Threshold_1;
+				return 13;
 			case 31:
-				return Min_SQUAL_Run_1;
+				return 14;
 			case 33:
-				return Pixel_Threshold_2;
+				return 15;
 			case 36:
 				return 16;
 			case 38:
 				return 17;
 			case 40:
-				return Min_SQUAL_Run_3;
+				return 18;
 			case 43:
-				return DPI;
+				return 19;
 			case 45:
-				return DPIONOFF;
+				return 20;
 			case 47:
-				return DPI1X_Low;
+				return 21;
 			case 49:
-				return DPI1X_High;
+				return 22;
 			case 52:
-				return DPI1Y_Low;
+				return 23;
 			case 54:
-				return DPI1Y_High;
+				return 24;
 			case 56:
-				return DPI2X_Low;
+				return 25;
 			case 58:
 				return 26;
 			case 61:
-				return DPI2Y_Low;
+				return 27;
 			case 63:
-				return DPI2Y_High;
+				return 28;
 			case 65:
-				return DPI3X_Low;
+				return 29;
 			case 67:
 				return 30;
 			case 70:
-				return DPI3Y_Low;
+				return 31;
 			case 72:
-				return DPI3Y_High;
+				return 32;
 			case 74:
 				return 33;
 			case 77:
-				return DPI4X_High;
+				return 34;
 			case 79:
-				return DPI4Y_Low;
+				return 35;
 			case 81:
-				return DPI4Y_High;
+				return 36;
 			case 83:
-				return DPI5X_Low;
+				return 37;
 			case 86:
-				return DPI5X_High;
+				return 38;
 			case 88:
-				return DPI5Y_Low;
+				return 39;
 			case 90:
-				return DPI5Y_High;
+				return 40;
 			case 92:
-				return DPI6X_Low;
+				return 41;
 			case 95:
-				return DPI6X_High;
+				return 42;
 			case 97:
-				return DPI6Y_Low;
+				return 43;
 			case 99:
-				return DPI6Y_High;
+				return 44;
 			case 102:
-				return DPI7X_Low;
+				return 45;
 			case 104:
-				return DPI7X_High;
+				return 46;
 			case 106:
-				return DPI7Y_Low;
+				return 47;
 			case 108:
-				return DPI7Y_High;
+				return 48;
 			case 111:
 				return 49;
 			case 113:
 				return 50;
 			case 115:
-				return DPI8Y_Low;
+				return 51;
 			case 117:
-				return DPI8Y_High;
+				return 52;
 			case 120:
-				return B1Function;
+				return 53;
 			case 122:
-				return B1Parameter1;
+				return 54;
 			case 124:
-				return B1Parameter2;
+				return 55;
 			case 127:
-				return B1Parameter3;
+				return 56;
 			case 129:
-				return B1Parameter4;
+				return 57;
 			case 131:
-				return B2Function;
+				return 58;
 			case 133:
-				return B2Parameter1;
+				return 59;
 			case 135:
-				return B2Parameter2;
+				return 60;
 			case 138:
-				return B2Parameter3;
+				return 61;
 			case 140:
-				return B2Parameter4;
+				return 62;
 			case 394:
-				return B3Function;
+				return 63;
 			case 647:
-				return B3Parameter1;
+				return 64;
 			case 652:
 				return 65;
 			case 906:
-				return B3Parameter3;
+				return 66;
 			case 1159:
-				return B3Parameter4;
+				return 67;
 			case 1164:
-				return B4Function;
+				return 68;
 			case 1418:
-				return B4Parameter1;
+				return 69;
 			case 1420:
 				return 70;
 			case 1676:
-				return B4Parameter3;
+				return 71;
 			case 1930:
-				return B4Parameter4;
+				return 72;
 			case 1932:
-				return B5Function;
+				return 73;
 			case 2188:
-				return B5Parameter1;
+				return 74;
 			case 2442:
-				return B5Parameter2;
+				return 75;
 			case 2444:
-				return B5Parameter3;
+				return 76;
 			case 2698:
-				return B5Parameter4;
+				return 77;
 			case 2954:
-				return B6Function;
+				return 78;
 			case 2956:
-				return B6Parameter1;
+				return 79;
 			case 3210:
-				return B6Parameter2;
+				return 80;
 			case 3466:
-				return B6Parameter3;
+				return 81;
 			case 3468:
-				return B6Parameter4;
+				return 82;
 			case 3722:
-				return B7Function;
+				return 83;
 			case 3978:
-				return B7Parameter1;
+				return 84;
 			case 3980:
-				return B7Parameter2;
+				return 85;
 			case 4234:
-				return B7Parameter3;
+				return 86;
 			case 4490:
-				return B7Parameter4;
+				return 87;
 			case 4492:
-				return B8Function;
+				return 88;
 			case 4746:
-				return B8Parameter1;
+				return 89;
 			case 4748:
-				return B8Parameter2;
+				return 90;
 			case 5004:
-				return B8Parameter3;
+				return 91;
 			case 5258:
-				return B8Parameter4;
+				return 92;
 			case 5260:
-				return B9Function;
+				return 93;
 			default:
 				return Data;
 			}
@@ -1322,7 +1322,7 @@ partial class API
 	}
 	/// <summary>
 	/// This is the inverse of UpdateSensorDatatoUI. Sensor 66 subtracts 1. For high UI steps, the
-	/// third sensor returns a base value plus the multiplier times an entry of SensorAcc.
+	/// third sensor returns a base value plus 256 times an entry of SensorAcc.
 	/// </summary>
 	private static int UpdateUIDatatoSensor(int Data)
 	{
@@ -1330,18 +1330,18 @@ partial class API
 		switch (sensorID)
 		{
 		case 66:
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			return Data - 1;
 		case 71:
 			 DPIStep = 50;
 			return Data;
 		default:
 		{
-			if (sensorID != B5Parameter3)
+			if (sensorID != 76)
 			{
 				return Data;
 			}
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			switch (Data)
 			{
 			case 2:
@@ -1351,185 +1351,185 @@ partial class API
 			case 4:
 				return 9;
 			case 5:
-				return Min_SQUAL_Run_Default;
+				return 11;
 			case 6:
-				return Pixel_Threshold_1;
+				return 13;
 			case 7:
-				return Pixel_Threshold_2;
+				return 15;
 			case 8:
-				return Min_SQUAL_Run_3;
+				return 18;
 			case 9:
-				return DPIONOFF;
+				return 20;
 			case 10:
-				return DPI1X_High;
+				return 22;
 			case 11:
-				return DPI1Y_High;
+				return 24;
 			case 12:
-				return DPI2Y_Low;
+				return 27;
 			case 13:
-				return DPI3X_Low;
+				return 29;
 			case 14:
-				return DPI3Y_Low;
+				return 31;
 			case 15:
 				return 33;
 			case 16:
-				return DPI4Y_High;
+				return 36;
 			case 17:
-				return DPI5X_High;
+				return 38;
 			case 18:
-				return DPI5Y_High;
+				return 40;
 			case 19:
-				return DPI6Y_Low;
+				return 43;
 			case 20:
-				return DPI7X_Low;
+				return 45;
 			case 21:
-				return DPI7Y_Low;
+				return 47;
 			case 22:
 				return 49;
 			case 23:
-				return DPI8Y_High;
+				return 52;
 			case 24:
-				return B1Parameter1;
+				return 54;
 			case 25:
-				return B1Parameter3;
+				return 56;
 			case 26:
-				return B2Function;
+				return 58;
 			case 27:
-				return B2Parameter3;
+				return 61;
 			case 28:
-				return B3Function;
+				return 63;
 			case 29:
 				return 65;
 			case 30:
-				return B3Parameter4;
+				return 67;
 			case 31:
 				return 70;
 			case 32:
-				return B4Parameter4;
+				return 72;
 			case 33:
-				return B5Parameter1;
+				return 74;
 			case 34:
-				return B5Parameter4;
+				return 77;
 			case 35:
-				return B6Parameter1;
+				return 79;
 			case 36:
-				return B6Parameter3;
+				return 81;
 			case 37:
-				return B7Function;
+				return 83;
 			case 38:
-				return B7Parameter3;
+				return 86;
 			case 39:
-				return B8Function;
+				return 88;
 			case 40:
-				return B8Parameter2;
+				return 90;
 			case 41:
-				return B8Parameter4;
+				return 92;
 			case 42:
-				return B9Parameter2;
+				return 95;
 			case 43:
-				return B9Parameter4;
+				return 97;
 			case 44:
-				return B10Parameter1;
+				return 99;
 			case 45:
-				return B10Parameter4;
+				return 102;
 			case 46:
-				return B11Parameter1;
+				return 104;
 			case 47:
-				return B11Parameter3;
+				return 106;
 			case 48:
-				return B12Function;
+				return 108;
 			case 49:
-				return B12Parameter3;
+				return 111;
 			case 50:
-				return B13Function;
+				return 113;
 			case 51:
-				return B13Parameter2;
+				return 115;
 			case 52:
-				return B13Parameter4;
+				return 117;
 			case 53:
-				return B14Parameter2;
+				return 120;
 			case 54:
-				return B14Parameter4;
+				return 122;
 			case 55:
-				return B15Parameter1;
+				return 124;
 			case 56:
-				return B15Parameter4;
+				return 127;
 			case 57:
-				return B16Parameter1;
+				return 129;
 			case 58:
-				return B16Parameter3;
+				return 131;
 			case 59:
-				return B17Function;
+				return 133;
 			case 60:
-				return B17Parameter2;
+				return 135;
 			case 61:
-				return B18Function;
+				return 138;
 			case 62:
-				return B18Parameter2;
+				return 140;
 			case 63:
 				// From this case on, the result depends on SensorAcc. That array must hold valid
 				// entries up to the highest index used below.
-				return B18Function + 256 * API.SensorAcc[1];
+				return 138 + 256 * API.SensorAcc[1];
 			case 64:
-				return B17Parameter2 + 256 * API.SensorAcc[2];
+				return 135 + 256 * API.SensorAcc[2];
 			case 65:
-				return B18Parameter2 + 256 * API.SensorAcc[2];
+				return 140 + 256 * API.SensorAcc[2];
 			case 66:
-				return B18Function + 256 * API.SensorAcc[3];
+				return 138 + 256 * API.SensorAcc[3];
 			case 67:
-				return B17Parameter2 + 256 * API.SensorAcc[4];
+				return 135 + 256 * API.SensorAcc[4];
 			case 68:
-				return B18Parameter2 + 256 * API.SensorAcc[4];
+				return 140 + 256 * API.SensorAcc[4];
 			case 69:
-				return B18Function + 256 * API.SensorAcc[5];
+				return 138 + 256 * API.SensorAcc[5];
 			case 70:
-				return B18Parameter2 + 256 * API.SensorAcc[5];
+				return 140 + 256 * API.SensorAcc[5];
 			case 71:
-				return B18Parameter2 + 256 * API.SensorAcc[6];
+				return 140 + 256 * API.SensorAcc[6];
 			case 72:
-				return B18Function + 256 * API.SensorAcc[7];
+				return 138 + 256 * API.SensorAcc[7];
 			case 73:
-				return B18Parameter2 + 256 * API.SensorAcc[7];
+				return 140 + 256 * API.SensorAcc[7];
 			case 74:
-				return B18Parameter2 + 256 * API.SensorAcc[8];
+				return 140 + 256 * API.SensorAcc[8];
 			case 75:
-				return B18Function + 256 * API.SensorAcc[9];
+				return 138 + 256 * API.SensorAcc[9];
 			case 76:
-				return B18Parameter2 + 256 * API.SensorAcc[9];
+				return 140 + 256 * API.SensorAcc[9];
 			case 77:
-				return B18Function + 256 * API.SensorAcc[10];
+				return 138 + 256 * API.SensorAcc[10];
 			case 78:
-				return B18Function + 256 * API.SensorAcc[Min_SQUAL_Run_Default];
+				return 138 + 256 * API.SensorAcc[11];
 			case 79:
-				return B18Parameter2 + 256 * API.SensorAcc[Min_SQUAL_Run_Default];
+				return 140 + 256 * API.SensorAcc[11];
 			case 80:
-				return B18Function + 256 * API.SensorAcc[Current_Lift_cut_off];
+				return 138 + 256 * API.SensorAcc[12];
 			case 81:
-				return B18Function + 256 * API.SensorAcc[Pixel_Threshold_1];
+				return 138 + 256 * API.SensorAcc[13];
 			case 82:
-				return B18Parameter2 + 256 * API.SensorAcc[Pixel_Threshold_1];
+				return 140 + 256 * API.SensorAcc[13];
 			case 83:
-				return B18Function + 256 * API.SensorAcc[Min_SQUAL_Run_1];
+				return 138 + 256 * API.SensorAcc[14];
 			case 84:
-				return B18Function + 256 * API.SensorAcc[Pixel_Threshold_2];
+				return 138 + 256 * API.SensorAcc[15];
 			case 85:
-				return B18Parameter2 + 256 * API.SensorAcc[Pixel_Threshold_2];
+				return 140 + 256 * API.SensorAcc[15];
 			case 86:
-				return B18Function + 256 * API.SensorAcc[16];
+				return 138 + 256 * API.SensorAcc[16];
 			case 87:
-				return B18Function + 256 * API.SensorAcc[17];
+				return 138 + 256 * API.SensorAcc[17];
 			case 88:
-				return B18Parameter2 + 256 * API.SensorAcc[17];
+				return 140 + 256 * API.SensorAcc[17];
 			case 89:
-				return B18Function + 256 * API.SensorAcc[Min_SQUAL_Run_3];
+				return 138 + 256 * API.SensorAcc[18];
 			case 90:
-				return B18Parameter2 + 256 * API.SensorAcc[Min_SQUAL_Run_3];
+				return 140 + 256 * API.SensorAcc[18];
 			case 91:
-				return B18Parameter2 + 256 * API.SensorAcc[DPI];
+				return 140 + 256 * API.SensorAcc[19];
 			case 92:
-				return B18Function + 256 * API.SensorAcc[DPIONOFF];
+				return 138 + 256 * API.SensorAcc[20];
 			case 93:
-				return B18Parameter2 + 256 * API.SensorAcc[DPIONOFF];
+				return 140 + 256 * API.SensorAcc[20];
 			default:
 				return Data;
 			}
