@@ -40,7 +40,7 @@ public class NotifyIconObject
 
             // Sizes are divided by the display scale so the menu keeps the same apparent size; for
             // example, at M11 = 1.5 a width of 150 becomes 100.
-            Matrix m = MouseKeyboardMacro.Properties.SclaeForm.Scale();
+            Matrix m = MouseKeyboardMacro.Properties.ScaleForm.Scale();
             SystemIcoMenu.Size = new System.Drawing.Size((int)(150 / m.M11), (int)(22 / m.M22));
             // Center is added first, so Open appears above Exit.
             SystemIcoMenu.Items.AddRange(new ToolStripItem[] { Center, Exit });

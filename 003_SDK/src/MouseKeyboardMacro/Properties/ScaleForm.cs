@@ -7,7 +7,7 @@ namespace MouseKeyboardMacro.Properties
     /// <summary>
     /// The display scale: M11 and M22 are the horizontal and vertical DPI over 96.
     /// </summary>
-    internal static class SclaeForm
+    internal static class ScaleForm
     {
         internal static Matrix Scale()
         {
