@@ -378,12 +378,12 @@ partial class API
 		{
 			// The payload begins at offset 4. Offsets 0 to 3 hold the header and checksum, which
 			// are written after the sum is taken.
-			array[4 + (int)LEDCount] = 255;
+			array[4 + LEDCount] = 255;
 			for (int i = 4; 58 > i; i++)
 			{
 				// The sum is kept in a byte, so it wraps modulo 256. With one lit slot it equals
 				// that slot's value.
-				b = (byte)((int)b + (int)array[i]);
+				b = (byte)(b + array[i]);
 			}
 		}
 		else
@@ -391,7 +391,7 @@ partial class API
 			for (int i = 4; 58 > i; i++)
 			{
 				array[i] = Color[(i - 4) % 3];
-				b = (byte)((int)b + (int)array[i]);
+				b = (byte)(b + array[i]);
 			}
 		}
 		// A zero sum keeps a zero checksum. Any other sum becomes 255 minus the sum plus
@@ -423,10 +423,10 @@ partial class API
 		{
 			// The lit slot is at offset 4 + LEDCount. LEDCount must stay below the limit checked
 			// above, or the index leaves the array.
-			array[4 + (int)LEDCount] = 255;
+			array[4 + LEDCount] = 255;
 			for (int i = 4; 85 > i; i++)
 			{
-				b = (byte)((int)b + (int)array[i]);
+				b = (byte)(b + array[i]);
 			}
 		}
 		else
@@ -434,7 +434,7 @@ partial class API
 			for (int i = 4; 85 > i; i++)
 			{
 				array[i] = Color[(i - 4) % 3];
-				b = (byte)((int)b + (int)array[i]);
+				b = (byte)(b + array[i]);
 			}
 		}
 		if (b != 0)
@@ -655,7 +655,7 @@ partial class API
 		}
 		// The version is built from two bytes, high byte first: array[8] times 256,
 		// plus array[9].
-		FW = (int)(array[8] * 256 + array[9]);
+		FW = array[8] * 256 + array[9];
 		return true;
 	}
 	public static bool BRIVERIA_Set_Get_BatteryCap(ref string Cap)
@@ -677,16 +677,16 @@ partial class API
 		// after the exchange.
 		SendInterrupt_Out(ref array);
 		// The reading is little-endian. array[6] is the low byte and array[7] is the high byte.
-		int num = (int)(array[6] + array[7] * 256);
+		int num = array[6] + array[7] * 256;
 		byte b = 0;
 		// The threshold table is a comma-separated resource. It must be in ascending order for the
 		// first-greater-than search below to give a level.
 		BatS = SDK.Properties.Resources.P707_Bat.Split(',');
 		// The level is the index of the first threshold above the reading. If the reading reaches
 		// the last entry, the fixed top level is used. An empty table leaves the level at 0.
-		for (byte b2 = 0; b2 < BatS.Length; b2 += (byte)1)
+		for (byte b2 = 0; b2 < BatS.Length; b2 += 1)
 		{
-			if (num < System.Convert.ToInt32(BatS[(int)b2]))
+			if (num < System.Convert.ToInt32(BatS[b2]))
 			{
 				b = b2;
 				break;
@@ -733,7 +733,7 @@ partial class API
 			0
 		};
 		SendInterrupt_Out(ref array);
-		int num = (int)(array[6] + array[7] * 256);
+		int num = array[6] + array[7] * 256;
 		Cap = num / 1000.0 + "V";
 		return true;
 	}
@@ -767,8 +767,8 @@ partial class API
 		}
 		// Both entries get the same byte. The caller must pass an array with at least two
 		// elements.
-		Cap[0] = (int)array[8];
-		Cap[1] = (int)array[8];
+		Cap[0] = array[8];
+		Cap[1] = array[8];
 		return true;
 	}
 	public static bool Quasatia_Wired_Get_BatteryCap(ref int[] Cap)
