@@ -7,7 +7,7 @@ using System.Windows.Media;
 
 public class NotifyIconObject
     {
-        static Window X;
+        static Window s_mainWindow;
         internal static NotifyIcon s_notifyIcon = null;
         internal static ContextMenuStrip SystemIcoMenu = new ContextMenuStrip();
         internal static ToolStripMenuItem Exit = new ToolStripMenuItem();
@@ -19,7 +19,7 @@ public class NotifyIconObject
         /// </summary>
         public static void Create(Window MainWindow, System.Drawing.Icon ico, string NotifyName = "", string BalloonTipText = "", bool bShow = true)
         {
-            X = MainWindow;
+            s_mainWindow = MainWindow;
             s_notifyIcon = new NotifyIcon();
 
             // Only an empty string falls back to ModelName; a null argument is assigned as it is.
@@ -91,16 +91,16 @@ public class NotifyIconObject
         {
             try
             {
-                if (X.WindowState == WindowState.Minimized)
-                    X.WindowState = WindowState.Normal;
+                if (s_mainWindow.WindowState == WindowState.Minimized)
+                    s_mainWindow.WindowState = WindowState.Normal;
 
-                if (X.Visibility != Visibility.Visible)
-                    X.Show();
+                if (s_mainWindow.Visibility != Visibility.Visible)
+                    s_mainWindow.Show();
 
                 // Setting Topmost on and then off brings the window to the front without leaving
                 // it always on top.
-                X.Topmost = true;
-                X.Topmost = false;
+                s_mainWindow.Topmost = true;
+                s_mainWindow.Topmost = false;
             }
             catch (Exception)
             {
