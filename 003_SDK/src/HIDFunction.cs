@@ -551,20 +551,20 @@ class HIDFunction
         // This uses the same byte-by-byte filtering as GetMName, on a 127-byte buffer with the
         // last byte ignored.
         byte[] myByteMXP = new byte[127];
-        string myStringpp = "";
+        string myStringMXP = "";
         uint BufferSize = 127;
         myByteMXP = new byte[myByteMXP.Length];
         NativeMethods.HidD_GetProductString(OpenHIDHandle, myByteMXP, BufferSize);
-        myStringpp = string.Empty;
+        myStringMXP = string.Empty;
         for (int i = 0; i < myByteMXP.Length - 1; i++)
         {
             if (Convert.ToInt32(myByteMXP[i]) != 0)
-                myStringpp += Encoding.GetEncoding("BIG5").GetString(myByteMXP, i, 1);
+                myStringMXP += Encoding.GetEncoding("BIG5").GetString(myByteMXP, i, 1);
         }
-        if (myStringpp.Length > 0)
+        if (myStringMXP.Length > 0)
         {
-            if (myStringpp.CompareTo("\u0009\u0004") != 0)
-                return myStringpp;
+            if (myStringMXP.CompareTo("\u0009\u0004") != 0)
+                return myStringMXP;
             else
                 return string.Empty;
         }
