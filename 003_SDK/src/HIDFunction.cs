@@ -325,9 +325,9 @@ class HIDFunction
             {
                 // Access 0 opens the device for queries only, without read or write rights.
                 // Attributes, capabilities and strings can then still be read while another
-                // process holds the device. The 3 is OPEN_EXISTING.
+                // process holds the device.
                 IntPtr DevHandle = NativeMethods.CreateFile(DevicePath[x].ToString(), 0, NativeMethods.FILE_SHARE_READ | NativeMethods.FILE_SHARE_WRITE, IntPtr.Zero, //NoSecurity,
-                3, //Device must exist to open it. //解決一些SN32F升級韌體(無法連線)進入bootloader模式 但windows先被佔用的問題
+                NativeMethods.OPEN_EXISTING, //Device must exist to open it. //解決一些SN32F升級韌體(無法連線)進入bootloader模式 但windows先被佔用的問題
                 0xC0000000, IntPtr.Zero);
 
                 // HidD_GetAttributes needs Size set to the struct size before the call.
