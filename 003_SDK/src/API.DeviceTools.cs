@@ -15,8 +15,8 @@ partial class API
 			// The first command clears the test pattern before the new channel is selected.
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				3,
 				0,
@@ -27,8 +27,8 @@ partial class API
 			}, 10, 0u);
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				RGB,
@@ -38,11 +38,11 @@ partial class API
 			}, 10, 0u);
 			// This pause separates the two selections so the device handles the first one before
 			// the second (RGB + 3) arrives.
-			System.Threading.Thread.Sleep(LEDZONE5_Color_4_R);
+			System.Threading.Thread.Sleep(400);
 			return SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				(byte)(RGB + 3),
@@ -53,8 +53,8 @@ partial class API
 		}
 		return SendCommand(new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			3,
 			1,
@@ -72,8 +72,8 @@ partial class API
 		}
 		return SendCommand(new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			3,
 			1,
@@ -94,8 +94,8 @@ partial class API
 		{
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				0,
 				i,
@@ -108,42 +108,42 @@ partial class API
 		{
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				0,
-				LEDZONE2_Color_4_B
+				255
 			}, 10, 0u);
 		}
 		if (Color[1] > 0)
 		{
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				1,
-				LEDZONE2_Color_4_B
+				255
 			}, 10, 0u);
 		}
 		if (Color[2] > 0)
 		{
 			SendCommand(new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				2,
-				LEDZONE2_Color_4_B
+				255
 			}, 10, 0u);
 		}
 		return SendCommand(new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			2,
@@ -161,8 +161,8 @@ partial class API
 		}
 		byte[] value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			3,
 			0,
@@ -182,8 +182,8 @@ partial class API
 		case 0:
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				4,
@@ -196,8 +196,8 @@ partial class API
 			SendCommand(value, 10, 0u);
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				0,
@@ -212,8 +212,8 @@ partial class API
 		case 1:
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				5,
@@ -226,8 +226,8 @@ partial class API
 			SendCommand(value, 10, 0u);
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				1,
@@ -242,8 +242,8 @@ partial class API
 		case 2:
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				2,
@@ -260,8 +260,8 @@ partial class API
 		{
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				4,
@@ -274,8 +274,8 @@ partial class API
 			SendCommand(value, 10, 0u);
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				5,
@@ -288,8 +288,8 @@ partial class API
 			SendCommand(value, 10, 0u);
 			value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				3,
 				1,
 				3,
@@ -305,8 +305,8 @@ partial class API
 		}
 		value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			0,
@@ -321,8 +321,8 @@ partial class API
 		// value.
 		value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			1,
@@ -335,8 +335,8 @@ partial class API
 		SendCommand(value, 10, 0u);
 		value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			1,
@@ -349,8 +349,8 @@ partial class API
 		SendCommand(value, 10, 0u);
 		value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			1,
@@ -370,38 +370,38 @@ partial class API
 		}
 		// The report is zero-filled, so everything except the one lit slot or the colour pattern
 		// stays 0 and feeds into the checksum as 0.
-		byte[] array = new byte[B2Function];
+		byte[] array = new byte[58];
 		byte b = 0;
 		// LEDCount selects a single slot to light at full value. Any value at or above the limit
 		// fills every slot with the repeating Color[0], Color[1], Color[2] pattern instead.
-		if (LEDCount < B1Parameter1)
+		if (LEDCount < 54)
 		{
 			// The payload begins at offset 4. Offsets 0 to 3 hold the header and checksum, which
 			// are written after the sum is taken.
-			array[4 + (int)LEDCount] = LEDZONE2_Color_4_B;
-			for (int i = 4; B2Function > i; i++)
+			array[4 + LEDCount] = 255;
+			for (int i = 4; 58 > i; i++)
 			{
 				// The sum is kept in a byte, so it wraps modulo 256. With one lit slot it equals
 				// that slot's value.
-				b = (byte)((int)b + (int)array[i]);
+				b = (byte)(b + array[i]);
 			}
 		}
 		else
 		{
-			for (int i = 4; B2Function > i; i++)
+			for (int i = 4; 58 > i; i++)
 			{
 				array[i] = Color[(i - 4) % 3];
-				b = (byte)((int)b + (int)array[i]);
+				b = (byte)(b + array[i]);
 			}
 		}
-		// A zero sum keeps a zero checksum. Any other sum becomes the constant minus the sum plus
-		// one, again wrapped to a byte. For example, a sum of 3 gives constant - 2.
+		// A zero sum keeps a zero checksum. Any other sum becomes 255 minus the sum plus
+		// one, again wrapped to a byte. For example, a sum of 3 gives 253.
 		if (b != 0)
 		{
-			b = (byte)(LEDZONE2_Color_4_B - b + 1);
+			b = (byte)(255 - b + 1);
 		}
 		// The header is written last so the checksum loop, which starts at 4, never includes it.
-		array[0] = Pixel_Threshold_2;
+		array[0] = 0x0F;
 		array[1] = 0;
 		array[2] = 0;
 		array[3] = b;
@@ -417,31 +417,31 @@ partial class API
 		{
 			return false;
 		}
-		byte[] array = new byte[B7Parameter2];
+		byte[] array = new byte[85];
 		byte b = 0;
-		if (LEDCount < B6Parameter3)
+		if (LEDCount < 81)
 		{
 			// The lit slot is at offset 4 + LEDCount. LEDCount must stay below the limit checked
 			// above, or the index leaves the array.
-			array[4 + (int)LEDCount] = LEDZONE2_Color_4_B;
-			for (int i = 4; B7Parameter2 > i; i++)
+			array[4 + LEDCount] = 255;
+			for (int i = 4; 85 > i; i++)
 			{
-				b = (byte)((int)b + (int)array[i]);
+				b = (byte)(b + array[i]);
 			}
 		}
 		else
 		{
-			for (int i = 4; B7Parameter2 > i; i++)
+			for (int i = 4; 85 > i; i++)
 			{
 				array[i] = Color[(i - 4) % 3];
-				b = (byte)((int)b + (int)array[i]);
+				b = (byte)(b + array[i]);
 			}
 		}
 		if (b != 0)
 		{
-			b = (byte)(LEDZONE2_Color_4_B - b + 1);
+			b = (byte)(255 - b + 1);
 		}
-		array[0] = Pixel_Threshold_2;
+		array[0] = 0x0F;
 		array[1] = 0;
 		array[2] = 0;
 		array[3] = b;
@@ -455,12 +455,12 @@ partial class API
 		}
 		// There are four groups of three colour bytes. Each group sets R, G and B at a stride of
 		// 3, starting at three different base offsets.
-		byte[] array = new byte[DPI1Y_Low];
+		byte[] array = new byte[23];
 		for (int i = 0; 4 > i; i++)
 		{
 			array[10 + i * 3] = Color[0];
-			array[Min_SQUAL_Run_Default + i * 3] = Color[1];
-			array[Current_Lift_cut_off + i * 3] = Color[2];
+			array[11 + i * 3] = Color[1];
+			array[12 + i * 3] = Color[2];
 		}
 		array[0] = 9;
 		array[1] = 0;
@@ -468,8 +468,8 @@ partial class API
 		array[3] = 0;
 		byte[] value = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			4,
 			1,
@@ -488,15 +488,15 @@ partial class API
 		}
 		byte[] array = new byte[]
 		{
-			Current_Lift_cut_off,
-			LEDZONE1_Color_2_R,
+			0x0C,
+			0xC4,
 			3,
 			5,
 			0,
 			Color[0],
 			Color[1],
 			Color[2],
-			B16Parameter1
+			129
 		};
 		// This overwrites the 0 placed at offset 4 in the initialiser. The result of the send is
 		// ignored, and the method returns true whenever a device is selected.
@@ -519,33 +519,33 @@ partial class API
 		{
 			byte[] value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				8,
 				0,
 				0
 			};
 			SendCommand(value, 10, 0u);
-			System.Threading.Thread.Sleep(B10Parameter2);
-			GetFeature(out array, Current_Lift_cut_off);
+			System.Threading.Thread.Sleep(100);
+			GetFeature(out array, 12);
 			System.Threading.Thread.Sleep(10);
-			if (array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3)
+			if (array[0] == 0xB0 || array[1] == 0xB0)
 			{
 				break;
 			}
 		}
 		// The reply can arrive with or without a leading byte, so the version is read at offset 3
 		// or 4, depending on where the marker was found.
-		if (array[0] == WheelUpParameter3)
+		if (array[0] == 0xB0)
 		{
 			FW = array[3];
 		}
-		else if (array[1] == WheelUpParameter3)
+		else if (array[1] == 0xB0)
 		{
 			FW = array[4];
 		}
 		// False when no try matched, and FW is then left untouched.
-		return array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3;
+		return array[0] == 0xB0 || array[1] == 0xB0;
 	}
 	public static bool Quasatia_Get_Dongle_FW_Ver(ref byte FW)
 	{
@@ -561,29 +561,29 @@ partial class API
 			byte[] value = new byte[]
 			{
 				0,
-				LEDZONE1_Color_2_R,
+				0xC4,
 				8,
 				0,
 				0
 			};
 			SendCommand(value, 10, 0u);
-			System.Threading.Thread.Sleep(B10Parameter2);
-			GetFeature(out array, Current_Lift_cut_off);
+			System.Threading.Thread.Sleep(100);
+			GetFeature(out array, 12);
 			System.Threading.Thread.Sleep(10);
-			if (array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3)
+			if (array[0] == 0xB0 || array[1] == 0xB0)
 			{
 				break;
 			}
 		}
-		if (array[0] == WheelUpParameter3)
+		if (array[0] == 0xB0)
 		{
 			FW = array[3];
 		}
-		else if (array[1] == WheelUpParameter3)
+		else if (array[1] == 0xB0)
 		{
 			FW = array[4];
 		}
-		return array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3;
+		return array[0] == 0xB0 || array[1] == 0xB0;
 	}
 	public static bool Quasatia_Get_RF_FW_Ver(ref byte FW)
 	{
@@ -598,30 +598,30 @@ partial class API
 			// main firmware.
 			byte[] value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				8,
 				2,
 				0
 			};
 			SendCommand(value, 10, 0u);
-			System.Threading.Thread.Sleep(B10Parameter2);
-			GetFeature(out array, Current_Lift_cut_off);
+			System.Threading.Thread.Sleep(100);
+			GetFeature(out array, 12);
 			System.Threading.Thread.Sleep(10);
-			if (array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3)
+			if (array[0] == 0xB0 || array[1] == 0xB0)
 			{
 				break;
 			}
 		}
-		if (array[0] == WheelUpParameter3)
+		if (array[0] == 0xB0)
 		{
 			FW = array[3];
 		}
-		else if (array[1] == WheelUpParameter3)
+		else if (array[1] == 0xB0)
 		{
 			FW = array[4];
 		}
-		return array[0] == WheelUpParameter3 || array[1] == WheelUpParameter3;
+		return array[0] == 0xB0 || array[1] == 0xB0;
 	}
 	public static bool GalsaFen_Get_FW_Ver(ref int FW)
 	{
@@ -642,20 +642,20 @@ partial class API
 				0,
 				3,
 				0,
-				B16Parameter1,
+				0x81,
 				0
 			};
 			SendCommand(value, 10, 0u);
 			System.Threading.Thread.Sleep(30);
-			GetFeature(out array, Current_Lift_cut_off);
-			if (array[1] == B22Parameter2)
+			GetFeature(out array, 12);
+			if (array[1] == 0xA0)
 			{
 				return false;
 			}
 		}
-		// The version is built from two bytes, high byte first: array[8] times the multiplier,
+		// The version is built from two bytes, high byte first: array[8] times 256,
 		// plus array[9].
-		FW = (int)(array[8] * 256 + array[9]);
+		FW = array[8] * 256 + array[9];
 		return true;
 	}
 	public static bool BRIVERIA_Set_Get_BatteryCap(ref string Cap)
@@ -667,8 +667,8 @@ partial class API
 		byte[] array = new byte[]
 		{
 			0,
-			LEDZONE2_Color_3_G,
-			DPI7Y_High,
+			0xFA,
+			0x30,
 			1,
 			0,
 			0
@@ -677,23 +677,23 @@ partial class API
 		// after the exchange.
 		SendInterrupt_Out(ref array);
 		// The reading is little-endian. array[6] is the low byte and array[7] is the high byte.
-		int num = (int)(array[6] + array[7] * 256);
+		int num = array[6] + array[7] * 256;
 		byte b = 0;
 		// The threshold table is a comma-separated resource. It must be in ascending order for the
 		// first-greater-than search below to give a level.
 		BatS = SDK.Properties.Resources.P707_Bat.Split(',');
 		// The level is the index of the first threshold above the reading. If the reading reaches
 		// the last entry, the fixed top level is used. An empty table leaves the level at 0.
-		for (byte b2 = 0; b2 < BatS.Length; b2 += (byte)1)
+		for (byte b2 = 0; b2 < BatS.Length; b2 += 1)
 		{
-			if (num < System.Convert.ToInt32(BatS[(int)b2]))
+			if (num < System.Convert.ToInt32(BatS[b2]))
 			{
 				b = b2;
 				break;
 			}
 			if (b2 == BatS.Length - 1)
 			{
-				b = B8Parameter2;
+				b = 90;
 				break;
 			}
 		}
@@ -702,8 +702,8 @@ partial class API
 		array = new byte[]
 		{
 			0,
-			LEDZONE2_Color_3_G,
-			DPI7Y_High,
+			0xFA,
+			0x30,
 			2,
 			0,
 			b
@@ -726,14 +726,14 @@ partial class API
 		byte[] array = new byte[]
 		{
 			0,
-			LEDZONE2_Color_3_G,
-			DPI7Y_High,
+			0xFA,
+			0x30,
 			1,
 			0,
 			0
 		};
 		SendInterrupt_Out(ref array);
-		int num = (int)(array[6] + array[7] * 256);
+		int num = array[6] + array[7] * 256;
 		Cap = num / 1000.0 + "V";
 		return true;
 	}
@@ -754,21 +754,21 @@ partial class API
 				0,
 				2,
 				0,
-				B16Parameter3,
+				0x83,
 				0
 			};
 			SendCommand(value, 10, 0u);
 			System.Threading.Thread.Sleep(30);
-			GetFeature(out array, Current_Lift_cut_off);
-			if (array[1] == B22Parameter2)
+			GetFeature(out array, 12);
+			if (array[1] == 0xA0)
 			{
 				return false;
 			}
 		}
 		// Both entries get the same byte. The caller must pass an array with at least two
 		// elements.
-		Cap[0] = (int)array[8];
-		Cap[1] = (int)array[8];
+		Cap[0] = array[8];
+		Cap[1] = array[8];
 		return true;
 	}
 	public static bool Quasatia_Wired_Get_BatteryCap(ref int[] Cap)
@@ -783,8 +783,8 @@ partial class API
 		{
 			byte[] value = new byte[]
 			{
-				Current_Lift_cut_off,
-				LEDZONE1_Color_2_R,
+				0x0C,
+				0xC4,
 				17,
 				0,
 				0,
@@ -792,7 +792,7 @@ partial class API
 			};
 			SendCommand(value, 10, 0u);
 			System.Threading.Thread.Sleep(30);
-			GetFeature(out array, Current_Lift_cut_off);
+			GetFeature(out array, 12);
 		}
 		Cap[0] = array[2];
 		Cap[1] = array[2];
@@ -1092,17 +1092,17 @@ partial class API
 		switch (sensorID)
 		{
 		case 66:
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			return;
 		case 71:
 			 DPIStep = 50;
 			return;
 		default:
-			if (sensorID != B5Parameter3)
+			if (sensorID != 76)
 			{
 				return;
 			}
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			return;
 		}
 	}
@@ -1116,18 +1116,18 @@ partial class API
 		switch (sensorID)
 		{
 		case 66:
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			return Data + 1;
 		case 71:
 			 DPIStep = 50;
 			return Data;
 		default:
 		{
-			if (sensorID != B5Parameter3)
+			if (sensorID != 76)
 			{
 				return Data;
 			}
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			switch (Data)
 			{
 			case 4:
@@ -1149,171 +1149,171 @@ partial class API
 			case 22:
 				return 10;
 			case 24:
-				return Min_SQUAL_Run_Default;
+				return 11;
 			case 27:
-				return Current_Lift_cut_off;
+				return 12;
 			case 29:
-				return Pixel_Threshold_1;
+				return 13;
 			case 31:
-				return Min_SQUAL_Run_1;
+				return 14;
 			case 33:
-				return Pixel_Threshold_2;
+				return 15;
 			case 36:
 				return 16;
 			case 38:
 				return 17;
 			case 40:
-				return Min_SQUAL_Run_3;
+				return 18;
 			case 43:
-				return DPI;
+				return 19;
 			case 45:
-				return DPIONOFF;
+				return 20;
 			case 47:
-				return DPI1X_Low;
+				return 21;
 			case 49:
-				return DPI1X_High;
+				return 22;
 			case 52:
-				return DPI1Y_Low;
+				return 23;
 			case 54:
-				return DPI1Y_High;
+				return 24;
 			case 56:
-				return DPI2X_Low;
+				return 25;
 			case 58:
 				return 26;
 			case 61:
-				return DPI2Y_Low;
+				return 27;
 			case 63:
-				return DPI2Y_High;
+				return 28;
 			case 65:
-				return DPI3X_Low;
+				return 29;
 			case 67:
 				return 30;
 			case 70:
-				return DPI3Y_Low;
+				return 31;
 			case 72:
-				return DPI3Y_High;
+				return 32;
 			case 74:
 				return 33;
 			case 77:
-				return DPI4X_High;
+				return 34;
 			case 79:
-				return DPI4Y_Low;
+				return 35;
 			case 81:
-				return DPI4Y_High;
+				return 36;
 			case 83:
-				return DPI5X_Low;
+				return 37;
 			case 86:
-				return DPI5X_High;
+				return 38;
 			case 88:
-				return DPI5Y_Low;
+				return 39;
 			case 90:
-				return DPI5Y_High;
+				return 40;
 			case 92:
-				return DPI6X_Low;
+				return 41;
 			case 95:
-				return DPI6X_High;
+				return 42;
 			case 97:
-				return DPI6Y_Low;
+				return 43;
 			case 99:
-				return DPI6Y_High;
+				return 44;
 			case 102:
-				return DPI7X_Low;
+				return 45;
 			case 104:
-				return DPI7X_High;
+				return 46;
 			case 106:
-				return DPI7Y_Low;
+				return 47;
 			case 108:
-				return DPI7Y_High;
+				return 48;
 			case 111:
 				return 49;
 			case 113:
 				return 50;
 			case 115:
-				return DPI8Y_Low;
+				return 51;
 			case 117:
-				return DPI8Y_High;
+				return 52;
 			case 120:
-				return B1Function;
+				return 53;
 			case 122:
-				return B1Parameter1;
+				return 54;
 			case 124:
-				return B1Parameter2;
+				return 55;
 			case 127:
-				return B1Parameter3;
+				return 56;
 			case 129:
-				return B1Parameter4;
+				return 57;
 			case 131:
-				return B2Function;
+				return 58;
 			case 133:
-				return B2Parameter1;
+				return 59;
 			case 135:
-				return B2Parameter2;
+				return 60;
 			case 138:
-				return B2Parameter3;
+				return 61;
 			case 140:
-				return B2Parameter4;
+				return 62;
 			case 394:
-				return B3Function;
+				return 63;
 			case 647:
-				return B3Parameter1;
+				return 64;
 			case 652:
 				return 65;
 			case 906:
-				return B3Parameter3;
+				return 66;
 			case 1159:
-				return B3Parameter4;
+				return 67;
 			case 1164:
-				return B4Function;
+				return 68;
 			case 1418:
-				return B4Parameter1;
+				return 69;
 			case 1420:
 				return 70;
 			case 1676:
-				return B4Parameter3;
+				return 71;
 			case 1930:
-				return B4Parameter4;
+				return 72;
 			case 1932:
-				return B5Function;
+				return 73;
 			case 2188:
-				return B5Parameter1;
+				return 74;
 			case 2442:
-				return B5Parameter2;
+				return 75;
 			case 2444:
-				return B5Parameter3;
+				return 76;
 			case 2698:
-				return B5Parameter4;
+				return 77;
 			case 2954:
-				return B6Function;
+				return 78;
 			case 2956:
-				return B6Parameter1;
+				return 79;
 			case 3210:
-				return B6Parameter2;
+				return 80;
 			case 3466:
-				return B6Parameter3;
+				return 81;
 			case 3468:
-				return B6Parameter4;
+				return 82;
 			case 3722:
-				return B7Function;
+				return 83;
 			case 3978:
-				return B7Parameter1;
+				return 84;
 			case 3980:
-				return B7Parameter2;
+				return 85;
 			case 4234:
-				return B7Parameter3;
+				return 86;
 			case 4490:
-				return B7Parameter4;
+				return 87;
 			case 4492:
-				return B8Function;
+				return 88;
 			case 4746:
-				return B8Parameter1;
+				return 89;
 			case 4748:
-				return B8Parameter2;
+				return 90;
 			case 5004:
-				return B8Parameter3;
+				return 91;
 			case 5258:
-				return B8Parameter4;
+				return 92;
 			case 5260:
-				return B9Function;
+				return 93;
 			default:
 				return Data;
 			}
@@ -1322,7 +1322,7 @@ partial class API
 	}
 	/// <summary>
 	/// This is the inverse of UpdateSensorDatatoUI. Sensor 66 subtracts 1. For high UI steps, the
-	/// third sensor returns a base value plus the multiplier times an entry of SensorAcc.
+	/// third sensor returns a base value plus 256 times an entry of SensorAcc.
 	/// </summary>
 	private static int UpdateUIDatatoSensor(int Data)
 	{
@@ -1330,18 +1330,18 @@ partial class API
 		switch (sensorID)
 		{
 		case 66:
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			return Data - 1;
 		case 71:
 			 DPIStep = 50;
 			return Data;
 		default:
 		{
-			if (sensorID != B5Parameter3)
+			if (sensorID != 76)
 			{
 				return Data;
 			}
-			 DPIStep = B10Parameter2;
+			 DPIStep = 100;
 			switch (Data)
 			{
 			case 2:
@@ -1351,185 +1351,185 @@ partial class API
 			case 4:
 				return 9;
 			case 5:
-				return Min_SQUAL_Run_Default;
+				return 11;
 			case 6:
-				return Pixel_Threshold_1;
+				return 13;
 			case 7:
-				return Pixel_Threshold_2;
+				return 15;
 			case 8:
-				return Min_SQUAL_Run_3;
+				return 18;
 			case 9:
-				return DPIONOFF;
+				return 20;
 			case 10:
-				return DPI1X_High;
+				return 22;
 			case 11:
-				return DPI1Y_High;
+				return 24;
 			case 12:
-				return DPI2Y_Low;
+				return 27;
 			case 13:
-				return DPI3X_Low;
+				return 29;
 			case 14:
-				return DPI3Y_Low;
+				return 31;
 			case 15:
 				return 33;
 			case 16:
-				return DPI4Y_High;
+				return 36;
 			case 17:
-				return DPI5X_High;
+				return 38;
 			case 18:
-				return DPI5Y_High;
+				return 40;
 			case 19:
-				return DPI6Y_Low;
+				return 43;
 			case 20:
-				return DPI7X_Low;
+				return 45;
 			case 21:
-				return DPI7Y_Low;
+				return 47;
 			case 22:
 				return 49;
 			case 23:
-				return DPI8Y_High;
+				return 52;
 			case 24:
-				return B1Parameter1;
+				return 54;
 			case 25:
-				return B1Parameter3;
+				return 56;
 			case 26:
-				return B2Function;
+				return 58;
 			case 27:
-				return B2Parameter3;
+				return 61;
 			case 28:
-				return B3Function;
+				return 63;
 			case 29:
 				return 65;
 			case 30:
-				return B3Parameter4;
+				return 67;
 			case 31:
 				return 70;
 			case 32:
-				return B4Parameter4;
+				return 72;
 			case 33:
-				return B5Parameter1;
+				return 74;
 			case 34:
-				return B5Parameter4;
+				return 77;
 			case 35:
-				return B6Parameter1;
+				return 79;
 			case 36:
-				return B6Parameter3;
+				return 81;
 			case 37:
-				return B7Function;
+				return 83;
 			case 38:
-				return B7Parameter3;
+				return 86;
 			case 39:
-				return B8Function;
+				return 88;
 			case 40:
-				return B8Parameter2;
+				return 90;
 			case 41:
-				return B8Parameter4;
+				return 92;
 			case 42:
-				return B9Parameter2;
+				return 95;
 			case 43:
-				return B9Parameter4;
+				return 97;
 			case 44:
-				return B10Parameter1;
+				return 99;
 			case 45:
-				return B10Parameter4;
+				return 102;
 			case 46:
-				return B11Parameter1;
+				return 104;
 			case 47:
-				return B11Parameter3;
+				return 106;
 			case 48:
-				return B12Function;
+				return 108;
 			case 49:
-				return B12Parameter3;
+				return 111;
 			case 50:
-				return B13Function;
+				return 113;
 			case 51:
-				return B13Parameter2;
+				return 115;
 			case 52:
-				return B13Parameter4;
+				return 117;
 			case 53:
-				return B14Parameter2;
+				return 120;
 			case 54:
-				return B14Parameter4;
+				return 122;
 			case 55:
-				return B15Parameter1;
+				return 124;
 			case 56:
-				return B15Parameter4;
+				return 127;
 			case 57:
-				return B16Parameter1;
+				return 129;
 			case 58:
-				return B16Parameter3;
+				return 131;
 			case 59:
-				return B17Function;
+				return 133;
 			case 60:
-				return B17Parameter2;
+				return 135;
 			case 61:
-				return B18Function;
+				return 138;
 			case 62:
-				return B18Parameter2;
+				return 140;
 			case 63:
 				// From this case on, the result depends on SensorAcc. That array must hold valid
 				// entries up to the highest index used below.
-				return B18Function + 256 * API.SensorAcc[1];
+				return 138 + 256 * API.SensorAcc[1];
 			case 64:
-				return B17Parameter2 + 256 * API.SensorAcc[2];
+				return 135 + 256 * API.SensorAcc[2];
 			case 65:
-				return B18Parameter2 + 256 * API.SensorAcc[2];
+				return 140 + 256 * API.SensorAcc[2];
 			case 66:
-				return B18Function + 256 * API.SensorAcc[3];
+				return 138 + 256 * API.SensorAcc[3];
 			case 67:
-				return B17Parameter2 + 256 * API.SensorAcc[4];
+				return 135 + 256 * API.SensorAcc[4];
 			case 68:
-				return B18Parameter2 + 256 * API.SensorAcc[4];
+				return 140 + 256 * API.SensorAcc[4];
 			case 69:
-				return B18Function + 256 * API.SensorAcc[5];
+				return 138 + 256 * API.SensorAcc[5];
 			case 70:
-				return B18Parameter2 + 256 * API.SensorAcc[5];
+				return 140 + 256 * API.SensorAcc[5];
 			case 71:
-				return B18Parameter2 + 256 * API.SensorAcc[6];
+				return 140 + 256 * API.SensorAcc[6];
 			case 72:
-				return B18Function + 256 * API.SensorAcc[7];
+				return 138 + 256 * API.SensorAcc[7];
 			case 73:
-				return B18Parameter2 + 256 * API.SensorAcc[7];
+				return 140 + 256 * API.SensorAcc[7];
 			case 74:
-				return B18Parameter2 + 256 * API.SensorAcc[8];
+				return 140 + 256 * API.SensorAcc[8];
 			case 75:
-				return B18Function + 256 * API.SensorAcc[9];
+				return 138 + 256 * API.SensorAcc[9];
 			case 76:
-				return B18Parameter2 + 256 * API.SensorAcc[9];
+				return 140 + 256 * API.SensorAcc[9];
 			case 77:
-				return B18Function + 256 * API.SensorAcc[10];
+				return 138 + 256 * API.SensorAcc[10];
 			case 78:
-				return B18Function + 256 * API.SensorAcc[Min_SQUAL_Run_Default];
+				return 138 + 256 * API.SensorAcc[11];
 			case 79:
-				return B18Parameter2 + 256 * API.SensorAcc[Min_SQUAL_Run_Default];
+				return 140 + 256 * API.SensorAcc[11];
 			case 80:
-				return B18Function + 256 * API.SensorAcc[Current_Lift_cut_off];
+				return 138 + 256 * API.SensorAcc[12];
 			case 81:
-				return B18Function + 256 * API.SensorAcc[Pixel_Threshold_1];
+				return 138 + 256 * API.SensorAcc[13];
 			case 82:
-				return B18Parameter2 + 256 * API.SensorAcc[Pixel_Threshold_1];
+				return 140 + 256 * API.SensorAcc[13];
 			case 83:
-				return B18Function + 256 * API.SensorAcc[Min_SQUAL_Run_1];
+				return 138 + 256 * API.SensorAcc[14];
 			case 84:
-				return B18Function + 256 * API.SensorAcc[Pixel_Threshold_2];
+				return 138 + 256 * API.SensorAcc[15];
 			case 85:
-				return B18Parameter2 + 256 * API.SensorAcc[Pixel_Threshold_2];
+				return 140 + 256 * API.SensorAcc[15];
 			case 86:
-				return B18Function + 256 * API.SensorAcc[16];
+				return 138 + 256 * API.SensorAcc[16];
 			case 87:
-				return B18Function + 256 * API.SensorAcc[17];
+				return 138 + 256 * API.SensorAcc[17];
 			case 88:
-				return B18Parameter2 + 256 * API.SensorAcc[17];
+				return 140 + 256 * API.SensorAcc[17];
 			case 89:
-				return B18Function + 256 * API.SensorAcc[Min_SQUAL_Run_3];
+				return 138 + 256 * API.SensorAcc[18];
 			case 90:
-				return B18Parameter2 + 256 * API.SensorAcc[Min_SQUAL_Run_3];
+				return 140 + 256 * API.SensorAcc[18];
 			case 91:
-				return B18Parameter2 + 256 * API.SensorAcc[DPI];
+				return 140 + 256 * API.SensorAcc[19];
 			case 92:
-				return B18Function + 256 * API.SensorAcc[DPIONOFF];
+				return 138 + 256 * API.SensorAcc[20];
 			case 93:
-				return B18Parameter2 + 256 * API.SensorAcc[DPIONOFF];
+				return 140 + 256 * API.SensorAcc[20];
 			default:
 				return Data;
 			}

@@ -325,9 +325,9 @@ class HIDFunction
             {
                 // Access 0 opens the device for queries only, without read or write rights.
                 // Attributes, capabilities and strings can then still be read while another
-                // process holds the device. The 3 is OPEN_EXISTING.
+                // process holds the device.
                 IntPtr DevHandle = NativeMethods.CreateFile(DevicePath[x].ToString(), 0, NativeMethods.FILE_SHARE_READ | NativeMethods.FILE_SHARE_WRITE, IntPtr.Zero, //NoSecurity,
-                3, //Device must exist to open it. //解決一些SN32F升級韌體(無法連線)進入bootloader模式 但windows先被佔用的問題
+                NativeMethods.OPEN_EXISTING, //Device must exist to open it. //解決一些SN32F升級韌體(無法連線)進入bootloader模式 但windows先被佔用的問題
                 0xC0000000, IntPtr.Zero);
 
                 // HidD_GetAttributes needs Size set to the struct size before the call.
@@ -551,20 +551,20 @@ class HIDFunction
         // This uses the same byte-by-byte filtering as GetMName, on a 127-byte buffer with the
         // last byte ignored.
         byte[] myByteMXP = new byte[127];
-        string myStringpp = "";
+        string myStringMXP = "";
         uint BufferSize = 127;
         myByteMXP = new byte[myByteMXP.Length];
         NativeMethods.HidD_GetProductString(OpenHIDHandle, myByteMXP, BufferSize);
-        myStringpp = string.Empty;
+        myStringMXP = string.Empty;
         for (int i = 0; i < myByteMXP.Length - 1; i++)
         {
             if (Convert.ToInt32(myByteMXP[i]) != 0)
-                myStringpp += Encoding.GetEncoding("BIG5").GetString(myByteMXP, i, 1);
+                myStringMXP += Encoding.GetEncoding("BIG5").GetString(myByteMXP, i, 1);
         }
-        if (myStringpp.Length > 0)
+        if (myStringMXP.Length > 0)
         {
-            if (myStringpp.CompareTo("\u0009\u0004") != 0)
-                return myStringpp;
+            if (myStringMXP.CompareTo("\u0009\u0004") != 0)
+                return myStringMXP;
             else
                 return string.Empty;
         }
