@@ -2,18 +2,10 @@ namespace SDK
 {
     public partial class API
     {
-        // Profile bytes 11-20: UpdateSensorDatatoUI/UpdateUIDatatoSensor step through them one by one, and the
-        // literal twin RawInput_Vendor_Data has the same ButtonState indexes, 0x0F mask and report id 12.
-        public const int Min_SQUAL_Run_Default = 11;
-        public const int Current_Lift_cut_off = 12;
-        public const int Pixel_Threshold_1 = 13;
-        public const int Min_SQUAL_Run_1 = 14;
-        public const int Pixel_Threshold_2 = 15;
-        public const int Min_SQUAL_Run_3 = 18;
+        // Profile byte 19: the DPI level count (high nibble) and current level (low nibble).
         public const int DPI = 19;
-        public const int DPIONOFF = 20;
 
-        // DPI levels 1-8 from byte 21, four bytes each (X low/high, Y low/high), by the same tables.
+        // DPI levels 1-8 from byte 21, four bytes each (X low/high, Y low/high).
         public const int DPI1X_Low = 21;
         public const int DPI1X_High = 22;
         public const int DPI1Y_Low = 23;
@@ -42,9 +34,7 @@ namespace SDK
         public const int DPI8Y_Low = 51;
         public const int DPI8Y_High = 52;
 
-        // Button slots of five bytes (function, four parameters) from byte 53: the same tables reach B18, literal
-        // twins B16Function 128, B19 144-147, B20Function 148; slot 25 is WheelUp, slot 26 WheelDown. Also used as
-        // values: 66/71/76 sensor ids, 100 DPI step, 0xB0 ack, 0xB1 busy, 0xB3 resend, report lengths 58 and 85.
+        // Button slots of five bytes (function, four parameters) from byte 53; slot 25 is WheelUp, slot 26 WheelDown.
         public const int B1Function = 53;
         public const int B1Parameter1 = 54;
         public const int B1Parameter2 = 55;
@@ -168,9 +158,7 @@ namespace SDK
         public const int WheelDownParameter4 = 182;
 
         // LED zones of 49 bytes from byte 183: eight effect bytes (the gap after WheelDown), ten colours of
-        // brightness, R, G, B (zone 1 from 191, zone 2 from 240), one spare byte. Zone 1 colours double as command
-        // codes 0xC0-0xDF (0xC4 control, 0xC5 sensor register, 0xC6 macro, 0xC7 profile block, 0xC8 memory block,
-        // 0xDE write, 0xDF read); zone 2 gives 255 and 256; zone 7 has the literal blue bytes 500 and 512.
+        // brightness, R, G, B (zone 1 from 191, zone 2 from 240), one spare byte.
         public const int LEDZONE1Method = 183;
         public const int LEDZONE1_Time_Step_Low = 184;
         public const int LEDZONE1_Time_Step_High = 185;
