@@ -9,9 +9,8 @@ namespace SDK
             /// <summary>
             /// The breathing on-LED time is stored across two bytes. The low byte holds value %
             /// 256 and the high byte holds the quotient, so reading
-            /// back computes low + high * that same constant. For example, with base N, the value
-            /// 2*N + 3 is stored as low 3 and high 2. The getter and setter must use the same
-            /// divisor, or a written value will read back differently.
+            /// back computes low + high * 256. For example, the value
+            /// 2*256 + 3 is stored as low 3 and high 2.
             /// </summary>
             public int LEDZONE1TimeforBreathonLEDHigh
             {

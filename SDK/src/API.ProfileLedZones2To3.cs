@@ -188,8 +188,8 @@ namespace SDK
 
             /// <summary>
             /// The step time is held in two profile bytes, with 256 as the
-            /// base. For example, with a base of B, a low byte of 7 and a high byte of 3 read back
-            /// as 3*B + 7.
+            /// base. For example, a low byte of 7 and a high byte of 3 read back
+            /// as 3*256 + 7.
             /// </summary>
             public int LEDZONE3TimeforStep
             {
@@ -652,7 +652,7 @@ namespace SDK
                         FullData[ProfileNum][LEDZONE4_Time_Step_High] * 256
                         );
                 }
-                // With base B, writing 2*B + 1 stores 1 in the low byte and 2 in the high byte. A
+                // Writing 2*256 + 1 stores 1 in the low byte and 2 in the high byte. A
                 // quotient above 255 is truncated to eight bits.
                 set
                 {

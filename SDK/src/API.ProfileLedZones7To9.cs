@@ -30,9 +30,8 @@ public partial class API
 
         /// <summary>
         /// The step time is split over two bytes of the current profile, using
-        /// 256 as the base. With that base written as d, the stored value
-        /// is low + high * d. The same base is used by every timing pair below, so changing it
-        /// changes how all of them are read and written.
+        /// 256 as the base: the stored value
+        /// is low + high * 256. The same base is used by every timing pair below.
         /// </summary>
         public int LEDZONE8TimeforStep { get { return FullData[ProfileNum][LEDZONE8_Time_Step_Low] + (FullData[ProfileNum][LEDZONE8_Time_Step_High] * 256); }
             // The setter stores value % d in the low byte and value / d in the high byte, so
