@@ -1440,7 +1440,7 @@ namespace MojoM1
 
 		private void SendCommandsToDevice(byte profileSlot, Profile storedProfile)
 		{
-			var delayMap = new Dictionary<ActionBlock.Type, byte> {
+			var blockTypeMap = new Dictionary<ActionBlock.Type, byte> {
 				{ ActionBlock.Type.Down, 0x05 },
 				{ ActionBlock.Type.UpDown, 0x07 },
 				{ ActionBlock.Type.Up, 0x01 }
@@ -1470,7 +1470,7 @@ namespace MojoM1
 						
 						List<byte> macroData = new List<byte>();
 
-						foreach (ActionBlock.Type type in delayMap.Keys)
+						foreach (ActionBlock.Type type in blockTypeMap.Keys)
 						{
 							ActionBlock actionBlock = command.GetActionBlock(type);
 							if (actionBlock == null || actionBlock.Count == 0)
@@ -1559,11 +1559,11 @@ namespace MojoM1
 							// instead of Down.
 							if (command.PlayBack && type == ActionBlock.Type.Down)
 							{
-								macroData.Add(delayMap[ActionBlock.Type.UpDown]);
+								macroData.Add(blockTypeMap[ActionBlock.Type.UpDown]);
 							}
 							else
 							{
-								macroData.Add(delayMap[type]);
+								macroData.Add(blockTypeMap[type]);
 							}
 
 							// The repeat count is written as the two bytes 0x00, 0x01, and the
@@ -2036,11 +2036,11 @@ namespace MojoM1
 
 						List<Action> distinctActionList = actionBlock.Children.GroupBy(a => a.Usage).Select(g => g.First()).ToList();
 
-						int downCount = distinctActionList.Count(a => a.EndPoint == Action.EndPointType.Keyboard);
+						int keyboardCount = distinctActionList.Count(a => a.EndPoint == Action.EndPointType.Keyboard);
 						int consumerCount = distinctActionList.Count(a => a.EndPoint == Action.EndPointType.Consumer);
 						int timeoutCount = actionBlock.Children.Count(a => a.Timeout != 0);
 
-						if (downCount == distinctActionList.Count)
+						if (keyboardCount == distinctActionList.Count)
 						{
 							int keyboardModifierCount = distinctActionList.Count(a => a.Usage >= 0xE0 && a.Usage <= 0xE7);
 							int keyCount = distinctActionList.Count(a => a.Usage >= 0x04 && a.Usage <= 0x6E);
